@@ -16,7 +16,7 @@ namespace sydaVia
         public string s_datetime;
         public string s_絵文字 = "";
 
-        public sydaVia.絵文字選択 s_絵文字選択 ;
+        public global::sydaVia.絵文字選択 s_絵文字選択 ;
 
         public Font s_絵文字_元フォント;
 
@@ -37,7 +37,7 @@ namespace sydaVia
             // Owned by the main form and kept on top. Every child dialog below turns TopMost off
             // while it runs modally and back on afterwards, so the dialog is not hidden behind
             // this form.
-            this.Owner = sydaVia.Form_sydaVia.Form_sydaVia;
+            this.Owner = sydaVia.Form_sydaVia;
             this.TopMost = true;
 
             // The designer size is taken as the minimum size; the Resize handler keeps the form
@@ -162,12 +162,12 @@ namespace sydaVia
         {
             // The main form's reference is cleared and the emoji picker is closed with this form,
             // so neither holds on to a closed form.
-            Form_sydaVia.s_form_助け合いマップ登録 = null;
+            sydaVia.Form_sydaVia.s_form_助け合いマップ登録 = null;
             if (s_絵文字選択 != null)
             {
                 s_絵文字選択.Close();
             }
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.all_disp();
         }
 
         private void 助け合いマップ登録_Resize(object sender, EventArgs e)
@@ -289,7 +289,7 @@ namespace sydaVia
             }
             // A negative position means the ID is currently hidden on the map. The user is warned,
             // but the selection is still accepted.
-            int pos = Form_sydaVia.CheckInpID(((string)助け合いIDLB.SelectedItem).Substring(0,2));
+            int pos = sydaVia.Form_sydaVia.CheckInpID(((string)助け合いIDLB.SelectedItem).Substring(0,2));
             if (pos < 0){
                 MessageBox.Show("助け合いIDは非表示です。", "警告");
             }
@@ -383,7 +383,7 @@ namespace sydaVia
             }
             if (s_絵文字選択 == null)
             {
-                s_絵文字選択 = new sydaVia.絵文字選択();
+                s_絵文字選択 = new global::sydaVia.絵文字選択();
                 Point wk;
                 wk = this.Location;
                 // 396 is the picker width. When it would run past the screen's right edge it opens
@@ -407,7 +407,7 @@ namespace sydaVia
             WCST = (Program.TEXT)s_inp.al_name[11];
             WCST.VALUE = s_絵文字;
 
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.all_disp();
             this.Invalidate();
         }
 
@@ -471,7 +471,7 @@ namespace sydaVia
             Program.TEXT WCST = (Program.TEXT)s_inp.al_name[10];
             WCST.VALUE = s_inp.file_name;
 
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.all_disp();
             this.Invalidate();
         }
         private void 追加B_Click(object sender, EventArgs e)
@@ -717,7 +717,7 @@ namespace sydaVia
                 氏名TB.Text = "";
 
                 sydaVia.Form_sydaVia.s_msg = "助け合い情報を登録しました。";
-                Form_sydaVia.all_disp();
+                sydaVia.Form_sydaVia.all_disp();
             }
         }
 

@@ -30,7 +30,7 @@ namespace sydaVia
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(sydaVia.DBパスワード入力));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(global::sydaVia.DBパスワード入力));
 			this.label1 = new System.Windows.Forms.Label();
 			this.PWTB = new System.Windows.Forms.TextBox();
 			this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);

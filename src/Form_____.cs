@@ -62,7 +62,7 @@ namespace sydaVia
             s_Form_縮尺指定 = this;
 
             // Makes the window owned by the main form, so it stays in front of it.
-            this.Owner = sydaVia.Form_sydaVia.this_form;  // フォームを子として登録
+            this.Owner = sydaVia.Form_sydaVia;  // フォームを子として登録
 
             // Places the window 364 pixels left of the right edge of L.rc, 61 pixels from the top.
             this.Location = new Point(L.rc.Right - 316 - 48, 61);
@@ -85,7 +85,7 @@ namespace sydaVia
         private void 縮尺指定_FormClosed(object sender, FormClosedEventArgs e)
         {
             // Tells the main form this window is no longer shown.
-            Form_sydaVia.s_縮尺指定_show = false;
+            sydaVia.Form_sydaVia.s_縮尺指定_show = false;
         }
 
         /// <summary>
@@ -129,7 +129,7 @@ namespace sydaVia
             // Items are always added as int, so this cast matches their type.
             L.i_scale = (int)固定縮尺CB.SelectedItem;
             set_scale();
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.all_disp();
         }
 
         /// <summary>
@@ -240,7 +240,7 @@ namespace sydaVia
                 if (s_scale >= 12 && s_scale <= L.max_scale)
                 {
                     L.i_scale = s_scale;  // 記憶する
-                   Form_sydaVia.all_disp();
+                   sydaVia.Form_sydaVia.all_disp();
                 }
                 this.Invalidate();
             }
@@ -268,7 +268,7 @@ namespace sydaVia
                 L.i_scale = L.max_scale;
             }
             s_scale = L.i_scale;  // 記憶する
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.all_disp();
             this.Invalidate();
          }
 

@@ -82,7 +82,7 @@ namespace sydaVia
 
             // s_al_ID is shared with the main form and is rebuilt from scratch on every call, so
             // any edits made directly to it are replaced.
-            Form_sydaVia.s_al_ID.Clear();
+            sydaVia.Form_sydaVia.s_al_ID.Clear();
             switch (s_op)
             {
                 case 1:
@@ -103,7 +103,7 @@ namespace sydaVia
                             if (s_off) wim.ATTR[0] = 0;
                             wim.ID = wim1.ID;
                             wim.MEISYO = wim1.MEISYO;
-                            Form_sydaVia.s_al_ID.Add(wim);
+                            sydaVia.Form_sydaVia.s_al_ID.Add(wim);
                         }
                     }
                     else
@@ -131,9 +131,9 @@ namespace sydaVia
 
                                 // The for loop below never runs on an empty list, so the first ID
                                 // has to be added here.
-                                if (Form_sydaVia.s_al_ID.Count == 0)
+                                if (sydaVia.Form_sydaVia.s_al_ID.Count == 0)
                                 {
-                                    Form_sydaVia.s_al_ID.Add(wim);
+                                    sydaVia.Form_sydaVia.s_al_ID.Add(wim);
                                 }
                                 else
                                 {
@@ -141,18 +141,18 @@ namespace sydaVia
                                     // comparison. A duplicate ID breaks out of the loop without
                                     // being added, and an ID greater than every existing entry is
                                     // appended when the last index is reached.
-                                    for (i = 0; i < Form_sydaVia.s_al_ID.Count; i++)
+                                    for (i = 0; i < sydaVia.Form_sydaVia.s_al_ID.Count; i++)
                                     {
-                                        im = (Program.INP_MANAGE)Form_sydaVia.s_al_ID[i];
+                                        im = (Program.INP_MANAGE)sydaVia.Form_sydaVia.s_al_ID[i];
                                         if (wim.ID == im.ID) { break; }
                                         if (String.Compare(wim.ID, im.ID, false, CultureInfo.CurrentCulture) < 0)
                                         {
-                                            Form_sydaVia.s_al_ID.Insert(i, wim);
+                                            sydaVia.Form_sydaVia.s_al_ID.Insert(i, wim);
                                             break;
                                         }
-                                        else if (i == Form_sydaVia.s_al_ID.Count - 1)
+                                        else if (i == sydaVia.Form_sydaVia.s_al_ID.Count - 1)
                                         {
-                                            Form_sydaVia.s_al_ID.Add(wim);
+                                            sydaVia.Form_sydaVia.s_al_ID.Add(wim);
                                         }
                                     }
                                 }
@@ -161,7 +161,7 @@ namespace sydaVia
                         // The state and name are copied from L.al_ID onto the pattern's IDs. s_on
                         // and s_off override the stored state, which is how the all-on and all-off
                         // buttons take effect.
-                        foreach (Program.INP_MANAGE im1 in Form_sydaVia.s_al_ID)
+                        foreach (Program.INP_MANAGE im1 in sydaVia.Form_sydaVia.s_al_ID)
                         {
                             foreach (Program.INP_MANAGE wim1 in L.al_ID)
                             {
@@ -180,7 +180,7 @@ namespace sydaVia
                     // once, against the first ID that matches.
                     foreach (Program.INP_DATA id in L.al_DATA)
                     {
-                        foreach (Program.INP_MANAGE im1 in Form_sydaVia.s_al_ID)
+                        foreach (Program.INP_MANAGE im1 in sydaVia.Form_sydaVia.s_al_ID)
                         {
                             if (id.data_class == im1.ID)
                             {
@@ -202,7 +202,7 @@ namespace sydaVia
                     if (s_off) wim.ATTR[0] = 0;
                     wim.ID = "CM";
                     wim.MEISYO = "地名";
-                    Form_sydaVia.s_al_ID.Add(wim);
+                    sydaVia.Form_sydaVia.s_al_ID.Add(wim);
                     dm = (Program.DISP_MANAGE)L.al_DISP_MANAGE[2];
                     wim = new Program.INP_MANAGE();
                     wim.ATTR[0] = dm.ATTR[0];
@@ -210,7 +210,7 @@ namespace sydaVia
                     if (s_off) wim.ATTR[0] = 0;
                     wim.ID = "DK";
                     wim.MEISYO = "道路区間";
-                    Form_sydaVia.s_al_ID.Add(wim);
+                    sydaVia.Form_sydaVia.s_al_ID.Add(wim);
                     dm = (Program.DISP_MANAGE)L.al_DISP_MANAGE[3];
                     wim = new Program.INP_MANAGE();
                     wim.ATTR[0] = dm.ATTR[0];
@@ -218,7 +218,7 @@ namespace sydaVia
                     if (s_off) wim.ATTR[0] = 0;
                     wim.ID = "GK";
                     wim.MEISYO = "行政区間";
-                    Form_sydaVia.s_al_ID.Add(wim);
+                    sydaVia.Form_sydaVia.s_al_ID.Add(wim);
                     dm = (Program.DISP_MANAGE)L.al_DISP_MANAGE[4];
                     wim = new Program.INP_MANAGE();
                     wim.ATTR[0] = dm.ATTR[0];
@@ -226,7 +226,7 @@ namespace sydaVia
                     if (s_off) wim.ATTR[0] = 0;
                     wim.ID = "JK";
                     wim.MEISYO = "住居";
-                    Form_sydaVia.s_al_ID.Add(wim);
+                    sydaVia.Form_sydaVia.s_al_ID.Add(wim);
                     dm = (Program.DISP_MANAGE)L.al_DISP_MANAGE[5];
                     wim = new Program.INP_MANAGE();
                     wim.ATTR[0] = dm.ATTR[0];
@@ -234,7 +234,7 @@ namespace sydaVia
                     if (s_off) wim.ATTR[0] = 0;
                     wim.ID = "KK";
                     wim.MEISYO = "河川区間";
-                    Form_sydaVia.s_al_ID.Add(wim);
+                    sydaVia.Form_sydaVia.s_al_ID.Add(wim);
                     dm = (Program.DISP_MANAGE)L.al_DISP_MANAGE[6];
                     wim = new Program.INP_MANAGE();
                     wim.ATTR[0] = dm.ATTR[0];
@@ -242,7 +242,7 @@ namespace sydaVia
                     if (s_off) wim.ATTR[0] = 0;
                     wim.ID = "KO";
                     wim.MEISYO = "公共施設";
-                    Form_sydaVia.s_al_ID.Add(wim);
+                    sydaVia.Form_sydaVia.s_al_ID.Add(wim);
                     dm = (Program.DISP_MANAGE)L.al_DISP_MANAGE[7];
                     wim = new Program.INP_MANAGE();
                     wim.ATTR[0] = dm.ATTR[0];
@@ -250,7 +250,7 @@ namespace sydaVia
                     if (s_off) wim.ATTR[0] = 0;
                     wim.ID = "SK";
                     wim.MEISYO = "水域界";
-                    Form_sydaVia.s_al_ID.Add(wim);
+                    sydaVia.Form_sydaVia.s_al_ID.Add(wim);
                     dm = (Program.DISP_MANAGE)L.al_DISP_MANAGE[8];
                     wim = new Program.INP_MANAGE();
                     wim.ATTR[0] = dm.ATTR[0];
@@ -258,7 +258,7 @@ namespace sydaVia
                     if (s_off) wim.ATTR[0] = 0;
                     wim.ID = "TK";
                     wim.MEISYO = "鉄道区間";
-                    Form_sydaVia.s_al_ID.Add(wim);
+                    sydaVia.Form_sydaVia.s_al_ID.Add(wim);
                     dm = (Program.DISP_MANAGE)L.al_DISP_MANAGE[9];
                     wim = new Program.INP_MANAGE();
                     wim.ATTR[0] = dm.ATTR[0];
@@ -266,7 +266,7 @@ namespace sydaVia
                     if (s_off) wim.ATTR[0] = 0;
                     wim.ID = "TO";
                     wim.MEISYO = "等高線";
-                    Form_sydaVia.s_al_ID.Add(wim);
+                    sydaVia.Form_sydaVia.s_al_ID.Add(wim);
                     dm = (Program.DISP_MANAGE)L.al_DISP_MANAGE[10];
                     wim = new Program.INP_MANAGE();
                     wim.ATTR[0] = dm.ATTR[0];
@@ -274,7 +274,7 @@ namespace sydaVia
                     if (s_off) wim.ATTR[0] = 0;
                     wim.ID = "X1";
                     wim.MEISYO = "X1";
-                    Form_sydaVia.s_al_ID.Add(wim);
+                    sydaVia.Form_sydaVia.s_al_ID.Add(wim);
                     dm = (Program.DISP_MANAGE)L.al_DISP_MANAGE[11];
                     wim = new Program.INP_MANAGE();
                     wim.ATTR[0] = dm.ATTR[0];
@@ -282,7 +282,7 @@ namespace sydaVia
                     if (s_off) wim.ATTR[0] = 0;
                     wim.ID = "X2";
                     wim.MEISYO = "X2";
-                    Form_sydaVia.s_al_ID.Add(wim);
+                    sydaVia.Form_sydaVia.s_al_ID.Add(wim);
                     dm = (Program.DISP_MANAGE)L.al_DISP_MANAGE[12];
                     wim = new Program.INP_MANAGE();
                     wim.ATTR[0] = dm.ATTR[0];
@@ -290,7 +290,7 @@ namespace sydaVia
                     if (s_off) wim.ATTR[0] = 0;
                     wim.ID = "X3";
                     wim.MEISYO = "X3";
-                    Form_sydaVia.s_al_ID.Add(wim);
+                    sydaVia.Form_sydaVia.s_al_ID.Add(wim);
                     dm = (Program.DISP_MANAGE)L.al_DISP_MANAGE[13];
                     wim = new Program.INP_MANAGE();
                     wim.ATTR[0] = dm.ATTR[0];
@@ -298,10 +298,10 @@ namespace sydaVia
                     if (s_off) wim.ATTR[0] = 0;
                     wim.ID = "X4";
                     wim.MEISYO = "X4";
-                    Form_sydaVia.s_al_ID.Add(wim);
+                    sydaVia.Form_sydaVia.s_al_ID.Add(wim);
                     foreach (Program.DISP_DATA dd in L.al_DISP)
                     {
-                        foreach (Program.INP_MANAGE im1 in Form_sydaVia.s_al_ID)
+                        foreach (Program.INP_MANAGE im1 in sydaVia.Form_sydaVia.s_al_ID)
                         {
                             if (dd.data_class == im1.ID)
                             {
@@ -324,7 +324,7 @@ namespace sydaVia
                             if (s_off) wim.ATTR[0] = 0;
                             wim.ID = wim1.ID;
                             wim.MEISYO = wim1.MEISYO;
-                            Form_sydaVia.s_al_ID.Add(wim);
+                            sydaVia.Form_sydaVia.s_al_ID.Add(wim);
                         }
                     }
                     else
@@ -347,30 +347,30 @@ namespace sydaVia
                                 wim.ID = sx;
                                 wim.MEISYO = "未登録";
 
-                                if (Form_sydaVia.s_al_ID.Count == 0)
+                                if (sydaVia.Form_sydaVia.s_al_ID.Count == 0)
                                 {
-                                    Form_sydaVia.s_al_ID.Add(wim);
+                                    sydaVia.Form_sydaVia.s_al_ID.Add(wim);
                                 }
                                 else
                                 {
-                                    for (i = 0; i < Form_sydaVia.s_al_ID.Count; i++)
+                                    for (i = 0; i < sydaVia.Form_sydaVia.s_al_ID.Count; i++)
                                     {
-                                        im = (Program.INP_MANAGE)Form_sydaVia.s_al_ID[i];
+                                        im = (Program.INP_MANAGE)sydaVia.Form_sydaVia.s_al_ID[i];
                                         if (wim.ID == im.ID) { break; }
                                         if (String.Compare(wim.ID, im.ID, false, CultureInfo.CurrentCulture) < 0)
                                         {
-                                            Form_sydaVia.s_al_ID.Insert(i, wim);
+                                            sydaVia.Form_sydaVia.s_al_ID.Insert(i, wim);
                                             break;
                                         }
-                                        else if (i == Form_sydaVia.s_al_ID.Count - 1)
+                                        else if (i == sydaVia.Form_sydaVia.s_al_ID.Count - 1)
                                         {
-                                            Form_sydaVia.s_al_ID.Add(wim);
+                                            sydaVia.Form_sydaVia.s_al_ID.Add(wim);
                                         }
                                     }
                                 }
                             }
                         }
-                        foreach (Program.INP_MANAGE im1 in Form_sydaVia.s_al_ID)
+                        foreach (Program.INP_MANAGE im1 in sydaVia.Form_sydaVia.s_al_ID)
                         {
                             foreach (Program.INP_MANAGE wim1 in L.al_ID)
                             {
@@ -390,7 +390,7 @@ namespace sydaVia
                         // Only data items whose first attribute starts with "A" are counted in
                         // text-change mode. This throws if that attribute is an empty string.
                         if (id.al_attr[0].ToString().Substring(0, 1) != "A") continue;
-                        foreach (Program.INP_MANAGE im1 in Form_sydaVia.s_al_ID)
+                        foreach (Program.INP_MANAGE im1 in sydaVia.Form_sydaVia.s_al_ID)
                         {
                             if (id.data_class == im1.ID)
                             {
@@ -405,21 +405,21 @@ namespace sydaVia
             // This walks backwards so that RemoveAt does not shift the items still to be visited.
             // Categories with no matching data are dropped, so the list shows only IDs that have
             // items.
-            for (i = Form_sydaVia.s_al_ID.Count - 1; i >= 0; i--)
+            for (i = sydaVia.Form_sydaVia.s_al_ID.Count - 1; i >= 0; i--)
             {
-                im = (Program.INP_MANAGE)Form_sydaVia.s_al_ID[i];
+                im = (Program.INP_MANAGE)sydaVia.Form_sydaVia.s_al_ID[i];
                 if (im.EXIT == 0)
                 {
-                    Form_sydaVia.s_al_ID.RemoveAt(i);
+                    sydaVia.Form_sydaVia.s_al_ID.RemoveAt(i);
                 }
             }
 
             // When every category was dropped, the old items stay in checkedListBox1 and
             // ColumnWidth is left unchanged.
-            if (Form_sydaVia.s_al_ID.Count == 0) return;
+            if (sydaVia.Form_sydaVia.s_al_ID.Count == 0) return;
 
             k = 0;
-            foreach (Program.INP_MANAGE im1 in Form_sydaVia.s_al_ID)
+            foreach (Program.INP_MANAGE im1 in sydaVia.Form_sydaVia.s_al_ID)
             {
                 st = im1.ID + "：" + im1.MEISYO;
                 if (im1.EXIT > 0)
@@ -439,7 +439,7 @@ namespace sydaVia
             checkedListBox1.Items.Clear();
             checkedListBox1.ColumnWidth = k;
             s_pass = true;
-            foreach (Program.INP_MANAGE im1 in Form_sydaVia.s_al_ID)
+            foreach (Program.INP_MANAGE im1 in sydaVia.Form_sydaVia.s_al_ID)
             {
                 st = im1.ID + "：" + im1.MEISYO;
                 if (im1.EXIT > 0)
@@ -466,9 +466,9 @@ namespace sydaVia
             // stops filtering by ID.
             if (s_op != 3)
             {
-                Form_sydaVia.s_al_ID.Clear();
+                sydaVia.Form_sydaVia.s_al_ID.Clear();
             }
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.all_disp();
 
             if (s_op == 3)
             {
@@ -476,13 +476,13 @@ namespace sydaVia
                 // recurse, so that call is skipped.
                 if (s_from_変更) return;
 
-                if (Form_sydaVia.s_form_変更 != null)
+                if (sydaVia.Form_sydaVia.s_form_変更 != null)
                 {
                     // s_from_ID選択 tells the change form that the call came from here, for the same
                     // reason.
-                    Form_sydaVia.s_form_変更.s_from_ID選択 = true;
-                    Form_sydaVia.s_form_変更.外部ID選択OFF();
-                    Form_sydaVia.s_form_変更.s_from_ID選択 = false;
+                    sydaVia.Form_sydaVia.s_form_変更.s_from_ID選択 = true;
+                    sydaVia.Form_sydaVia.s_form_変更.外部ID選択OFF();
+                    sydaVia.Form_sydaVia.s_form_変更.s_from_ID選択 = false;
                 }
             }
         }
@@ -520,15 +520,15 @@ namespace sydaVia
             // The screen rectangle is reset before each redraw. The map is redrawn again after the
             // edit list is refreshed, so both agree on the new visibility.
             L.rect_画面 = new Program.RECT_L();
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.all_disp();
 
-            if (Form_sydaVia.s_form_変更 != null)
+            if (sydaVia.Form_sydaVia.s_form_変更 != null)
             {
-                Form_sydaVia.s_form_変更.Set_変更LV();
-                Form_sydaVia.s_form_変更.Refresh();
+                sydaVia.Form_sydaVia.s_form_変更.Set_変更LV();
+                sydaVia.Form_sydaVia.s_form_変更.Refresh();
             }
             L.rect_画面 = new Program.RECT_L();
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.all_disp();
         }
 
         private void 全OFFB_Click(object sender, EventArgs e)
@@ -540,15 +540,15 @@ namespace sydaVia
 
             L.i_change_al_pos = L.i_change_al_line = -1;
             L.rect_画面 = new Program.RECT_L();
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.all_disp();
 
-            if (Form_sydaVia.s_form_変更 != null)
+            if (sydaVia.Form_sydaVia.s_form_変更 != null)
             {
-                Form_sydaVia.s_form_変更.Set_変更LV();
-                Form_sydaVia.s_form_変更.Refresh();
+                sydaVia.Form_sydaVia.s_form_変更.Set_変更LV();
+                sydaVia.Form_sydaVia.s_form_変更.Refresh();
             }
             L.rect_画面 = new Program.RECT_L();
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.all_disp();
         }
 
         private void パターンID読込B_Click(object sender, EventArgs e)
@@ -560,7 +560,7 @@ namespace sydaVia
                 MessageBox.Show("パターンが設定されていません。", "警告");
                 return;
             }
-            foreach (Program.INP_MANAGE im1 in Form_sydaVia.s_al_ID)
+            foreach (Program.INP_MANAGE im1 in sydaVia.Form_sydaVia.s_al_ID)
             {
                 foreach (Program.INP_MANAGE wim1 in L.al_ID)
                 {
@@ -578,7 +578,7 @@ namespace sydaVia
             }
             Set_ID();
             L.rect_画面 = new Program.RECT_L();
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.all_disp();
         }
 
         private void パターンID書込B_Click(object sender, EventArgs e)
@@ -596,7 +596,7 @@ namespace sydaVia
             foreach (Program.INP_MANAGE im1 in L.al_ID)
             {
                 im1.ATTR[0] = 0;
-                foreach (Program.INP_MANAGE wim1 in Form_sydaVia.s_al_ID)
+                foreach (Program.INP_MANAGE wim1 in sydaVia.Form_sydaVia.s_al_ID)
                 {
                     im1.ATTR[0] = 0;
                     if (im1.ID == wim1.ID)
@@ -619,7 +619,7 @@ namespace sydaVia
             i = e.Index;
             // e.Index lines up with s_al_ID only because the list is filled from s_al_ID in the
             // same order and nothing is added or removed between refills.
-            Program.INP_MANAGE im = (Program.INP_MANAGE)Form_sydaVia.s_al_ID[i];
+            Program.INP_MANAGE im = (Program.INP_MANAGE)sydaVia.Form_sydaVia.s_al_ID[i];
             // ItemCheck fires before the check state changes, so the new state must be read from
             // e.NewValue and not from the control.
             if (e.NewValue == CheckState.Checked)

@@ -113,11 +113,11 @@ namespace sydaVia
             {
                 if (file5.b_FILE)
                 {
-                    list.Images.Add(sydaVia.Properties.Resources.inifile);
+                    list.Images.Add(global::sydaVia.Properties.Resources.inifile);
                 }
                 else
                 {
-                    list.Images.Add(sydaVia.Properties.Resources.folderopen);
+                    list.Images.Add(global::sydaVia.Properties.Resources.folderopen);
                 }
                 this.ファイル選択LV.Items.Add(file5.NAME, num5);
                 num5++;
@@ -169,7 +169,7 @@ namespace sydaVia
             }
             if (!this.s_initial)
             {
-                Form_sydaVia.s_form_INIファイル選択 = null;
+                sydaVia.Form_sydaVia.s_form_INIファイル選択 = null;
             }
         }
 

@@ -936,6 +936,29 @@ namespace sydaVia
             public INP_DATA 入力_旧;
             public INP_DATA 入力_新;
         }
+        /// <summary>
+        /// リカバリー.区分: 背景 (DISP_DATA) or 入力 (INP_DATA).
+        /// </summary>
+        public enum 区分
+        {
+            背景 = 1,
+            入力 = 2
+        }
+        /// <summary>
+        /// DISP_DATA.flag bits: データ変更 means the dates (T1..T4) are stored with the record.
+        /// </summary>
+        public enum DISP_FLAG
+        {
+            データ変更 = 1
+        }
+        /// <summary>
+        /// The flag of ITI.INP_DEGREE_CHECK: 緯度 (北緯) or 経度 (東経).
+        /// </summary>
+        public static class 緯度経度区分
+        {
+            public const int 緯度 = 1;
+            public const int 経度 = 2;
+        }
         public partial class L
         {
             /// <summary>

@@ -6,10 +6,7 @@ using System.Windows.Forms;
 using System.IO;
 using System.Globalization;
 using System.ComponentModel.Design;
-using Microsoft.VSDesigner.VSDesignerPackage;
-using Multimedia;
 using System.Security.AccessControl;
-using sydaVia.pfc;
 using System.Management;
 
 //*********************************************

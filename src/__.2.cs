@@ -88,7 +88,7 @@ namespace sydaVia
             Program.L L = Program.L.GetInstance();
 
             s_Form_変更 = this;
-            Owner = Form_sydaVia.s_sc;
+            Owner = sydaVia.Form_sydaVia;
             TopMost = true;
             // The designer size is the smallest size allowed; 変更_Resize snaps back to it.
             sc_Width_Min = Width;
@@ -152,14 +152,14 @@ namespace sydaVia
             TB2.Enabled = false;
             // Only one ID選択 window is kept in Form_sydaVia.s_form_ID選択, so close any existing one
             // before making a new one.
-            if (Form_sydaVia.s_form_ID選択 != null)
+            if (sydaVia.Form_sydaVia.s_form_ID選択 != null)
             {
-                Form_sydaVia.s_form_ID選択.Close();
+                sydaVia.Form_sydaVia.s_form_ID選択.Close();
             }
-            Form_sydaVia.s_form_ID選択 = new sydaVia.ID選択();
-            Form_sydaVia.s_form_ID選択.s_op = 3;
-            Form_sydaVia.s_form_ID選択.Location = new Point(L.rc.Right - 484 - L.s_size_TrackBar1.Width, SystemInformation.CaptionHeight + L.s_size_メニューTS.Height);
-            Form_sydaVia.s_form_ID選択.Show();
+            sydaVia.Form_sydaVia.s_form_ID選択 = new global::sydaVia.ID選択();
+            sydaVia.Form_sydaVia.s_form_ID選択.s_op = 3;
+            sydaVia.Form_sydaVia.s_form_ID選択.Location = new Point(L.rc.Right - 484 - L.s_size_TrackBar1.Width, SystemInformation.CaptionHeight + L.s_size_メニューTS.Height);
+            sydaVia.Form_sydaVia.s_form_ID選択.Show();
             s_ID選択_Checked = ID選択CB.Checked;
         }
         /// <summary>
@@ -193,13 +193,13 @@ namespace sydaVia
                     inp.form_助け合いマップ照会.Close();
                 }
             }
-            Form_sydaVia.s_form_変更 = null;
-            Form_sydaVia.s_al_ID.Clear();
-            if (Form_sydaVia.s_form_ID選択 != null)
+            sydaVia.Form_sydaVia.s_form_変更 = null;
+            sydaVia.Form_sydaVia.s_al_ID.Clear();
+            if (sydaVia.Form_sydaVia.s_form_ID選択 != null)
             {
-                Form_sydaVia.s_form_ID選択.Close();
+                sydaVia.Form_sydaVia.s_form_ID選択.Close();
             }
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.all_disp();
         }
         /// <summary>
         /// Keeps the form from shrinking below the size it had at Load.
@@ -254,22 +254,22 @@ namespace sydaVia
             // around Close so the window can tell this form asked for it.
             if (ID選択CB.Checked)
             {
-                if (Form_sydaVia.s_form_ID選択 != null)
+                if (sydaVia.Form_sydaVia.s_form_ID選択 != null)
                 {
-                    Form_sydaVia.s_form_ID選択.Close();
+                    sydaVia.Form_sydaVia.s_form_ID選択.Close();
                 }
-                Form_sydaVia.s_form_ID選択 = new sydaVia.ID選択();
-                Form_sydaVia.s_form_ID選択.s_op = 3;
-                Form_sydaVia.s_form_ID選択.Location = new Point(L.rc.Right - 484 - L.s_size_TrackBar1.Width, SystemInformation.CaptionHeight + L.s_size_メニューTS.Height);
-                Form_sydaVia.s_form_ID選択.Show();
+                sydaVia.Form_sydaVia.s_form_ID選択 = new global::sydaVia.ID選択();
+                sydaVia.Form_sydaVia.s_form_ID選択.s_op = 3;
+                sydaVia.Form_sydaVia.s_form_ID選択.Location = new Point(L.rc.Right - 484 - L.s_size_TrackBar1.Width, SystemInformation.CaptionHeight + L.s_size_メニューTS.Height);
+                sydaVia.Form_sydaVia.s_form_ID選択.Show();
             }
             else
             {
-                if (Form_sydaVia.s_form_ID選択 != null)
+                if (sydaVia.Form_sydaVia.s_form_ID選択 != null)
                 {
-                    Form_sydaVia.s_form_ID選択.s_from_変更 = true;
-                    Form_sydaVia.s_form_ID選択.Close();
-                    Form_sydaVia.s_form_ID選択.s_from_変更 = false;
+                    sydaVia.Form_sydaVia.s_form_ID選択.s_from_変更 = true;
+                    sydaVia.Form_sydaVia.s_form_ID選択.Close();
+                    sydaVia.Form_sydaVia.s_form_ID選択.s_from_変更 = false;
                 }
             }
             s_ID選択_Checked = ID選択CB.Checked;
@@ -292,7 +292,7 @@ namespace sydaVia
             s_全ID表示cb = 全ID表示CB.Checked;
             // ATTR[0] is set to 1 or 0 on every ID entry; the ID選択 window then reloads its checks
             // from these values.
-            foreach (Program.INP_MANAGE id in Form_sydaVia.s_al_ID)
+            foreach (Program.INP_MANAGE id in sydaVia.Form_sydaVia.s_al_ID)
             {
                 if (全ID表示CB.Checked)
                 {
@@ -303,16 +303,16 @@ namespace sydaVia
                     id.ATTR[0] = 0;
                 }
             }
-            if (Form_sydaVia.s_form_ID選択 != null)
+            if (sydaVia.Form_sydaVia.s_form_ID選択 != null)
             {
-                Form_sydaVia.s_form_ID選択.Set_Checked();
-                Form_sydaVia.s_form_ID選択.Invalidate();
+                sydaVia.Form_sydaVia.s_form_ID選択.Set_Checked();
+                sydaVia.Form_sydaVia.s_form_ID選択.Invalidate();
                 // s_me is false around all_disp here and in most handlers, but true in the 基点 and
                 // テキスト上選択 handlers and after a commit or delete. Keep each call's pairing when
                 // editing.
-                Form_sydaVia.s_me = false;
-                Form_sydaVia.all_disp();
-                Form_sydaVia.s_me = true;
+                sydaVia.Form_sydaVia.s_me = false;
+                sydaVia.Form_sydaVia.all_disp();
+                sydaVia.Form_sydaVia.s_me = true;
             }
         }
         private void テキスト無しCB_CheckedChanged(object sender, System.EventArgs e)
@@ -327,9 +327,9 @@ namespace sydaVia
             {
                 L.b_no_text = false;
             }
-            Form_sydaVia.s_me = false;
-            Form_sydaVia.all_disp();
-            Form_sydaVia.s_me = true;
+            sydaVia.Form_sydaVia.s_me = false;
+            sydaVia.Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.s_me = true;
         }
         private void 変更色CB_CheckedChanged(object sender, System.EventArgs e)
         {
@@ -343,9 +343,9 @@ namespace sydaVia
             {
                 L.b_change_color = false;
             }
-            Form_sydaVia.s_me = false;
-            Form_sydaVia.all_disp();
-            Form_sydaVia.s_me = true;
+            sydaVia.Form_sydaVia.s_me = false;
+            sydaVia.Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.s_me = true;
         }
         /// <summary>
         /// A right click opens a colour picker; any click, including a left one that toggles the
@@ -369,9 +369,9 @@ namespace sydaVia
                     }
                 }
             }
-            Form_sydaVia.s_me = false;
-            Form_sydaVia.all_disp();
-            Form_sydaVia.s_me = true;
+            sydaVia.Form_sydaVia.s_me = false;
+            sydaVia.Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.s_me = true;
         }
         private void 変更色L_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
         {
@@ -391,9 +391,9 @@ namespace sydaVia
                     }
                 }
             }
-            Form_sydaVia.s_me = false;
-            Form_sydaVia.all_disp();
-            Form_sydaVia.s_me = true;
+            sydaVia.Form_sydaVia.s_me = false;
+            sydaVia.Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.s_me = true;
         }
         private void 変更対象色L_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
         {
@@ -413,9 +413,9 @@ namespace sydaVia
                     }
                 }
             }
-            Form_sydaVia.s_me = false;
-            Form_sydaVia.all_disp();
-            Form_sydaVia.s_me = true;
+            sydaVia.Form_sydaVia.s_me = false;
+            sydaVia.Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.s_me = true;
         }
         private void 基点表示CB_CheckedChanged(object sender, System.EventArgs e)
         {
@@ -432,8 +432,8 @@ namespace sydaVia
             // Switching the base-point display drops the current selection, so no row stays
             // highlighted after the change.
             L.i_change_al_pos = L.i_change_al_line = -1;
-            Form_sydaVia.s_me = true;
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.s_me = true;
+            sydaVia.Form_sydaVia.all_disp();
         }
         private void 基点表示CB_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
         {
@@ -453,8 +453,8 @@ namespace sydaVia
                     }
                 }
             }
-            Form_sydaVia.s_me = true;
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.s_me = true;
+            sydaVia.Form_sydaVia.all_disp();
         }
         private void 基点表示L_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
         {
@@ -474,8 +474,8 @@ namespace sydaVia
                     }
                 }
             }
-            Form_sydaVia.s_me = true;
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.s_me = true;
+            sydaVia.Form_sydaVia.all_disp();
         }
         /// <summary>
         /// Any value that is not a whole number from 1 to 100 is rejected with a message and not
@@ -510,9 +510,9 @@ namespace sydaVia
                 }
             }
             L.i_座標点半径 = (int)表示半径UD.Value;
-            Form_sydaVia.s_me = false;
-            Form_sydaVia.all_disp();
-            Form_sydaVia.s_me = true;
+            sydaVia.Form_sydaVia.s_me = false;
+            sydaVia.Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.s_me = true;
         }
         private void テキスト上選択CB_CheckedChanged(object sender, System.EventArgs e)
         {
@@ -527,8 +527,8 @@ namespace sydaVia
                 L.b_change_text_sence = false;
             }
             L.i_change_al_pos = L.i_change_al_line = -1;
-            Form_sydaVia.s_me = true;
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.s_me = true;
+            sydaVia.Form_sydaVia.all_disp();
         }
     /// <summary>
     /// Rebuilds the list from L.al_CHANGE. It is called after every arrow-key step, so the
@@ -701,9 +701,9 @@ namespace sydaVia
             L.i_change_al_line = change.line;
             if (info.Location.ToString() == "StateImage")
             {
-                Form_sydaVia.s_me = false;
-                Form_sydaVia.all_disp();
-                Form_sydaVia.s_me = true;
+                sydaVia.Form_sydaVia.s_me = false;
+                sydaVia.Form_sydaVia.all_disp();
+                sydaVia.Form_sydaVia.s_me = true;
                 return;
             }
             // Only the exact left edge of a cell is compared, so these column tests depend on the
@@ -712,9 +712,9 @@ namespace sydaVia
             // with -2 at fill time, so the real edges follow the content.
             if (info.SubItem.Bounds.Location.X == 0)
             {
-                Form_sydaVia.s_me = false;
-                Form_sydaVia.all_disp();
-                Form_sydaVia.s_me = true;
+                sydaVia.Form_sydaVia.s_me = false;
+                sydaVia.Form_sydaVia.all_disp();
+                sydaVia.Form_sydaVia.s_me = true;
                 return;
             }
             else if (info.SubItem.Bounds.Location.X == 削除.Width + ID.Width + NO.Width)
@@ -738,9 +738,9 @@ namespace sydaVia
             }
             else
             {
-                Form_sydaVia.s_me = false;
-                Form_sydaVia.all_disp();
-                Form_sydaVia.s_me = true;
+                sydaVia.Form_sydaVia.s_me = false;
+                sydaVia.Form_sydaVia.all_disp();
+                sydaVia.Form_sydaVia.s_me = true;
                 return;
             }
             s_inp.IDO.BYO10000 = inp.IDO.BYO10000;
@@ -777,9 +777,9 @@ namespace sydaVia
                 TB2.BackColor = System.Drawing.Color.Aqua;
                 TB2.ReadOnly = false;
             }
-            Form_sydaVia.s_me = false;
-            Form_sydaVia.all_disp();
-            Form_sydaVia.s_me = true;
+            sydaVia.Form_sydaVia.s_me = false;
+            sydaVia.Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.s_me = true;
         }
 
         private void 解除B_Click(object sender, System.EventArgs e)
@@ -787,9 +787,9 @@ namespace sydaVia
             Program.L L = Program.L.GetInstance();
 
             L.i_change_al_pos = L.i_change_al_line = this.s_pos = -1;
-            Form_sydaVia.s_me = false;
-            Form_sydaVia.all_disp();
-            Form_sydaVia.s_me = true;
+            sydaVia.Form_sydaVia.s_me = false;
+            sydaVia.Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.s_me = true;
         }
 
         /// <summary>
@@ -907,9 +907,9 @@ namespace sydaVia
                 L.al_DATA.RemoveAt(change.pos);
 
                 L.i_change_al_pos = L.i_change_al_line = s_pos = -1;
-                Form_sydaVia.s_me = true;
+                sydaVia.Form_sydaVia.s_me = true;
                 L.rect_画面 = new Program.RECT_L();
-                Form_sydaVia.all_disp();
+                sydaVia.Form_sydaVia.all_disp();
             }
             else
             {
@@ -938,9 +938,9 @@ namespace sydaVia
                 save_queue_dat.al.Add(recovery);
                 Program.Add_SAVE(save_queue_dat);
                 L.i_change_al_pos = L.i_change_al_line = s_pos = -1;
-                Form_sydaVia.s_me = true;
+                sydaVia.Form_sydaVia.s_me = true;
                 L.rect_画面 = new Program.RECT_L();
-                Form_sydaVia.all_disp();
+                sydaVia.Form_sydaVia.all_disp();
             }
         }
 
@@ -979,10 +979,10 @@ namespace sydaVia
                 if (change.value == this.TB2.Text)
                 {
                     L.i_change_al_pos = L.i_change_al_line = s_pos = -1;
-                    Form_sydaVia.s_me = true;
+                    sydaVia.Form_sydaVia.s_me = true;
                     Program.Set_町内会データ設定();
                     L.rect_画面 = new Program.RECT_L();
-                    Form_sydaVia.all_disp();
+                    sydaVia.Form_sydaVia.all_disp();
                     return;
                 }
                 recovery = new Program.リカバリー();
@@ -1009,10 +1009,10 @@ namespace sydaVia
                 save_queue_dat.al.Add(recovery);
                 Program.Add_SAVE(save_queue_dat);
                 L.i_change_al_pos = L.i_change_al_line = s_pos = -1;
-                Form_sydaVia.s_me = true;
+                sydaVia.Form_sydaVia.s_me = true;
                 Program.Set_町内会データ設定();
                 L.rect_画面 = new Program.RECT_L();
-                Form_sydaVia.all_disp();
+                sydaVia.Form_sydaVia.all_disp();
                 return;
             }
             else if (this.s_pos == 1)
@@ -1021,8 +1021,8 @@ namespace sydaVia
                 if (inp.IDO.BYO10000 == this.s_inp.IDO.BYO10000 && inp.KEIDO.BYO10000 == s_inp.KEIDO.BYO10000)
                 {
                     L.i_change_al_pos = L.i_change_al_line = s_pos = -1;
-                    Form_sydaVia.s_me = true;
-                    Form_sydaVia.all_disp();
+                    sydaVia.Form_sydaVia.s_me = true;
+                    sydaVia.Form_sydaVia.all_disp();
                     return;
                 }
                 recovery = new Program.リカバリー();
@@ -1046,10 +1046,10 @@ namespace sydaVia
                 save_queue_dat.al.Add(recovery);
                 Program.Add_SAVE(save_queue_dat);
                 L.i_change_al_pos = L.i_change_al_line = s_pos = -1;
-                Form_sydaVia.s_me = true;
+                sydaVia.Form_sydaVia.s_me = true;
                 Program.Set_町内会データ設定();
                 L.rect_画面 = new Program.RECT_L();
-                Form_sydaVia.all_disp();
+                sydaVia.Form_sydaVia.all_disp();
             }
         }
         /// <summary>
@@ -1086,9 +1086,9 @@ namespace sydaVia
                     this.s_inp.kiten.X -= 1;
                     this.s_inp.KEIDO.BYO10000 = L.disp_center.keido - (long)((L.fx - this.s_inp.kiten.X) / L.fpx);
                     this.Set_変更LV();
-                    Form_sydaVia.s_me = false;
-                    Form_sydaVia.all_disp();
-                    Form_sydaVia.s_me = true;
+                    sydaVia.Form_sydaVia.s_me = false;
+                    sydaVia.Form_sydaVia.all_disp();
+                    sydaVia.Form_sydaVia.s_me = true;
                     e.SuppressKeyPress = true;
                     break;
                 case 38:
@@ -1099,9 +1099,9 @@ namespace sydaVia
                     this.s_inp.kiten.Y -= 1;
                     this.s_inp.IDO.BYO10000 = L.disp_center.ido - (long)((-L.fy + this.s_inp.kiten.Y) / L.fpy);
                     this.Set_変更LV();
-                    Form_sydaVia.s_me = false;
-                    Form_sydaVia.all_disp();
-                    Form_sydaVia.s_me = true;
+                    sydaVia.Form_sydaVia.s_me = false;
+                    sydaVia.Form_sydaVia.all_disp();
+                    sydaVia.Form_sydaVia.s_me = true;
                     e.SuppressKeyPress = true;
                     break;
                 case 39:
@@ -1113,9 +1113,9 @@ namespace sydaVia
                     this.s_inp.kiten.X += 1;
                     this.s_inp.KEIDO.BYO10000 = L.disp_center.keido - (long)((L.fx - this.s_inp.kiten.X) / L.fpx);
                     this.Set_変更LV();
-                    Form_sydaVia.s_me = false;
-                    Form_sydaVia.all_disp();
-                    Form_sydaVia.s_me = true;
+                    sydaVia.Form_sydaVia.s_me = false;
+                    sydaVia.Form_sydaVia.all_disp();
+                    sydaVia.Form_sydaVia.s_me = true;
                     e.SuppressKeyPress = true;
                     break;
                 case 40:
@@ -1124,9 +1124,9 @@ namespace sydaVia
                     this.s_inp.kiten.Y += 1;
                     this.s_inp.IDO.BYO10000 = L.disp_center.ido - (long)((-L.fy + this.s_inp.kiten.Y) / L.fpy);
                     this.Set_変更LV();
-                    Form_sydaVia.s_me = false;
-                    Form_sydaVia.all_disp();
-                    Form_sydaVia.s_me = true;
+                    sydaVia.Form_sydaVia.s_me = false;
+                    sydaVia.Form_sydaVia.all_disp();
+                    sydaVia.Form_sydaVia.s_me = true;
                     e.SuppressKeyPress = true;
                     break;
             }
@@ -1184,9 +1184,9 @@ namespace sydaVia
                 return;
             }
             id_t.VALUE = t;
-            Form_sydaVia.s_me = false;
-            Form_sydaVia.all_disp();
-            Form_sydaVia.s_me = true;
+            sydaVia.Form_sydaVia.s_me = false;
+            sydaVia.Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.s_me = true;
         }
         /// <summary>
         /// Polled while an editor is enabled. It keeps TB or TB2 over its cell as the list scrolls,

@@ -73,7 +73,7 @@ namespace sydaVia
 
             s_Form_整列 = this;
 
-            this.Owner = sydaVia.Form_sydaVia.GetInstance();
+            this.Owner = sydaVia.Form_sydaVia;
             this.TopMost = true;
             // Places the window just inside the main window's client area: to the right of the 業務
             // tool strip and below the caption bar and the menu tool strip.
@@ -103,7 +103,7 @@ namespace sydaVia
 
             sydaVia.Form_sydaVia.s_form_整列 = null;
             L.rect_画面 = new Program.RECT_L();
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.all_disp();
         }
 
         /// <summary>
@@ -596,7 +596,7 @@ namespace sydaVia
             IDCLB.ColumnWidth = max;
 
             L.rect_画面 = new Program.RECT_L();
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.all_disp();
         }
 
         /// <summary>
@@ -737,7 +737,7 @@ namespace sydaVia
             }
 
             L.rect_画面 = new Program.RECT_L();
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.all_disp();
         }
 
         /// <summary>
@@ -842,7 +842,7 @@ namespace sydaVia
             }
 
             L.rect_画面 = new Program.RECT_L();
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.all_disp();
         }
 
         /// <summary>
@@ -947,7 +947,7 @@ namespace sydaVia
             }
 
             L.rect_画面 = new Program.RECT_L();
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.all_disp();
         }
 
         /// <summary>
@@ -1053,7 +1053,7 @@ namespace sydaVia
             }
 
             L.rect_画面 = new Program.RECT_L();
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.all_disp();
         }
 
         private void 上基準RB_CheckedChanged(object sender, EventArgs e)
@@ -1252,7 +1252,7 @@ namespace sydaVia
             }
 
             L.rect_画面 = new Program.RECT_L();
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.all_disp();
         }
 
         /// <summary>
@@ -1341,7 +1341,7 @@ namespace sydaVia
             }
 
             L.rect_画面 = new Program.RECT_L();
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.all_disp();
         }
 
 
@@ -1549,7 +1549,7 @@ namespace sydaVia
             }
 
             L.rect_画面 = new Program.RECT_L();
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.all_disp();
         }
 
         /// <summary>
@@ -1676,7 +1676,7 @@ namespace sydaVia
             }
 
             L.rect_画面 = new Program.RECT_L();
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.all_disp();
         }
 
         /// <summary>
@@ -1795,7 +1795,7 @@ namespace sydaVia
             }
 
             L.rect_画面 = new Program.RECT_L();
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.all_disp();
         }
 
         /// <summary>
@@ -1920,7 +1920,7 @@ namespace sydaVia
             }
 
             L.rect_画面 = new Program.RECT_L();
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.all_disp();
         }
 
         /// <summary>
@@ -1990,7 +1990,7 @@ namespace sydaVia
             }
             データ数設定();
             L.rect_画面 = new Program.RECT_L();
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.all_disp();
         }
 
         /// <summary>
@@ -2008,7 +2008,7 @@ namespace sydaVia
             データ数設定();
             IDCLV設定();
             L.rect_画面 = new Program.RECT_L();
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.all_disp();
 
 
         }
@@ -2023,7 +2023,7 @@ namespace sydaVia
 
             this.s_対象ID.Clear();
             L.rect_画面 = new Program.RECT_L();
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.all_disp();
         }
     }
 }

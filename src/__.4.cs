@@ -45,7 +45,7 @@ namespace sydaVia
                 SystemInformation.FrameBorderSize.Height
                 + SystemInformation.CaptionHeight
                 + b.s_size_メニューTS.Height);
-            this.Owner = Form_sydaVia.s_form_sydaVia;
+            this.Owner = sydaVia.Form_sydaVia;
 
 			先頭CB.Checked = true;
 			入力CB.Checked = true;
@@ -71,9 +71,9 @@ namespace sydaVia
 					break;
 				}
 			}
-			Form_sydaVia.all_disp();
+			sydaVia.Form_sydaVia.all_disp();
 			// Drops the owner's reference so the search window can be created again.
-			Form_sydaVia.s_form_検索 = null;
+			sydaVia.Form_sydaVia.s_form_検索 = null;
 		}
 		//------------------------------------------------------------
 		private void 検索_Resize(object sender, EventArgs e)
@@ -552,8 +552,8 @@ namespace sydaVia
                 b.disp_center.keido = data.KEIDO.BYO10000;
             }
 
-			Form_sydaVia.s_center = true;
-            Form_sydaVia.all_disp();
+			sydaVia.Form_sydaVia.s_center = true;
+            sydaVia.Form_sydaVia.all_disp();
         }
         //------------------------------------------------------------
         private void 全ID対象CB_CheckedChanged(object sender, EventArgs e)
@@ -617,7 +617,7 @@ namespace sydaVia
 					if( data.bInquery == true )
 					{
 						data.bInquery = false;
-						Form_sydaVia.all_disp();
+						sydaVia.Form_sydaVia.all_disp();
 						break;
 					}
 				}
@@ -701,7 +701,7 @@ namespace sydaVia
 			// Value is cast to int first, so any fractional part is dropped before it becomes the
 			// pen width.
 			b.penCloss.Width = (float)(L)this.線幅UD.Value;
-			Form_sydaVia.all_disp();
+			sydaVia.Form_sydaVia.all_disp();
 		}
     }
 }

@@ -354,7 +354,7 @@ namespace sydaVia
 				this.Location = new Point(this.Location.X , SystemInformation.FrameBorderSize.Height + SystemInformation.CaptionHeight + L.s_size_メニューTS.Height);
 			}
 
-			this.Owner = Form_sydaVia.Form_主画面;
+			this.Owner = sydaVia.Form_sydaVia;
 			this.TopMost = true ;
  
 			s_al_ID.Clear();
@@ -383,8 +383,8 @@ namespace sydaVia
 		private void 表入力_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
 		{
 			// Clears the main form's reference and redraws, so the preview is no longer drawn.
-			Form_sydaVia.s_form_表入力 = null;
-			Form_sydaVia.all_disp();
+			sydaVia.Form_sydaVia.s_form_表入力 = null;
+			sydaVia.Form_sydaVia.all_disp();
 
 		}
 
@@ -503,7 +503,7 @@ namespace sydaVia
 				// least 3 is enforced only in 確定B_Click.
 				int wk = Convert.ToInt32( 幅TB.Text );
 				s_幅 = wk;
-				Form_sydaVia.all_disp();
+				sydaVia.Form_sydaVia.all_disp();
 			}
 			catch
 			{
@@ -517,7 +517,7 @@ namespace sydaVia
 			{
 				int wk = Convert.ToInt32( 高さTB.Text );
 				s_高さ = wk;
-				Form_sydaVia.all_disp();
+				sydaVia.Form_sydaVia.all_disp();
 			}
 			catch
 			{
@@ -556,7 +556,7 @@ namespace sydaVia
 			}
 
 			s_高さ分割数 = (int)縦分割数UD.Value;
-			Form_sydaVia.all_disp();
+			sydaVia.Form_sydaVia.all_disp();
 		}		
 		private void 幅分割数UD_ValueChanged(object sender, System.EventArgs e)
 		{
@@ -586,7 +586,7 @@ namespace sydaVia
 			}
 
 			s_幅分割数 = (int)幅分割数UD.Value;
-			Form_sydaVia.all_disp();
+			sydaVia.Form_sydaVia.all_disp();
 		
 		}
 
@@ -906,14 +906,14 @@ namespace sydaVia
 			// All records from this confirmation go into one queue entry, so they can be undone
 			// together.
 			Program.Add_SAVE(Q);
-			Form_sydaVia.s_msg = "表データを登録しました。";
+			sydaVia.Form_sydaVia.s_msg = "表データを登録しました。";
 
 			Program.Set_町内会データ設定();
 
 			// The stored screen extent is replaced with an empty one before redrawing, so all_disp
 			// recalculates it.
 			L.rect_画面 = new Program.RECT_L();
-			Form_sydaVia.all_disp();
+			sydaVia.Form_sydaVia.all_disp();
 
 			this.Close();
 		

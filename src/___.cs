@@ -257,7 +257,7 @@ namespace sydaVia
 
 			// Setting the main form as owner keeps this tool window above it and closes it along
 			// with the main form.
-			this.Owner = sydaVia.Form_sydaVia.s_Form_sydaVia;
+			this.Owner = sydaVia.Form_sydaVia;
 
 			// 最前面表示指定
 			this.TopMost = true;
@@ -272,9 +272,9 @@ namespace sydaVia
 		{
 			// The main form's reference is cleared on close, so a new instance is created the next
 			// time the tool is opened.
-			Form_sydaVia.s_form_線変更 = null;
+			sydaVia.Form_sydaVia.s_form_線変更 = null;
 
-			Form_sydaVia.all_disp();
+			sydaVia.Form_sydaVia.all_disp();
 		}
 
 		private void 線変更_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
@@ -648,8 +648,8 @@ namespace sydaVia
 
 			変更データL.Text = "";
 
-			if (Form_sydaVia.s_form_データ件数 != null) {
-				Form_sydaVia.s_form_データ件数.Set_データ件数();
+			if (sydaVia.Form_sydaVia.s_form_データ件数 != null) {
+				sydaVia.Form_sydaVia.s_form_データ件数.Set_データ件数();
 			}
 
 			sydaVia.Form_sydaVia.all_disp();
@@ -717,7 +717,7 @@ namespace sydaVia
 						inp_data.form_画像表示.s_pos -=1;
 					}
 					if (inp_data.manage_pos == x05_store.POS) {
-						inp_data.pos -= s_inp_旧.data_len;
+						inp_data.pos -= (int)s_inp_旧.data_len;
 					}
 				}
 
@@ -741,8 +741,8 @@ namespace sydaVia
 					// above depends on s_pos still pointing at the deleted item.
 					l.al_DATA.RemoveAt(s_pos);
 
-					if (Form_sydaVia.s_form_データ件数 != null) {
-						Form_sydaVia.s_form_データ件数.Set_データ件数();
+					if (sydaVia.Form_sydaVia.s_form_データ件数 != null) {
+						sydaVia.Form_sydaVia.s_form_データ件数.Set_データ件数();
 					}
 
 					if (sydaVia.Form_sydaVia.s_form_検索 != null) {
@@ -763,7 +763,7 @@ namespace sydaVia
 					Program.DISP_DATA data = (Program.DISP_DATA)l.al_DISP[ii];
 
 					if (data.manage_pos == x03_store.POS) {
-						data.pos -= s_disp_旧.data_len;
+						data.pos -= (int)s_disp_旧.data_len;
 					}
 				}
 

@@ -199,7 +199,7 @@ namespace sydaVia
                                      SystemInformation.CaptionHeight + ip.s_size_メニューTS.Height);
             }
             /////////////////////////////////////////////////////////////////////////////
-            Owner = Form_sydaVia.s_Form_sydaVia;//常に呼び出し元の前面 // モードレス子Form扱い
+            Owner = sydaVia.Form_sydaVia;//常に呼び出し元の前面 // モードレス子Form扱い
             s_file = System.IO.Path.GetFileName(s_filename);
             lc = s_file.LastIndexOf(".");
             if (lc != -1)
@@ -279,7 +279,7 @@ namespace sydaVia
             /////////////////////////////////////////////////////////////////////////////
             if (s_proc == 1)
             {
-                Form_sydaVia.s_form_データ入力.s_inp.form_画像表示 = null;
+                sydaVia.Form_sydaVia.s_form_データ入力.s_inp.form_画像表示 = null;
             }
             else if (s_proc == 2)
             {
@@ -294,7 +294,7 @@ namespace sydaVia
                     Target.form_データ変更.s_inp.form_画像表示 = null;
                 }
             }
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.all_disp();
         }
         /////////////////////////////////////////////////////////////////////////////
         /// <summary>描画</summary>
@@ -308,7 +308,7 @@ namespace sydaVia
             Opacity = r;
             if (s_proc == 1)
             {
-                Form_sydaVia.s_form_データ入力.s_inp.p_form_画像表示 = new Point(Location.X + Size.Width / 2,Location.Y + Size.Height / 2);
+                sydaVia.Form_sydaVia.s_form_データ入力.s_inp.p_form_画像表示 = new Point(Location.X + Size.Width / 2,Location.Y + Size.Height / 2);
             }
             else if (s_proc == 2)
             {
@@ -341,7 +341,7 @@ namespace sydaVia
             if (ip.b_自動スクロール)
             {
                 Invalidate();
-                Form_sydaVia.all_disp();
+                sydaVia.Form_sydaVia.all_disp();
                 return;
             }
             s_first = true;
@@ -370,7 +370,7 @@ namespace sydaVia
             画像P.Width = this.Width - SystemInformation.FrameBorderSize.Width * 2 - s_透過度TB_Width;
             s_first = false;
             Invalidate();
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.all_disp();
         }
         /////////////////////////////////////////////////////////////////////////////
         /// <summary>縮小</summary>
@@ -414,7 +414,7 @@ namespace sydaVia
             }
             s_first = false;
             Invalidate();
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.all_disp();
         }
         /////////////////////////////////////////////////////////////////////////////
         /// <summary>終了</summary>
@@ -422,7 +422,7 @@ namespace sydaVia
         private void 終了ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Close();
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.all_disp();
         }
         /////////////////////////////////////////////////////////////////////////////
         /// <summary>サイズ変更</summary>
@@ -454,7 +454,7 @@ namespace sydaVia
                 if (yr <= 1 && xr <= 1)
                 {
                     Invalidate();
-                    Form_sydaVia.all_disp();
+                    sydaVia.Form_sydaVia.all_disp();
                     return;
                 }
                 if (!ip.b_縦横比率維持)
@@ -462,7 +462,7 @@ namespace sydaVia
                     画像PB.Height = 画像P.Height;
                     画像PB.Width = 画像P.Width;
                     Invalidate();
-                    Form_sydaVia.all_disp();
+                    sydaVia.Form_sydaVia.all_disp();
                     return;
                 }
                 if (yr < xr)
@@ -476,7 +476,7 @@ namespace sydaVia
                     画像PB.Width = (int)Math.Round(画像P.Height * s_縦横比);
                 }
                 Invalidate();
-                Form_sydaVia.all_disp();
+                sydaVia.Form_sydaVia.all_disp();
                 return;
             }
             if (!ip.b_縦横比率維持)
@@ -484,7 +484,7 @@ namespace sydaVia
                 画像PB.Height = 画像P.Height;
                 画像PB.Width = 画像P.Width;
                 Invalidate();
-                Form_sydaVia.all_disp();
+                sydaVia.Form_sydaVia.all_disp();
                 return;
             }
             if (yr <= 1 && xr <= 1)
@@ -512,7 +512,7 @@ namespace sydaVia
                     this.Height = w;
                 }
                 Invalidate();
-                Form_sydaVia.all_disp();
+                sydaVia.Form_sydaVia.all_disp();
                 return;
             }
 
@@ -539,7 +539,7 @@ namespace sydaVia
                 this.Width = w;
             }
             Invalidate();
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.all_disp();
         }
         /////////////////////////////////////////////////////////////////////////////
         /// <summary>移動</summary>
@@ -550,7 +550,7 @@ namespace sydaVia
             /////////////////////////////////////////////////////////////////////////////
             if (s_proc == 1)
             {
-                Form_sydaVia.s_form_データ入力.s_inp.p_form_画像表示 = new Point(Location.X + Size.Width / 2,
+                sydaVia.Form_sydaVia.s_form_データ入力.s_inp.p_form_画像表示 = new Point(Location.X + Size.Width / 2,
                                                                                               Location.Y + (Size.Height - 34) / 2);
             }
             else if (s_proc == 2)
@@ -564,7 +564,7 @@ namespace sydaVia
                 Program.INP_DATA Target = (Program.INP_DATA)ip.al_DATA[s_pos];
                 Target.form_データ変更.s_inp.p_form_画像表示= new Point(Location.X + Size.Width / 2, Location.Y + (Size.Height - 34) / 2);
             }
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.all_disp();
         }
         /////////////////////////////////////////////////////////////////////////////
         /// <summary>キー(L , S , E)</summary>
@@ -589,7 +589,7 @@ namespace sydaVia
                 if (ip.b_自動スクロール)
                 {
                     Invalidate();
-                    Form_sydaVia.all_disp();
+                    sydaVia.Form_sydaVia.all_disp();
                     return;
                 }
                 s_first = true;
@@ -618,7 +618,7 @@ namespace sydaVia
                 画像P.Width = this.Width - SystemInformation.FrameBorderSize.Width * 2-s_透過度TB_Width;
                 s_first = false;
                 Invalidate();
-                Form_sydaVia.all_disp();
+                sydaVia.Form_sydaVia.all_disp();
             }
             else if (e.KeyCode == Keys.S)
             {
@@ -656,7 +656,7 @@ namespace sydaVia
                 }
                 s_first = false;
                 Invalidate();
-                Form_sydaVia.all_disp();
+                sydaVia.Form_sydaVia.all_disp();
             }
             else if (e.KeyCode == Keys.E)
             {
@@ -680,7 +680,7 @@ namespace sydaVia
         private void 透過度TB_Scroll(object sender, EventArgs e)
         {
             Invalidate();
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.all_disp();
         }
         #endregion
 

@@ -56,7 +56,7 @@ namespace sydaVia
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(sydaVia.一括削除));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(global::sydaVia.一括削除));
             this.作成IDL = new System.Windows.Forms.Label();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.削除IDCB = new System.Windows.Forms.ComboBox();
@@ -130,7 +130,7 @@ namespace sydaVia
 
             // This form registers itself statically and stays above its owner while open.
             s_Form_一括削除 =this;
-            this.Owner = sydaVia.Form_sydaVia.s_sydaVia;
+            this.Owner = sydaVia.Form_sydaVia;
             this.TopMost = true;
             // The size at load time becomes the minimum enforced in Resize.
             this.sc_Width_Min=this.Width;
@@ -360,11 +360,11 @@ namespace sydaVia
                     Program.Set_町内会データ設定();
                     // A fresh RECT_L replaces the screen rectangle before everything is redrawn.
                     lib.rect_画面=new Program.RECT_L();
-                    Form_sydaVia.s_msg=lib.st_支援者名称 + "データを削除しました。";
-                    Form_sydaVia.all_disp();
+                    sydaVia.Form_sydaVia.s_msg=lib.st_支援者名称 + "データを削除しました。";
+                    sydaVia.Form_sydaVia.all_disp();
                     //件数表示更新
-                    if(Form_sydaVia.s_form_データ件数!=null){
-                        Form_sydaVia.s_form_データ件数.Set_データ件数();
+                    if(sydaVia.Form_sydaVia.s_form_データ件数!=null){
+                        sydaVia.Form_sydaVia.s_form_データ件数.Set_データ件数();
                     }
                     this.Close();
                 }
@@ -404,11 +404,11 @@ namespace sydaVia
                     }
                     Program.Set_町内会データ設定();
                     lib.rect_画面=new Program.RECT_L();
-                    Form_sydaVia.s_msg=lib.st_対象者名称 + "データを削除しました。";
-                    Form_sydaVia.all_disp();
+                    sydaVia.Form_sydaVia.s_msg=lib.st_対象者名称 + "データを削除しました。";
+                    sydaVia.Form_sydaVia.all_disp();
                     //件数表示更新
-                    if(Form_sydaVia.s_form_データ件数!=null){
-                        Form_sydaVia.s_form_データ件数.Set_データ件数();
+                    if(sydaVia.Form_sydaVia.s_form_データ件数!=null){
+                        sydaVia.Form_sydaVia.s_form_データ件数.Set_データ件数();
                     }
                     this.Close();
                 }
@@ -443,11 +443,11 @@ namespace sydaVia
                 }
                 Program.Set_町内会データ設定();
                 lib.rect_画面=new Program.RECT_L();
-                Form_sydaVia.s_msg=q_d.STR[1] + "データを削除しました。";
-                Form_sydaVia.all_disp();
+                sydaVia.Form_sydaVia.s_msg=q_d.STR[1] + "データを削除しました。";
+                sydaVia.Form_sydaVia.all_disp();
                 //件数表示更新
-                if(Form_sydaVia.s_form_データ件数!=null){
-                    Form_sydaVia.s_form_データ件数.Set_データ件数();
+                if(sydaVia.Form_sydaVia.s_form_データ件数!=null){
+                    sydaVia.Form_sydaVia.s_form_データ件数.Set_データ件数();
                 }
                 this.Close();
                 // Input deletion ends here, so the background pass below runs only for kind 2.
@@ -485,11 +485,11 @@ namespace sydaVia
             }
             Program.Set_町内会データ設定();
             lib.rect_画面=new Program.RECT_L();
-            Form_sydaVia.s_msg=q_d.STR[1] + "データを削除しました。";
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.s_msg=q_d.STR[1] + "データを削除しました。";
+            sydaVia.Form_sydaVia.all_disp();
             //件数表示更新
-            if(Form_sydaVia.s_form_データ件数!=null){
-                Form_sydaVia.s_form_データ件数.Set_データ件数();
+            if(sydaVia.Form_sydaVia.s_form_データ件数!=null){
+                sydaVia.Form_sydaVia.s_form_データ件数.Set_データ件数();
             }
             this.Close();
         }

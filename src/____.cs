@@ -143,13 +143,13 @@ namespace sydaVia
 
       s_Form_背景変更 = this;
 
-      this.Owner = Form_sydaVia.ActiveForm;
+      this.Owner = sydaVia.Form_sydaVia;
       this.TopMost = true;
 
       sc_Width_Min = this.Width;
       sc_Height_Min = this.Height;
 
-      Form_sydaVia.s_size_背景変更 = new Size(this.Width, this.Height);
+      sydaVia.Form_sydaVia.s_size_背景変更 = new Size(this.Width, this.Height);
 
       Location = s_location;
       // This keeps the window's top edge below the main window's frame, caption and menu strip.
@@ -160,7 +160,7 @@ namespace sydaVia
 
       // s_disp is a working copy. Edits go only to the copy until 変更 writes a rebuilt entry back,
       // so the stored item at s_haikei_pos stays the reference for the red/blue comparisons.
-      Program.DISP_DATA dd = (Program.DISP_DATA)l.al_DISP[Form_sydaVia.s_haikei_pos];
+      Program.DISP_DATA dd = (Program.DISP_DATA)l.al_DISP[sydaVia.Form_sydaVia.s_haikei_pos];
       s_disp.copy(dd);
 
       if (dd.al_name.Count > 0)
@@ -185,7 +185,7 @@ namespace sydaVia
 
       ID名L.Text = "ID：" + dm.MEISYO;
 
-      if (Form_sydaVia.s_メニュー明細 != null)
+      if (sydaVia.Form_sydaVia.s_メニュー明細 != null)
       {
         IDLB.Enabled = false;
       }
@@ -259,9 +259,9 @@ namespace sydaVia
     {
       // Clearing s_haikei_pos tells the main window that no item is being edited, and the redraw
       // drops this window's marks.
-      Form_sydaVia.s_form_背景変更 = null;
-      Form_sydaVia.s_haikei_pos = -1;
-      Form_sydaVia.all_disp();
+      sydaVia.Form_sydaVia.s_form_背景変更 = null;
+      sydaVia.Form_sydaVia.s_haikei_pos = -1;
+      sydaVia.Form_sydaVia.all_disp();
     }
 
     /// <summary>
@@ -325,7 +325,7 @@ namespace sydaVia
       Program.COORDINATE 基点経度 = new Program.COORDINATE();
       Program.DISP_MANAGE dm;
       Program.L l = Program.L.GetInstance();
-      Program.DISP_DATA dd = (Program.DISP_DATA)l.al_DISP[Form_sydaVia.s_haikei_pos];
+      Program.DISP_DATA dd = (Program.DISP_DATA)l.al_DISP[sydaVia.Form_sydaVia.s_haikei_pos];
 
       if ((l.b_テキスト入力フォント変更 == true) && (s_line == false))
       {
@@ -337,7 +337,7 @@ namespace sydaVia
 
         if (IDLB.SelectedIndex != -1)
         {
-          if (Form_sydaVia.s_メニュー明細 == null)
+          if (sydaVia.Form_sydaVia.s_メニュー明細 == null)
           {
             dm = (Program.DISP_MANAGE)l.al_DISP_MANAGE[IDLB.SelectedIndex];
           }
@@ -345,7 +345,7 @@ namespace sydaVia
           {
             // With a menu detail selected, the list holds only that one ID, so the category comes
             // from the menu ID and not from the list index.
-            dm = (Program.DISP_MANAGE)l.al_DISP_MANAGE[Program.SET_DISP_MANAGE_POS(Form_sydaVia.s_メニュー明細.ID)];
+            dm = (Program.DISP_MANAGE)l.al_DISP_MANAGE[Program.SET_DISP_MANAGE_POS(sydaVia.Form_sydaVia.s_メニュー明細.ID)];
           }
           テキストTB.Font = new System.Drawing.Font(dm.Font.Name, (float)l.s_TEXT_POINT, dm.Font.Style);
           テキストTB.ForeColor = dm.brush.Color;
@@ -358,13 +358,13 @@ namespace sydaVia
 
         if (IDLB.SelectedIndex != -1)
         {
-          if (Form_sydaVia.s_メニュー明細 == null)
+          if (sydaVia.Form_sydaVia.s_メニュー明細 == null)
           {
             dm = (Program.DISP_MANAGE)l.al_DISP_MANAGE[IDLB.SelectedIndex];
           }
           else
           {
-            dm = (Program.DISP_MANAGE)l.al_DISP_MANAGE[Program.SET_DISP_MANAGE_POS(Form_sydaVia.s_メニュー明細.ID)];
+            dm = (Program.DISP_MANAGE)l.al_DISP_MANAGE[Program.SET_DISP_MANAGE_POS(sydaVia.Form_sydaVia.s_メニュー明細.ID)];
           }
           テキストTB.Font = new System.Drawing.Font(dm.Font.Name, (float)9, dm.Font.Style);
         }
@@ -516,14 +516,14 @@ namespace sydaVia
 
       foreach (Program.DISP_MANAGE dm in l.al_DISP_MANAGE)
       {
-        if (Form_sydaVia.s_メニュー明細 != null)
+        if (sydaVia.Form_sydaVia.s_メニュー明細 != null)
         {
-          if (Form_sydaVia.s_メニュー明細.ID != dm.ID) continue;
+          if (sydaVia.Form_sydaVia.s_メニュー明細.ID != dm.ID) continue;
         }
         IDLB.Items.Add(dm.MEISYO);
       }
 
-      if (Form_sydaVia.s_メニュー明細 != null)
+      if (sydaVia.Form_sydaVia.s_メニュー明細 != null)
       {
         IDLB.SelectedIndex = 0;
       }
@@ -556,22 +556,22 @@ namespace sydaVia
         s_op = 1;
         基点GB.Enabled = true;
         基点GB.ForeColor = Color.Red;
-        Form_sydaVia.all_disp();
+        sydaVia.Form_sydaVia.all_disp();
         this.Invalidate();
-        Form_sydaVia.Focus();
+        sydaVia.Form_sydaVia.Focus();
       }
       else if ((IDGB.Location.X <= e.X) && (IDGB.Location.X + IDGB.Size.Width >= e.X)
            && (IDGB.Location.Y <= e.Y) && (IDGB.Location.Y + IDGB.Size.Height >= e.Y))
       {
         // With a menu detail selected the ID is fixed, so ID mode cannot be entered.
-        if (Form_sydaVia.s_メニュー明細 == null)
+        if (sydaVia.Form_sydaVia.s_メニュー明細 == null)
         {
           if (s_op == 3) return;
 
           s_op = 3;
           IDGB.Enabled = true;
           IDGB.ForeColor = Color.Red;
-          Form_sydaVia.all_disp();
+          sydaVia.Form_sydaVia.all_disp();
           this.Invalidate();
         }
       }
@@ -585,7 +585,7 @@ namespace sydaVia
           s_op = 4;
           存在期間GB.Enabled = true;
           存在期間GB.ForeColor = Color.Red;
-          Form_sydaVia.all_disp();
+          sydaVia.Form_sydaVia.all_disp();
           this.Invalidate();          
 
         }
@@ -597,13 +597,13 @@ namespace sydaVia
         // refused when it is text.
         if (IDLB.SelectedIndex != -1)
         {
-          if (Form_sydaVia.s_メニュー明細 == null)
+          if (sydaVia.Form_sydaVia.s_メニュー明細 == null)
           {
             dm = (Program.DISP_MANAGE)l.al_DISP_MANAGE[IDLB.SelectedIndex];
           }
           else
           {
-            dm = (Program.DISP_MANAGE)l.al_DISP_MANAGE[Program.SET_DISP_MANAGE_POS(Form_sydaVia.s_メニュー明細.ID)];
+            dm = (Program.DISP_MANAGE)l.al_DISP_MANAGE[Program.SET_DISP_MANAGE_POS(sydaVia.Form_sydaVia.s_メニュー明細.ID)];
           }
 
           if (Program.IS_TEXT(dm.ID) == false) return;
@@ -614,7 +614,7 @@ namespace sydaVia
         s_op = 9;
         テキストGB.Enabled = true;
         テキストGB.ForeColor = Color.Red;
-        Form_sydaVia.all_disp();
+        sydaVia.Form_sydaVia.all_disp();
         this.Invalidate();
       }
       else if ((線入力GB.Location.X <= e.X) && (線入力GB.Location.X + 線入力GB.Size.Width >= e.X)
@@ -622,13 +622,13 @@ namespace sydaVia
       {
         if (IDLB.SelectedIndex != -1)
         {
-          if (Form_sydaVia.s_メニュー明細 == null)
+          if (sydaVia.Form_sydaVia.s_メニュー明細 == null)
           {
             dm = (Program.DISP_MANAGE)l.al_DISP_MANAGE[IDLB.SelectedIndex];
           }
           else
           {
-            dm = (Program.DISP_MANAGE)l.al_DISP_MANAGE[Program.SET_DISP_MANAGE_POS(Form_sydaVia.s_メニュー明細.ID)];
+            dm = (Program.DISP_MANAGE)l.al_DISP_MANAGE[Program.SET_DISP_MANAGE_POS(sydaVia.Form_sydaVia.s_メニュー明細.ID)];
           }
 
           if (Program.IS_TEXT(dm.ID)) return;
@@ -639,9 +639,9 @@ namespace sydaVia
         s_op = 10;
         線入力GB.Enabled = true;
         線入力GB.ForeColor = Color.Red;
-        Form_sydaVia.all_disp();
+        sydaVia.Form_sydaVia.all_disp();
         this.Invalidate();
-        Form_sydaVia.Focus();
+        sydaVia.Form_sydaVia.Focus();
       }
     }
 
@@ -666,7 +666,7 @@ namespace sydaVia
       }
       s_基点緯度 = this.基点緯度.Text;
       s_disp.IDO.BYO10000 = pd.BYO10000;
-      Form_sydaVia.all_disp();
+      sydaVia.Form_sydaVia.all_disp();
       this.Invalidate();
     }
 
@@ -689,7 +689,7 @@ namespace sydaVia
       }
       s_基点経度 = this.基点経度.Text;
       s_disp.KEIDO.BYO10000 = pd.BYO10000;
-      Form_sydaVia.all_disp();
+      sydaVia.Form_sydaVia.all_disp();
       this.Invalidate();
     }
 
@@ -705,13 +705,13 @@ namespace sydaVia
 
       if (IDLB.SelectedIndex != -1)
       {
-        if (Form_sydaVia.s_メニュー明細 == null)
+        if (sydaVia.Form_sydaVia.s_メニュー明細 == null)
         {
           dm = (Program.DISP_MANAGE)l.al_DISP_MANAGE[IDLB.SelectedIndex];
         }
         else
         {
-          dm = (Program.DISP_MANAGE)l.al_DISP_MANAGE[Program.SET_DISP_MANAGE_POS(Form_sydaVia.s_メニュー明細.ID)];
+          dm = (Program.DISP_MANAGE)l.al_DISP_MANAGE[Program.SET_DISP_MANAGE_POS(sydaVia.Form_sydaVia.s_メニュー明細.ID)];
         }
 
         // A category may change only to one of the same kind, text to text or line to line. On
@@ -743,7 +743,7 @@ namespace sydaVia
           テキストTB.Font = new System.Drawing.Font(dm.Font.Name, (float)9, dm.Font.Style);
           テキストTB.ForeColor = this.ForeColor;
         }
-        Form_sydaVia.all_disp();
+        sydaVia.Form_sydaVia.all_disp();
         this.Invalidate();
       }
     }
@@ -967,7 +967,7 @@ namespace sydaVia
       else
         テキストTB.ForeColor = Color.Blue;
 
-      Form_sydaVia.all_disp();
+      sydaVia.Form_sydaVia.all_disp();
       this.Invalidate();
     }
 
@@ -1031,8 +1031,8 @@ namespace sydaVia
       s_disp.al_pos.RemoveAt(s_disp.al_pos.Count - 1);
       s_line_end = false;
       if (s_apt != null) s_apt = null;
-      Form_sydaVia.all_disp();
-      Form_sydaVia.Focus();
+      sydaVia.Form_sydaVia.all_disp();
+      sydaVia.Form_sydaVia.Focus();
 
     }
 
@@ -1055,8 +1055,8 @@ namespace sydaVia
 
         s_line_end = false;
         s_disp.al_pos.Clear();
-                Form_sydaVia.all_disp();
-        Form_sydaVia.Focus();
+                sydaVia.Form_sydaVia.all_disp();
+        sydaVia.Form_sydaVia.Focus();
       }
     }
 
@@ -1183,7 +1183,7 @@ namespace sydaVia
       }
 
 
-      Program.DISP_DATA dd_old = (Program.DISP_DATA)l.al_DISP[Form_sydaVia.s_haikei_pos];
+      Program.DISP_DATA dd_old = (Program.DISP_DATA)l.al_DISP[sydaVia.Form_sydaVia.s_haikei_pos];
       // While b_日付入力中 is false, 日付チェック also rejects non-empty dates that parse to zero. That
       // stricter check runs only here on save, and the flag is set back to true on both paths.
       l.b_日付入力中 = false;
@@ -1332,7 +1332,7 @@ namespace sydaVia
 
       // The undo record holds a copy of the item as it was before the change. It is queued before
       // the item is replaced, and the new state is attached only after Change_DISP_DATA succeeds.
-      dd_r.区分 = (uint)Program.区分.背景;
+      dd_r.区分 = (int)Program.区分.背景;
       dd_r.背景_旧 = new Program.DISP_DATA();
       dd_r.背景_旧.copy(dd_old);
 
@@ -1434,16 +1434,16 @@ namespace sydaVia
       dd_r.背景_新 = new Program.DISP_DATA();
       dd_r.背景_新.copy(dd);
 
-      Form_sydaVia.s_msg = "背景データを変更しました。";
+      sydaVia.Form_sydaVia.s_msg = "背景データを変更しました。";
 
       // Rebuilding the neighbourhood data and resetting rect_画面 makes the main view rebuild from
       // the changed list.
       Program.Set_町内会データ設定();
       l.rect_画面 = new Program.RECT_L();
-      Form_sydaVia.all_disp();
-            if (Form_sydaVia.s_form_データ件数 != null)
+      sydaVia.Form_sydaVia.all_disp();
+            if (sydaVia.Form_sydaVia.s_form_データ件数 != null)
             {
-                Form_sydaVia.s_form_データ件数.Set_データ件数();
+                sydaVia.Form_sydaVia.s_form_データ件数.Set_データ件数();
             }
       Close();
     }
@@ -1466,7 +1466,7 @@ namespace sydaVia
         return;
       }
 
-      Program.DISP_DATA dd = (Program.DISP_DATA)l.al_DISP[Form_sydaVia.s_haikei_pos];
+      Program.DISP_DATA dd = (Program.DISP_DATA)l.al_DISP[sydaVia.Form_sydaVia.s_haikei_pos];
 
       Program.X03_STORE L03 = Program.Get_背景データ管理情報位置(dd.manage_pos);
       // The management block is looked up before manage_pos is cleared, since the lookup needs the
@@ -1476,7 +1476,7 @@ namespace sydaVia
       // Entries after this one that share its management block move back by this item's data
       // length, because the item's bytes are removed from that block. Entries before it keep their
       // offsets.
-      for (I = Form_sydaVia.s_haikei_pos + 1; I < l.al_DISP.Count; I++)
+      for (I = sydaVia.Form_sydaVia.s_haikei_pos + 1; I < l.al_DISP.Count; I++)
       {
         Program.DISP_DATA dd2 = (Program.DISP_DATA)l.al_DISP[I];
 
@@ -1500,7 +1500,7 @@ namespace sydaVia
 
       Program.リカバリー dd_r = new Program.リカバリー();
 
-      dd_r.区分 = (uint)Program.区分.背景;
+      dd_r.区分 = (int)Program.区分.背景;
       dd_r.背景_旧 = new Program.DISP_DATA();
       dd_r.背景_旧.copy(dd);
 
@@ -1510,14 +1510,14 @@ namespace sydaVia
 
       // The entry is removed by index only after the undo record copied it. After this,
       // s_haikei_pos points at a different entry or past the end, so FormClosed resets it to -1.
-      l.al_DISP.RemoveAt(Form_sydaVia.s_haikei_pos);
+      l.al_DISP.RemoveAt(sydaVia.Form_sydaVia.s_haikei_pos);
 
-      Form_sydaVia.s_msg = "背景データを削除しました。";
+      sydaVia.Form_sydaVia.s_msg = "背景データを削除しました。";
 
 
       Program.Set_町内会データ設定();
       l.rect_画面 = new Program.RECT_L();
-      Form_sydaVia.all_disp();
+      sydaVia.Form_sydaVia.all_disp();
       Close();
     }
   }

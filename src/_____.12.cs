@@ -51,13 +51,13 @@ namespace sydaVia
             Program.L l = Program.L.GetInstance();
 
             絵文字登録.s_Form_絵文字登録 = this;
-            this.Owner = Form_sydaVia.s_Form_sydaVia;
+            this.Owner = sydaVia.Form_sydaVia;
             // The size at load becomes the minimum that the Resize handler enforces.
             sc_Width_Min = this.Width;
             sc_Height_Min = this.Height;
 
             //フォント設定
-            Form_sydaVia.Get_Font();
+            sydaVia.Form_sydaVia.Get_Font();
             // フォント選択
             フォント名LB.Items.Clear();
             // Stays -1 when the saved font is not in al_FONT, leaving no font selected, which
@@ -87,7 +87,7 @@ namespace sydaVia
         private void 絵文字登録_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
         {
             // Clears the owner's reference so a new instance can be opened after closing.
-            Form_sydaVia.s_form_絵文字登録 = null;
+            sydaVia.Form_sydaVia.s_form_絵文字登録 = null;
         }
         private void 絵文字登録_Resize(object sender, System.EventArgs e)
         {

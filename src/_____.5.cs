@@ -984,7 +984,7 @@ namespace sydaVia
                     // data_len 120, a record at pos 500 moves to 380.
                     if (data.manage_pos == store.POS)
                     {
-                        data.pos -= s_inp_塗潰し_旧.data_len;
+                        data.pos -= (int)s_inp_塗潰し_旧.data_len;
                     }
                 }
                 // The block's total length shrinks by the same amount before it is written back,

@@ -755,13 +755,13 @@ namespace sydaVia
 			//
 			s_Form_データ変更 = this;
 			l.s_データ変更 = Size;
-			Owner = Form_sydaVia.s_Form_sydaVia;
+			Owner = sydaVia.Form_sydaVia;
 			TopMost = true;
 			sc_Width_Min = this.Width;
 			sc_Height_Min = this.Height;
 			// The measured size is stored for the next time this dialog opens, and also serves as
 			// the resize minimum.
-			Form_sydaVia.s_size_データ変更 = new Size(this.Width, this.Height);	//次回表示サイズ設定
+			sydaVia.Form_sydaVia.s_size_データ変更 = new Size(this.Width, this.Height);	//次回表示サイズ設定
 			Location = s_location;				//表示位置
 			//
 			//編集用領域に管理情報設定
@@ -876,8 +876,8 @@ namespace sydaVia
 			else
 				s_平行移動 = false;
 			// This dialog becomes the active entry only if no other entry is already being edited.
-			if (Form_sydaVia.s_pos == -1)
-				Form_sydaVia.s_pos = s_pos;
+			if (sydaVia.Form_sydaVia.s_pos == -1)
+				sydaVia.Form_sydaVia.s_pos = s_pos;
 			//
 			//リンクデータの場合、表示
 			//
@@ -925,12 +925,12 @@ namespace sydaVia
 			{
 				Program.INP_DATA dat = (Program.INP_DATA)l.al_DATA[s_pos];
 				dat.form_データ変更 = null;
-				if (Form_sydaVia.s_pos == s_pos)
-					Form_sydaVia.s_pos = -1;
+				if (sydaVia.Form_sydaVia.s_pos == s_pos)
+					sydaVia.Form_sydaVia.s_pos = -1;
 			}
 			if(s_絵文字選択 != null)
 				s_絵文字選択.Close();
-			Form_sydaVia.all_disp();	//再表示
+			sydaVia.Form_sydaVia.all_disp();	//再表示
 		}
 		/// <summary>
 		/// データ変更画面リサイズ時最小値チェック
@@ -1316,9 +1316,9 @@ namespace sydaVia
 			s_old_フォントサイズUD = フォントサイズUD.Text;
 			// s_me is lowered only for the duration of this redraw of the main map and restored
 			// right after.
-			Form_sydaVia.s_me = false;
-			Form_sydaVia.all_disp();
-			Form_sydaVia.s_me = true;
+			sydaVia.Form_sydaVia.s_me = false;
+			sydaVia.Form_sydaVia.all_disp();
+			sydaVia.Form_sydaVia.s_me = true;
 		}
 		/// <summary>
 		/// データ変更画面ID表示設定
@@ -1368,9 +1368,9 @@ namespace sydaVia
 					}
 					if (i_cnt == 1)
 						continue;
-					if (Form_sydaVia.s_メニュー明細 != null)
+					if (sydaVia.Form_sydaVia.s_メニュー明細 != null)
 					{
-						if (Form_sydaVia.s_メニュー明細.ID != items.ID)
+						if (sydaVia.Form_sydaVia.s_メニュー明細.ID != items.ID)
 							continue;
 					}
 					ID.Items.Add(items.ID + " " + items.MEISYO);
@@ -1398,9 +1398,9 @@ namespace sydaVia
 							//
 							//表示対象画面外
 							//
-							if (Form_sydaVia.s_メニュー明細 != null)
+							if (sydaVia.Form_sydaVia.s_メニュー明細 != null)
 							{
-								if (Form_sydaVia.s_メニュー明細.ID != ws)
+								if (sydaVia.Form_sydaVia.s_メニュー明細.ID != ws)
 									continue;
 							}
 							ID.Items.Add(ws);
@@ -1456,13 +1456,13 @@ namespace sydaVia
 			//
 			//入力状態のデータによりメッセージ表示
 			//
-			if ((Form_sydaVia.s_pos != -1) && (Form_sydaVia.s_pos != s_pos))
+			if ((sydaVia.Form_sydaVia.s_pos != -1) && (sydaVia.Form_sydaVia.s_pos != s_pos))
 			{
 				// Another entry's dialog was active. Its mode is reset to display-only before this
 				// dialog takes over Form_sydaVia.s_pos.
 				RESET();
 			}
-			Form_sydaVia.s_pos = s_pos;
+			sydaVia.Form_sydaVia.s_pos = s_pos;
 			//
 			//基点クリック処理
 			//
@@ -1490,9 +1490,9 @@ namespace sydaVia
 						s_op = 1;
 						基点GB.Enabled = true;
 						基点GB.ForeColor = Color.Red;
-						Form_sydaVia.all_disp();
+						sydaVia.Form_sydaVia.all_disp();
 						Invalidate();
-						Form_sydaVia.Focus();
+						sydaVia.Form_sydaVia.Focus();
 				return;
 			}
 			//
@@ -1503,7 +1503,7 @@ namespace sydaVia
 				(IDGB.Location.Y <= e.Y) && 
 				((IDGB.Location.Y + IDGB.Size.Height) >= e.Y))
 			{
-				if (Form_sydaVia.s_メニュー明細 != null)
+				if (sydaVia.Form_sydaVia.s_メニュー明細 != null)
 					return;
 				if (s_絵文字選択 != null)
 				{
@@ -1522,7 +1522,7 @@ namespace sydaVia
 					s_op = 3;
 					IDGB.Enabled = true;
 					IDGB.ForeColor = Color.Red;
-					Form_sydaVia.all_disp();
+					sydaVia.Form_sydaVia.all_disp();
 					Invalidate();
 				return;
 			}
@@ -1553,7 +1553,7 @@ namespace sydaVia
 					s_op = 4;
 					存在期間GB.Enabled = true;
 					存在期間GB.ForeColor = Color.Red;
-					Form_sydaVia.all_disp();
+					sydaVia.Form_sydaVia.all_disp();
 					Invalidate();
 				return;
 			}
@@ -1597,7 +1597,7 @@ namespace sydaVia
 					s_op = 9;
 					テキストGB.Enabled = true;
 					テキストGB.ForeColor = Color.Red;
-					Form_sydaVia.all_disp();
+					sydaVia.Form_sydaVia.all_disp();
 					Invalidate();
 				return;
 			}
@@ -1638,9 +1638,9 @@ namespace sydaVia
 					s_op = 10;
 					線面入力GB.Enabled = true;
 					線面入力GB.ForeColor = Color.Red;
-					Form_sydaVia.all_disp();
+					sydaVia.Form_sydaVia.all_disp();
 					Invalidate();
-					Form_sydaVia.Focus();
+					sydaVia.Form_sydaVia.Focus();
 				return;
 			}
         }
@@ -1676,7 +1676,7 @@ namespace sydaVia
 			//
 			s_基点緯度 = 基点緯度.Text;
 			s_inp.IDO.BYO10000 = coord.BYO10000;
-			Form_sydaVia.all_disp();	//再表示
+			sydaVia.Form_sydaVia.all_disp();	//再表示
 			Invalidate();
 		}
 		/// <summary>
@@ -1700,7 +1700,7 @@ namespace sydaVia
 			}
 			s_基点経度 = 基点経度.Text;
 			s_inp.KEIDO.BYO10000 = coord.BYO10000;
-			Form_sydaVia.all_disp();	//再表示
+			sydaVia.Form_sydaVia.all_disp();	//再表示
 			Invalidate();
 		}
 		/// <summary>
@@ -1793,7 +1793,7 @@ namespace sydaVia
 						break;
 					}
 				}
-				Form_sydaVia.all_disp();	//再表示
+				sydaVia.Form_sydaVia.all_disp();	//再表示
 				Invalidate();
 			}
 		}
@@ -2306,7 +2306,7 @@ namespace sydaVia
 			{
 				s_絵文字選択.Focus();
 			}
-			Form_sydaVia.all_disp();	//再表示
+			sydaVia.Form_sydaVia.all_disp();	//再表示
 			Invalidate();
 		}
 		/// <summary>
@@ -2357,7 +2357,7 @@ namespace sydaVia
 			TopMost = false;
 			wform.ShowDialog();
 			TopMost = true;
-			Form_sydaVia.all_disp();	//再表示
+			sydaVia.Form_sydaVia.all_disp();	//再表示
 			Invalidate();
 		}
 		/// <summary>
@@ -2431,7 +2431,7 @@ namespace sydaVia
 				s_inp.al_name.Add(text);
 				reset_NO();		//NO再付番
 				s_no = s_inp.al_name.Count;
-				Form_sydaVia.all_disp();	//再表示
+				sydaVia.Form_sydaVia.all_disp();	//再表示
 				Invalidate();
 				return;
 			}
@@ -2455,7 +2455,7 @@ namespace sydaVia
 						s_inp.al_name.Insert(cnt, text);
 						reset_NO();		//NO再付番
 						s_no = cnt + 1;
-						Form_sydaVia.all_disp();	//再表示
+						sydaVia.Form_sydaVia.all_disp();	//再表示
 						Invalidate();
 						return;
 					}
@@ -2466,7 +2466,7 @@ namespace sydaVia
 					{
 						manage.VALUE = テキストTB.Text;
 						s_no = cnt + 1;
-						Form_sydaVia.all_disp();	//再表示
+						sydaVia.Form_sydaVia.all_disp();	//再表示
 						Invalidate();
 						return;
 					}
@@ -2479,7 +2479,7 @@ namespace sydaVia
 				s_inp.al_name.Add(text);
 				reset_NO();		//NO再付番
 				s_no = cnt + 1;
-				Form_sydaVia.all_disp();	//再表示
+				sydaVia.Form_sydaVia.all_disp();	//再表示
 				Invalidate();
 			}
 			catch
@@ -2575,7 +2575,7 @@ namespace sydaVia
 							s_inp.al_name.RemoveAt(cnt);
 							reset_NO();		//NO再付番
 							テキストTB.Text = "";
-							Form_sydaVia.all_disp();	//再表示
+							sydaVia.Form_sydaVia.all_disp();	//再表示
 							Invalidate();
 							return;
 						}
@@ -2613,8 +2613,8 @@ namespace sydaVia
 				s_face = true;
 			}
 			set_attr();
-			Form_sydaVia.all_disp();	//再表示
-			Form_sydaVia.Focus();
+			sydaVia.Form_sydaVia.all_disp();	//再表示
+			sydaVia.Form_sydaVia.Focus();
 		}
 		/// <summary>
 		/// 同上
@@ -2644,8 +2644,8 @@ namespace sydaVia
 				s_face_fill = false;
 			}
 			set_attr();
-			Form_sydaVia.all_disp();	//再表示
-			Form_sydaVia.Focus();
+			sydaVia.Form_sydaVia.all_disp();	//再表示
+			sydaVia.Form_sydaVia.Focus();
 		}
 		/// <summary>
 		/// 座標戻し処理
@@ -2697,8 +2697,8 @@ namespace sydaVia
 			// After removing a point the shape is open again. The end point must be set once more
 			// before 変更 accepts it.
 			s_line_end = false;	//座標戻しは、画像が出来ないので終了フラグをOFFにした
-			Form_sydaVia.all_disp();	//再表示
-			Form_sydaVia.Focus();
+			sydaVia.Form_sydaVia.all_disp();	//再表示
+			sydaVia.Form_sydaVia.Focus();
 		}
 		/// <summary>
 		/// データクリア処理
@@ -2734,8 +2734,8 @@ namespace sydaVia
 				// unless a link is set.
 				s_line = s_face = false;
 				s_inp.al_pos.Clear();
-				Form_sydaVia.all_disp();	//再表示
-				Form_sydaVia.Focus();
+				sydaVia.Form_sydaVia.all_disp();	//再表示
+				sydaVia.Form_sydaVia.Focus();
 			}
 		}
 		/// <summary>
@@ -2767,7 +2767,7 @@ namespace sydaVia
 			s_old_true = false;
 			// RESET looks up the dialog through Form_sydaVia.s_pos, so it resets whichever entry is
 			// active there, not necessarily this form.
-			Program.INP_DATA wform = (Program.INP_DATA)l.al_DATA[Form_sydaVia.s_pos];
+			Program.INP_DATA wform = (Program.INP_DATA)l.al_DATA[sydaVia.Form_sydaVia.s_pos];
 			wform.form_データ変更.s_op = 0;
 			wform.form_データ変更.Invalidate();
 		}
@@ -2851,7 +2851,7 @@ namespace sydaVia
 			// The owner entry's dialog data takes the chosen file name, so the image window and
 			// the map follow the new link.
 			s_data.form_データ変更.s_inp.file_name = s_inp.file_name;
-			Form_sydaVia.all_disp();	//再表示
+			sydaVia.Form_sydaVia.all_disp();	//再表示
 			Invalidate();
 		}
 		private bool 日付チェック()
@@ -3437,7 +3437,7 @@ namespace sydaVia
 			//
 			//完了メッセージ
 			//
-			Form_sydaVia.s_msg = "入力データを変更しました。";
+			sydaVia.Form_sydaVia.s_msg = "入力データを変更しました。";
 			//
 			//画像開放
 			//
@@ -3470,10 +3470,10 @@ namespace sydaVia
 			}
 			Program.Set_町内会データ設定();
 			l.rect_画面 = new Program.RECT_L();
-			Form_sydaVia.all_disp();	//再表示
-			if (Form_sydaVia.s_form_データ件数 != null)
+			sydaVia.Form_sydaVia.all_disp();	//再表示
+			if (sydaVia.Form_sydaVia.s_form_データ件数 != null)
 			{
-				Form_sydaVia.s_form_データ件数.Set_データ件数();
+				sydaVia.Form_sydaVia.s_form_データ件数.Set_データ件数();
 			}
 			if(s_絵文字選択 != null)
 			{
@@ -3586,8 +3586,8 @@ namespace sydaVia
 			//
 			//入力中データを終了
 			//
-			if (Form_sydaVia.s_pos == s_pos)
-				Form_sydaVia.s_pos = -1;
+			if (sydaVia.Form_sydaVia.s_pos == s_pos)
+				sydaVia.Form_sydaVia.s_pos = -1;
 			//
 			//データリストよりのデータ削除
 			//
@@ -3600,14 +3600,14 @@ namespace sydaVia
 			//
 			//再表示
 			//
-			Form_sydaVia.all_disp();	//再表示
-			if (Form_sydaVia.s_form_データ件数 != null)
+			sydaVia.Form_sydaVia.all_disp();	//再表示
+			if (sydaVia.Form_sydaVia.s_form_データ件数 != null)
 			{
-				Form_sydaVia.s_form_データ件数.Set_データ件数();
+				sydaVia.Form_sydaVia.s_form_データ件数.Set_データ件数();
 			}
-			if (Form_sydaVia.s_form_検索 != null)
+			if (sydaVia.Form_sydaVia.s_form_検索 != null)
 			{
-				Form_sydaVia.s_form_検索.set_検索LB();
+				sydaVia.Form_sydaVia.s_form_検索.set_検索LB();
 			}
 			if(s_絵文字選択 != null)
 			{

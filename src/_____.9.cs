@@ -8,7 +8,7 @@ using System.Diagnostics;
 using System.Management;
 
 using sydaVia;
-using static Program;
+using static sydaVia.Program;
 
 namespace sydaVia
 {

@@ -28,7 +28,7 @@ namespace sydaVia
 
             s_Form_表示日時指定 = this;
             //----
-            this.Owner = sydaVia.Form_sydaVia.s_Form_sydaVia;
+            this.Owner = sydaVia.Form_sydaVia;
             // The window is placed against the right edge of l.rc, left of the track bar by a
             // further 440 pixels, at a fixed height of 61.
             this.Location = new Point(l.rc.Right - 440 - l.s_size_TrackBar1.Width, 61);
@@ -52,7 +52,7 @@ namespace sydaVia
 
             // Form_sydaVia.s_time codes the period filter: 1 point in time, 2 all time, 3 before, 4
             // after, 5 range. Any other value leaves every button unchecked.
-            switch (Form_sydaVia.s_time)
+            switch (sydaVia.Form_sydaVia.s_time)
             {
                 case 1:
                     this.日時指定.Checked = true;
@@ -71,28 +71,28 @@ namespace sydaVia
                     break;
                 default:
                     break;
-            }//switch(Form_sydaVia.s_time)
+            }//switch(sydaVia.Form_sydaVia.s_time)
 
 
             //-----
             
-            if (Form_sydaVia.s_begin.BYO == 0)
+            if (sydaVia.Form_sydaVia.s_begin.BYO == 0)
             {
                 this.開始.Text = "";
             }
             else
             {
-                this.開始.Text = Form_sydaVia.s_begin.MOJI;
+                this.開始.Text = sydaVia.Form_sydaVia.s_begin.MOJI;
             }
-            if (Form_sydaVia.s_end.BYO == 0)
+            if (sydaVia.Form_sydaVia.s_end.BYO == 0)
             {
                 this.終了.Text = "";
             }
             else
             {
-                this.終了.Text = Form_sydaVia.s_end.MOJI;
+                this.終了.Text = sydaVia.Form_sydaVia.s_end.MOJI;
             }
-            if (Form_sydaVia.s_contain)
+            if (sydaVia.Form_sydaVia.s_contain)
             {
                 this.完全.Checked = true;
             }
@@ -106,7 +106,7 @@ namespace sydaVia
         {
 
             // Clears the flag the main form uses to track whether this window is open.
-            Form_sydaVia.s_表示日時指定_show = false;
+            sydaVia.Form_sydaVia.s_表示日時指定_show = false;
 
         }
 
@@ -200,7 +200,7 @@ namespace sydaVia
                 // After this assignment T_CENTER and s_date are the same object, so later edits to
                 // s_date move the centre date too.
                 l.T_CENTER = s_date;
-                Form_sydaVia.all_disp();
+                sydaVia.Form_sydaVia.all_disp();
             }
 
             catch
@@ -257,7 +257,7 @@ namespace sydaVia
                 }
 
                 l.T_CENTER = s_date;
-                Form_sydaVia.all_disp();
+                sydaVia.Form_sydaVia.all_disp();
                 return;
             }
 
@@ -313,7 +313,7 @@ namespace sydaVia
                 }
 
                 l.T_CENTER = s_date;
-                Form_sydaVia.all_disp();
+                sydaVia.Form_sydaVia.all_disp();
                 return;
 
             }
@@ -369,7 +369,7 @@ namespace sydaVia
                 }
 
                 l.T_CENTER = s_date;
-                Form_sydaVia.all_disp();
+                sydaVia.Form_sydaVia.all_disp();
                 return;
 
             }
@@ -426,7 +426,7 @@ namespace sydaVia
                 }
 
                 l.T_CENTER = s_date;
-                Form_sydaVia.all_disp();
+                sydaVia.Form_sydaVia.all_disp();
                 return;
 
             }
@@ -483,7 +483,7 @@ namespace sydaVia
                 }
 
                 l.T_CENTER = s_date;
-                Form_sydaVia.all_disp();
+                sydaVia.Form_sydaVia.all_disp();
                 return;
 
             }
@@ -627,7 +627,7 @@ namespace sydaVia
             }
 
             l.T_CENTER = s_date;
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.all_disp();
 
         }//過去_Click
 
@@ -749,7 +749,7 @@ namespace sydaVia
 
 
             l.T_CENTER = s_date;
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.all_disp();
 
         }//未来_Click
 
@@ -788,7 +788,7 @@ namespace sydaVia
 
             l.T_CENTER = s_date = s_date_input;
 
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.all_disp();
 
         }//入力日時_Click
 
@@ -802,25 +802,25 @@ namespace sydaVia
             // checked.
             if (this.日時指定.Checked == true)
             {
-                Form_sydaVia.s_time = 1;
+                sydaVia.Form_sydaVia.s_time = 1;
             }
             if (this.全期間.Checked == true)
             {
-                Form_sydaVia.s_time = 2;
+                sydaVia.Form_sydaVia.s_time = 2;
             }
             if (this.過去指定.Checked == true)
             {
-                Form_sydaVia.s_time = 3;
+                sydaVia.Form_sydaVia.s_time = 3;
             }
             if (this.未来指定.Checked == true)
             {
-                Form_sydaVia.s_time = 4;
+                sydaVia.Form_sydaVia.s_time = 4;
             }
             if (this.範囲.Checked == true)
             {
-                Form_sydaVia.s_time = 5;
+                sydaVia.Form_sydaVia.s_time = 5;
             }
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.all_disp();
         }
         //-----
         private void 日時指定_CheckedChanged(object sender, EventArgs e)
@@ -871,9 +871,9 @@ namespace sydaVia
                 return;
             }
 
-            Form_sydaVia.s_begin.BYO = wk.BYO;
-            Form_sydaVia.s_begin.TO_DATE_TIME();
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.s_begin.BYO = wk.BYO;
+            sydaVia.Form_sydaVia.s_begin.TO_DATE_TIME();
+            sydaVia.Form_sydaVia.all_disp();
             return;
         }//開始_TextChanged
 
@@ -915,9 +915,9 @@ namespace sydaVia
                 MessageBox.Show("正しい範囲終了を入力して下さい。", "エラー");
                 return;
             }
-            Form_sydaVia.s_end.BYO = wk.BYO;
-            Form_sydaVia.s_end.TO_DATE_TIME();
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.s_end.BYO = wk.BYO;
+            sydaVia.Form_sydaVia.s_end.TO_DATE_TIME();
+            sydaVia.Form_sydaVia.all_disp();
             return;
         }//終了_TextChanged
 
@@ -945,13 +945,13 @@ namespace sydaVia
             // partial overlap.
             if (this.完全.Checked == true)
             {
-                Form_sydaVia.s_contain = true;//完全包含
+                sydaVia.Form_sydaVia.s_contain = true;//完全包含
             }
             else
             {
-                Form_sydaVia.s_contain = false;//部分包含
+                sydaVia.Form_sydaVia.s_contain = false;//部分包含
             }
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.all_disp();
         }
 
 

@@ -32,13 +32,13 @@ namespace sydaVia
                 this.Location = new Point (this.Location.X, SystemInformation.FrameBorderSize.Height + SystemInformation.CaptionHeight + l.s_size_メニューTS.Height);
             }
 
-            this.Owner = Form_sydaVia.s_Form_sydaVia;
+            this.Owner = sydaVia.Form_sydaVia;
         }
 
         private void パターン選択_FormClosed(object sender, FormClosedEventArgs e)
         {
             // Clears the flag on the main form so it knows this window is no longer shown.
-            Form_sydaVia.s_パターン選択_show = false;
+            sydaVia.Form_sydaVia.s_パターン選択_show = false;
         }
 
         private void パターン選択_Resize(object sender, EventArgs e)
@@ -114,9 +114,9 @@ namespace sydaVia
             }
             l.st_BASE_PATTERN = pt.NAME;
 
-            if (Form_sydaVia.s_form_データ入力 != null)
+            if (sydaVia.Form_sydaVia.s_form_データ入力 != null)
             {
-                Form_sydaVia.s_form_データ入力.set_listbox();
+                sydaVia.Form_sydaVia.s_form_データ入力.set_listbox();
             }
 
             // 編集画面切替え
@@ -134,14 +134,14 @@ namespace sydaVia
             }
 
             // 背景編集画面切替え
-            if (Form_sydaVia.s_form_背景データ入力 != null)
+            if (sydaVia.Form_sydaVia.s_form_背景データ入力 != null)
             {
-                Form_sydaVia.s_form_背景データ入力.set_listbox();
+                sydaVia.Form_sydaVia.s_form_背景データ入力.set_listbox();
             }
             // 背景編集画面変更切替え
-            if (Form_sydaVia.s_form_背景変更 != null)
+            if (sydaVia.Form_sydaVia.s_form_背景変更 != null)
             {
-                Form_sydaVia.s_form_背景変更.set_listbox();
+                sydaVia.Form_sydaVia.s_form_背景変更.set_listbox();
             }
 
             // Marks the settings as changed so the new pattern gets saved, and resets the screen
@@ -149,7 +149,7 @@ namespace sydaVia
             l.b_inifile_change = true;
             l.rect_画面 = new Program.RECT_L ();
 
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.all_disp();
         }
     }
 }

@@ -67,7 +67,7 @@ namespace sydaVia
             }
 
             // Owning the dialog from the main form keeps it above that form.
-            this.Owner = Form_sydaVia.s_Form1;
+            this.Owner = sydaVia.Form_sydaVia;
             
             // The size after loading is taken as the minimum; the Resize handler will not let the
             // dialog shrink below it.
@@ -201,7 +201,7 @@ namespace sydaVia
         private void 印刷情報設定_FormClosed(object sender, FormClosedEventArgs e)
         {
             // Clearing this flag tells the main form the dialog is no longer open.
-            Form_sydaVia.s_印刷情報設定_show = false;
+            sydaVia.Form_sydaVia.s_印刷情報設定_show = false;
         }
         #endregion
         #region　印刷情報設定_KeyDown(object sender, KeyEventArgs e)
@@ -291,7 +291,7 @@ namespace sydaVia
             // A fresh RECT_L replaces the cached screen rectangle so the redraw in all_disp works
             // out the layout again with the new margin.
             l.rect_画面 = new Program.RECT_L();
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.all_disp();
         }
         #endregion
         #region　左余白UD_ValueChanged(object sender, EventArgs e)
@@ -331,7 +331,7 @@ namespace sydaVia
             // redraw the main view.
             l.start_margin_left = (double)左余白UD.Value;
             l.rect_画面 = new Program.RECT_L();
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.all_disp();
         }
         #endregion
         #region　右余白UD_ValueChanged(object sender, EventArgs e)
@@ -371,7 +371,7 @@ namespace sydaVia
             // redraw the main view.
             l.start_margin_right = (double)右余白UD.Value;
             l.rect_画面 = new Program.RECT_L();
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.all_disp();
         }
         #endregion
         #region　下余白UD_ValueChanged(object sender, EventArgs e)
@@ -411,7 +411,7 @@ namespace sydaVia
             // redraw the main view.
             l.start_margin_bottom = (double)下余白UD.Value;
             l.rect_画面 = new Program.RECT_L();
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.all_disp();
         }
         #endregion
 

@@ -18,7 +18,7 @@ namespace sydaVia
         /// <summary>
         /// Set to the instance being loaded, so other code can reach the popup that is showing.
         /// </summary>
-        public static sydaVia.ポップアップ s_Form_ポップアップ;
+        public static global::sydaVia.ポップアップ s_Form_ポップアップ;
         /// <summary>
         /// Selects the Load branch. Any value other than 1 or 2 leaves the label text "label1" from
         /// the designer.

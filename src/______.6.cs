@@ -128,11 +128,11 @@ namespace sydaVia
             program.b_ツールメニュー = this.上部メニューCB.Checked;
             // The menus are re-applied on every change, including during loading. Only marking the
             // ini file as changed and the full redraw wait until s_first is false.
-            Form_sydaVia.Set_メニュー();
+            sydaVia.Form_sydaVia.Set_メニュー();
             if (!s_first)
             {
                 program.b_inifile_change = true;
-                Form_sydaVia.all_disp();
+                sydaVia.Form_sydaVia.all_disp();
             }
         }
 
@@ -144,11 +144,11 @@ namespace sydaVia
             Program.L program = Program.L.GetInstance();//特異メソッド
 
             program.b_業務メニュー = this.業務メニューCB.Checked;
-            Form_sydaVia.Set_メニュー();
+            sydaVia.Form_sydaVia.Set_メニュー();
             if (!s_first)
             {
                 program.b_inifile_change = true;
-                Form_sydaVia.all_disp();
+                sydaVia.Form_sydaVia.all_disp();
             }
         }
         /// <summary>
@@ -159,11 +159,11 @@ namespace sydaVia
             Program.L program = Program.L.GetInstance();//特異メソッド
 
             program.b_和歴入力 = this.和歴入力CB.Checked;
-            Form_sydaVia.Set_メニュー();
+            sydaVia.Form_sydaVia.Set_メニュー();
             if (!s_first)
             {
                 program.b_inifile_change = true;
-                Form_sydaVia.all_disp();
+                sydaVia.Form_sydaVia.all_disp();
             }
         }
 
@@ -226,22 +226,22 @@ namespace sydaVia
             if (this.氏名RB.Checked)
             {
                 program.i_助け合い表示方法 = 0;
-                Form_sydaVia.all_disp();
+                sydaVia.Form_sydaVia.all_disp();
             }
             if (this.絵文字RB.Checked)
             {
                 program.i_助け合い表示方法 = 1;
-                Form_sydaVia.all_disp();
+                sydaVia.Form_sydaVia.all_disp();
             }
             if (this.アイコンRB.Checked)
             {
                 program.i_助け合い表示方法 = 2;
-                Form_sydaVia.all_disp();
+                sydaVia.Form_sydaVia.all_disp();
             }
             if (this.画像RB.Checked)
             {
                 program.i_助け合い表示方法 = 3;
-                Form_sydaVia.all_disp();
+                sydaVia.Form_sydaVia.all_disp();
             }
         }
 
@@ -275,7 +275,7 @@ namespace sydaVia
             if (!s_first)
             {
                 program.b_inifile_change = true;
-                Form_sydaVia.all_disp();
+                sydaVia.Form_sydaVia.all_disp();
             }
         }
 
@@ -312,7 +312,7 @@ namespace sydaVia
                     if (!s_first)
                     {
                         program.b_inifile_change = true;
-                        Form_sydaVia.all_disp();
+                        sydaVia.Form_sydaVia.all_disp();
                     }
                 }
             }
@@ -343,7 +343,7 @@ namespace sydaVia
                     // A colour picked after loading is always marked as a change and redrawn,
                     // since this handler is never run by Load.
                     program.b_inifile_change = true;
-                    Form_sydaVia.all_disp();
+                    sydaVia.Form_sydaVia.all_disp();
                 }
             }
         }
@@ -362,7 +362,7 @@ namespace sydaVia
             if (!s_first)
             {
                 program.b_inifile_change = true;
-                Form_sydaVia.all_disp();
+                sydaVia.Form_sydaVia.all_disp();
             }
         }
 
@@ -394,7 +394,7 @@ namespace sydaVia
                     if (!s_first)
                     {
                         program.b_inifile_change = true;
-                        Form_sydaVia.all_disp();
+                        sydaVia.Form_sydaVia.all_disp();
                     }
                 }
             }
@@ -420,7 +420,7 @@ namespace sydaVia
                     支援者L.ForeColor = program.c_支援者;
                     支援者L.BackColor = Program.Reverse_Color(支援者L.ForeColor, System.Drawing.SystemColors.Control);
                     program.b_inifile_change = true;
-                    Form_sydaVia.all_disp();
+                    sydaVia.Form_sydaVia.all_disp();
                 }
             }
         }
@@ -437,7 +437,7 @@ namespace sydaVia
             }
             program.i_結合線線種 = this.結合線線種CB.SelectedIndex;
             // This handler redraws on every valid selection, including the one made during Load.
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.all_disp();
         }
 
         /// <summary>
@@ -468,7 +468,7 @@ namespace sydaVia
                     if (!s_first)
                     {
                         program.b_inifile_change = true;
-                        Form_sydaVia.all_disp();
+                        sydaVia.Form_sydaVia.all_disp();
                     }
                 }
             }
@@ -494,7 +494,7 @@ namespace sydaVia
                     結合線L.ForeColor = program.c_結合線;
                     結合線L.BackColor = Program.Reverse_Color(結合線L.ForeColor, System.Drawing.SystemColors.Control);
                     program.b_inifile_change = true;
-                    Form_sydaVia.all_disp();
+                    sydaVia.Form_sydaVia.all_disp();
                 }
             }
         }
@@ -509,7 +509,7 @@ namespace sydaVia
             program.b_対象者 = this.対象者CB.Checked;
             // Visibility checkboxes redraw on every toggle, including during loading. They do not
             // mark the ini file as changed.
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.all_disp();
         }
 
         /// <summary>
@@ -520,7 +520,7 @@ namespace sydaVia
             Program.L program = Program.L.GetInstance();//特異メソッド
 
             program.b_支援者 = this.支援者CB.Checked;
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.all_disp();
         }
 
         /// <summary>
@@ -531,7 +531,7 @@ namespace sydaVia
             Program.L program = Program.L.GetInstance();//特異メソッド
 
             program.b_結合線 = this.結合線CB.Checked;
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.all_disp();
         }
 
         /// <summary>
@@ -551,7 +551,7 @@ namespace sydaVia
                     // other colour labels.
                     まとめ役表示色L.BackColor = Program.Reverse_Color(まとめ役表示色L.ForeColor, System.Drawing.SystemColors.Control);
                     program.b_inifile_change = true;
-                    Form_sydaVia.all_disp();
+                    sydaVia.Form_sydaVia.all_disp();
                 }
             }
         }
@@ -564,7 +564,7 @@ namespace sydaVia
             Program.L program = Program.L.GetInstance();//特異メソッド
 
             program.b_まとめ役 = this.まとめ役CB.Checked;
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.all_disp();
         }
 
         /// <summary>
@@ -579,7 +579,7 @@ namespace sydaVia
             }
             program.i_まとめ役線種 = this.まとめ役線種CB.SelectedIndex;
             // As with the link line style, every valid selection redraws without checking s_first.
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.all_disp();
         }
 
         /// <summary>
@@ -610,7 +610,7 @@ namespace sydaVia
                     if (!s_first)
                     {
                         program.b_inifile_change = true;
-                        Form_sydaVia.all_disp();
+                        sydaVia.Form_sydaVia.all_disp();
                     }
                 }
             }

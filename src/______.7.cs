@@ -102,7 +102,7 @@ namespace sydaVia
             Program.L l = Program.L.GetInstance();
             s_Form_テキスト変更 = this;
             // 親フォームの子フォームにする
-            this.Owner = Form_sydaVia.GetInstance();
+            this.Owner = sydaVia.Form_sydaVia;
             this.TopMost = true;    // 最前面へ
 
             // フォームサイズの初期値を記録しておく
@@ -129,10 +129,10 @@ namespace sydaVia
         private void テキスト変更_FormClosed(object sender, FormClosedEventArgs e)
         {
             // 終了したからnullにセット
-            Form_sydaVia.s_form_テキスト変更 = null;
+            sydaVia.Form_sydaVia.s_form_テキスト変更 = null;
             // Closing clears the main form's reference and redraws the map, so the highlight of
             // the edited entry goes away.
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.all_disp();
         }
 
         /// <summary>
@@ -465,7 +465,7 @@ namespace sydaVia
                 this.s_al.Add(text);
                 this.reset_NO();
                 this.s_no = this.s_al.Count;
-                Form_sydaVia.all_disp();
+                sydaVia.Form_sydaVia.all_disp();
                 this.Invalidate();
                 return;
             }
@@ -491,7 +491,7 @@ namespace sydaVia
                         this.s_al.Insert(i, text1);
                         this.reset_NO();
                         this.s_no = i + 1;
-                        Form_sydaVia.all_disp();
+                        sydaVia.Form_sydaVia.all_disp();
                         this.Invalidate();
                         return;
                     }
@@ -499,7 +499,7 @@ namespace sydaVia
                     {
                         textM.VALUE = this.テキストTB.Text;
                         this.s_no = i + 1;
-                        Form_sydaVia.all_disp();
+                        sydaVia.Form_sydaVia.all_disp();
                         this.Invalidate();
                         return;
                     }
@@ -514,7 +514,7 @@ namespace sydaVia
                 // After the loop i equals s_al.Count before the add, so i + 1 points at the line
                 // just appended.
                 this.s_no = i + 1;
-                Form_sydaVia.all_disp();
+                sydaVia.Form_sydaVia.all_disp();
                 this.Invalidate();
             }
             catch
@@ -537,7 +537,7 @@ namespace sydaVia
                 Program.TEXT text1 = (Program.TEXT)s_al[s_no - 1];
                 text1.VALUE = this.テキストTB.Text;
             }
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.all_disp();
             this.Invalidate();
         }
 
@@ -701,7 +701,7 @@ namespace sydaVia
             {
                 s_絵文字選択.Focus();
             }
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.all_disp();
             this.Invalidate();
         }
 
@@ -750,7 +750,7 @@ namespace sydaVia
             f.ShowDialog();
             this.TopMost = true;
 
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.all_disp();
             this.Invalidate();
         }
 
@@ -856,16 +856,16 @@ namespace sydaVia
                 l.al_DATA.RemoveAt(s_pos);
 
                 // データ件数の場合
-                if (Form_sydaVia.s_form_データ件数 != null)
+                if (sydaVia.Form_sydaVia.s_form_データ件数 != null)
                 {
-                    Form_sydaVia.s_form_データ件数.Set_データ件数();
+                    sydaVia.Form_sydaVia.s_form_データ件数.Set_データ件数();
                 }
                 // 検索件数の場合
-                if (Form_sydaVia.s_form_検索 != null)
+                if (sydaVia.Form_sydaVia.s_form_検索 != null)
                 {
-                    Form_sydaVia.s_form_検索.set_検索LB();
+                    sydaVia.Form_sydaVia.s_form_検索.set_検索LB();
                 }
-                Form_sydaVia.s_msg = "入力データを削除しました。";
+                sydaVia.Form_sydaVia.s_msg = "入力データを削除しました。";
 
             }
             else // 背景
@@ -904,7 +904,7 @@ namespace sydaVia
                 save.al.Add(r);
 
                 l.al_DISP.RemoveAt(s_pos);
-                Form_sydaVia.s_msg = "背景データを削除しました。";
+                sydaVia.Form_sydaVia.s_msg = "背景データを削除しました。";
             }
 
             // リカバリーヘ保存
@@ -921,7 +921,7 @@ namespace sydaVia
             this.変更データL.Text = "";
             this.テキストTB.Text = "";
 
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.all_disp();
             this.Invalidate();
             if (s_絵文字選択!=null)
             {
@@ -1073,7 +1073,7 @@ namespace sydaVia
                 r.入力_新 = new Program.INP_DATA();
                 r.入力_新.copy(inp_data);
                 save.al.Add(r);
-                Form_sydaVia.s_msg = "入力線データを変更しました。";
+                sydaVia.Form_sydaVia.s_msg = "入力線データを変更しました。";
 
             }
             else
@@ -1141,7 +1141,7 @@ namespace sydaVia
                 r.背景_新 = new Program.DISP_DATA();
                 r.背景_新.copy(disp_data);
                 save.al.Add(r);
-                Form_sydaVia.s_msg = "背景線データを変更しました。";
+                sydaVia.Form_sydaVia.s_msg = "背景線データを変更しました。";
             }
 
             // リカバリーヘ保存
@@ -1158,13 +1158,13 @@ namespace sydaVia
             this.テキストTB.Text = "";
 
             // データ件数の場合
-            if (Form_sydaVia.s_form_データ件数 != null)
+            if (sydaVia.Form_sydaVia.s_form_データ件数 != null)
             {
-                Form_sydaVia.s_form_データ件数.Set_データ件数();
+                sydaVia.Form_sydaVia.s_form_データ件数.Set_データ件数();
             }
             // 表示するデータ取得フラグ ON
             l.rect_画面 = new Program.RECT_L();
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.all_disp();
             this.Invalidate();
             // The emoji picker is linked to this entry, so it is closed with the selection.
             if (s_絵文字選択 != null)

@@ -38,7 +38,7 @@ namespace sydaVia
             // The static reference and owner are set here; FormClosed clears the matching
             // Form_sydaVia reference by s_no, which controls whether another instance may be opened.
             s_Form_テキスト入力 = this;
-            Owner = Form_sydaVia.s_form_sydaVia;
+            Owner = sydaVia.Form_sydaVia;
             TopMost = true;
 
             //最小サイズの指定
@@ -61,10 +61,10 @@ namespace sydaVia
             // 複数起動制御
             switch (s_no)
             {
-                case 1: Form_sydaVia.s_form_テキスト入力 = null; break;
-                case 2: Form_sydaVia.s_form_テキスト入力_2 = null; break;
+                case 1: sydaVia.Form_sydaVia.s_form_テキスト入力 = null; break;
+                case 2: sydaVia.Form_sydaVia.s_form_テキスト入力_2 = null; break;
             }
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.all_disp();
         }
         //*****************************************************************
         //*画面サイズ変更に伴うイベント 
@@ -357,7 +357,7 @@ namespace sydaVia
         private void 有効CB_CheckedChanged(object sender, EventArgs e)
         {
             s_b_有効CB = 有効CB.Checked;
-            Form_sydaVia.all_disp();
+            sydaVia.Form_sydaVia.all_disp();
         }
 
         private void 上書きCB_CheckedChanged(object sender, EventArgs e)

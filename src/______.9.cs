@@ -56,7 +56,7 @@ namespace sydaVia
                 this.Location = new Point(this.Location.X,SystemInformation.FrameBorderSize.Height + 
                 SystemInformation.CaptionHeight + g_L.s_size_メニューTS.Height);
             }
-            this.Owner = Form_sydaVia.s_Form_sydaVia;
+            this.Owner = sydaVia.Form_sydaVia;
 
             // -1 leaves the combo box with no selection when the base pattern name is not in
             // al_PATTERN or is empty.

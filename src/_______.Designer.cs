@@ -123,7 +123,7 @@ namespace sydaVia
                                    SystemInformation.CaptionHeight + tp.s_size_メニューTS.Height);
             }
             /////////////////////////////////////////////////////////////////////////////
-            Owner = Form_sydaVia.s_Form_sydaVia;//常に呼び出し元の前面
+            Owner = sydaVia.Form_sydaVia;//常に呼び出し元の前面
             ヘルプ表示.Text= "                                   myExpコンソーシアム";
             ヘルプ表示.Text += "\n\nsydaVia-003\n\n　　2013年8月24日　作成";
             ヘルプ表示2.Text = " Ctrl+範囲指定:データ表示";
@@ -139,7 +139,7 @@ namespace sydaVia
         /// <remarks>Form.FormClosed=(Handles Me.FormClosed)。　ヘルプを閉じたとき発生</remarks>
         private void ヘルプ_FormClosed(object sender, FormClosedEventArgs e)
         {
-            Form_sydaVia.s_ヘルプ_show = false;
+            sydaVia.Form_sydaVia.s_ヘルプ_show = false;
         }
         /////////////////////////////////////////////////////////////////////////////
         /// <summary>サイズ変更</summary>

@@ -71,7 +71,7 @@ namespace sydaVia
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(sydaVia.リンクファイル選択));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(global::sydaVia.リンクファイル選択));
 			this.ファイル情報 = new System.Windows.Forms.Label();
 			this.画像PB = new System.Windows.Forms.PictureBox();
 			this.groupBox1 = new System.Windows.Forms.GroupBox();
@@ -261,7 +261,7 @@ namespace sydaVia
 				this.Location = new Point( this.Location.X, ( SystemInformation.FrameBorderSize.Height + SystemInformation.CaptionHeight + f.s_size_メニューTS.Height ) );
 			}
 
-			this.Owner = sydaVia.Form_sydaVia.myForm;
+			this.Owner = sydaVia.Form_sydaVia;
 			switch( s_proc ){
 			case 1:
 				s_file = s_データ入力.s_file;
@@ -380,9 +380,9 @@ namespace sydaVia
 					// -1 means the last confirmed directory was not found, so the first INI
 					// directory is used instead.
 					i = -1;
-					if( Form_sydaVia.s_before_path != "" ){
+					if( sydaVia.Form_sydaVia.s_before_path != "" ){
 						foreach( String path in f.al_DIRECTORY ){
-							if( path == Form_sydaVia.s_before_path ){
+							if( path == sydaVia.Form_sydaVia.s_before_path ){
 								openFileDialog1.InitialDirectory = path;
 								i = 1;
 								break;
@@ -659,9 +659,9 @@ namespace sydaVia
 			}
 			// The folder is remembered without its trailing backslash so that it matches
 			// al_DIRECTORY entries on the next browse.
-			Form_sydaVia.s_before_path = dir;
-			if( Form_sydaVia.s_before_path.EndsWith( @"\" ) ){
-				Form_sydaVia.s_before_path = Form_sydaVia.s_before_path.Substring( 0, ( Form_sydaVia.s_before_path.Length - 1 ) );
+			sydaVia.Form_sydaVia.s_before_path = dir;
+			if( sydaVia.Form_sydaVia.s_before_path.EndsWith( @"\" ) ){
+				sydaVia.Form_sydaVia.s_before_path = sydaVia.Form_sydaVia.s_before_path.Substring( 0, ( sydaVia.Form_sydaVia.s_before_path.Length - 1 ) );
 			}
 			switch( s_proc ){
 			case 1:

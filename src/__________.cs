@@ -108,7 +108,7 @@ namespace sydaVia
             // TopMost together with Owner keeps the pop-up above the main window and makes it
             // minimize and close along with its owner.
             this.TopMost = true;
-            this.Owner = Form_sydaVia.s_form_sydaVia;
+            this.Owner = sydaVia.Form_sydaVia;
 
             // The minimum is taken from the designer size before the form is resized below.
             // Because of this order, the Resize handler raises any computed size below the
@@ -222,342 +222,342 @@ namespace sydaVia
                     case "終了":
                         // When no icon is loaded, the item is added without an image index and i
                         // is left unchanged, so later icons keep the right indices.
-                        if (Form_sydaVia.s_終了_image == null)
+                        if (sydaVia.Form_sydaVia.s_終了_image == null)
                         {
                             temp_aa = new ListViewItem(s);
                             break;
                         }
-                        temp_il.Images.Add(Form_sydaVia.s_終了_image);
+                        temp_il.Images.Add(sydaVia.Form_sydaVia.s_終了_image);
                         temp_aa = new ListViewItem(s, i);
                         i = i + 1;
                         break;
                     case "保存":
-                        if (Form_sydaVia.s_保存_image == null)
+                        if (sydaVia.Form_sydaVia.s_保存_image == null)
                         {
                             temp_aa = new ListViewItem(s);
                             break;
                         }
-                        temp_il.Images.Add(Form_sydaVia.s_保存_image);
+                        temp_il.Images.Add(sydaVia.Form_sydaVia.s_保存_image);
                         temp_aa = new ListViewItem(s, i);
                         i = i + 1;
                         break;
                     case "新規保存":
-                        if (Form_sydaVia.s_新規保存_image == null)
+                        if (sydaVia.Form_sydaVia.s_新規保存_image == null)
                         {
                             temp_aa = new ListViewItem(s);
                             break;
                         }
-                        temp_il.Images.Add(Form_sydaVia.s_新規保存_image);
+                        temp_il.Images.Add(sydaVia.Form_sydaVia.s_新規保存_image);
                         temp_aa = new ListViewItem(s, i);
                         i = i + 1;
                         break;
                     case "ページ設定":
-                        if (Form_sydaVia.s_ページ設定_image == null)
+                        if (sydaVia.Form_sydaVia.s_ページ設定_image == null)
                         {
                             temp_aa = new ListViewItem(s);
                             break;
                         }
-                        temp_il.Images.Add(Form_sydaVia.s_ページ設定_image);
+                        temp_il.Images.Add(sydaVia.Form_sydaVia.s_ページ設定_image);
                         temp_aa = new ListViewItem(s, i);
                         i = i + 1;
                         break;
                     case "印刷プレビュー":
-                        if (Form_sydaVia.s_印刷プレビュー_image == null)
+                        if (sydaVia.Form_sydaVia.s_印刷プレビュー_image == null)
                         {
                             temp_aa = new ListViewItem(s);
                             break;
                         }
-                        temp_il.Images.Add(Form_sydaVia.s_印刷プレビュー_image);
+                        temp_il.Images.Add(sydaVia.Form_sydaVia.s_印刷プレビュー_image);
                         temp_aa = new ListViewItem(s, i);
                         i = i + 1;
                         break;
                     case "印刷":
-                        if (Form_sydaVia.s_印刷_image == null)
+                        if (sydaVia.Form_sydaVia.s_印刷_image == null)
                         {
                             temp_aa = new ListViewItem(s);
                             break;
                         }
-                        temp_il.Images.Add(Form_sydaVia.s_印刷_image);
+                        temp_il.Images.Add(sydaVia.Form_sydaVia.s_印刷_image);
                         temp_aa = new ListViewItem(s, i);
                         i = i + 1;
                         break;
                     case "パターン登録":
-                        if (Form_sydaVia.s_パターン登録_image == null)
+                        if (sydaVia.Form_sydaVia.s_パターン登録_image == null)
                         {
                             temp_aa = new ListViewItem(s);
                             break;
                         }
-                        temp_il.Images.Add(Form_sydaVia.s_パターン登録_image);
+                        temp_il.Images.Add(sydaVia.Form_sydaVia.s_パターン登録_image);
                         temp_aa = new ListViewItem(s, i);
                         i = i + 1;
                         break;
                     case "パターン選択":
-                        if (Form_sydaVia.s_パターン選択_image == null)
+                        if (sydaVia.Form_sydaVia.s_パターン選択_image == null)
                         {
                             temp_aa = new ListViewItem(s);
                             break;
                         }
-                        temp_il.Images.Add(Form_sydaVia.s_パターン選択_image);
+                        temp_il.Images.Add(sydaVia.Form_sydaVia.s_パターン選択_image);
                         temp_aa = new ListViewItem(s, i);
                         i = i + 1;
                         break;
                     case "背景データ表示方法設定":
-                        if (Form_sydaVia.s_背景データ表示方法設定_image == null)
+                        if (sydaVia.Form_sydaVia.s_背景データ表示方法設定_image == null)
                         {
                             temp_aa = new ListViewItem(s);
                             break;
                         }
-                        temp_il.Images.Add(Form_sydaVia.s_背景データ表示方法設定_image);
+                        temp_il.Images.Add(sydaVia.Form_sydaVia.s_背景データ表示方法設定_image);
                         temp_aa = new ListViewItem(s, i);
                         i = i + 1;
                         break;
                     case "入力データ表示方法設定":
-                        if (Form_sydaVia.s_入力データ表示方法設定_image == null)
+                        if (sydaVia.Form_sydaVia.s_入力データ表示方法設定_image == null)
                         {
                             temp_aa = new ListViewItem(s);
                             break;
                         }
-                        temp_il.Images.Add(Form_sydaVia.s_入力データ表示方法設定_image);
+                        temp_il.Images.Add(sydaVia.Form_sydaVia.s_入力データ表示方法設定_image);
                         temp_aa = new ListViewItem(s, i);
                         i = i + 1;
                         break;
                     case "印刷情報設定":
-                        if (Form_sydaVia.s_印刷情報設定_image == null)
+                        if (sydaVia.Form_sydaVia.s_印刷情報設定_image == null)
                         {
                             temp_aa = new ListViewItem(s);
                             break;
                         }
-                        temp_il.Images.Add(Form_sydaVia.s_印刷情報設定_image);
+                        temp_il.Images.Add(sydaVia.Form_sydaVia.s_印刷情報設定_image);
                         temp_aa = new ListViewItem(s, i);
                         i = i + 1;
                         break;
                     case "アイコン登録":
-                        if (Form_sydaVia.s_アイコン登録_image == null)
+                        if (sydaVia.Form_sydaVia.s_アイコン登録_image == null)
                         {
                             temp_aa = new ListViewItem(s);
                             break;
                         }
-                        temp_il.Images.Add(Form_sydaVia.s_アイコン登録_image);
+                        temp_il.Images.Add(sydaVia.Form_sydaVia.s_アイコン登録_image);
                         temp_aa = new ListViewItem(s, i);
                         i = i + 1;
                         break;
                     case "絵文字登録":
-                        if (Form_sydaVia.s_絵文字登録_image == null)
+                        if (sydaVia.Form_sydaVia.s_絵文字登録_image == null)
                         {
                             temp_aa = new ListViewItem(s);
                             break;
                         }
-                        temp_il.Images.Add(Form_sydaVia.s_絵文字登録_image);
+                        temp_il.Images.Add(sydaVia.Form_sydaVia.s_絵文字登録_image);
                         temp_aa = new ListViewItem(s, i);
                         i = i + 1;
                         break;
                     case "データ件数":
-                        if (Form_sydaVia.s_データ件数_image == null)
+                        if (sydaVia.Form_sydaVia.s_データ件数_image == null)
                         {
                             temp_aa = new ListViewItem(s);
                             break;
                         }
-                        temp_il.Images.Add(Form_sydaVia.s_データ件数_image);
+                        temp_il.Images.Add(sydaVia.Form_sydaVia.s_データ件数_image);
                         temp_aa = new ListViewItem(s, i);
                         i = i + 1;
                         break;
                     case "表示・印刷方法":
-                        if (Form_sydaVia.s_印刷表示方法_image == null)
+                        if (sydaVia.Form_sydaVia.s_印刷表示方法_image == null)
                         {
                             temp_aa = new ListViewItem(s);
                             break;
                         }
-                        temp_il.Images.Add(Form_sydaVia.s_印刷表示方法_image);
+                        temp_il.Images.Add(sydaVia.Form_sydaVia.s_印刷表示方法_image);
                         temp_aa = new ListViewItem(s, i);
                         i = i + 1;
                         break;
                     case "表示日時指定画面":
-                        if (Form_sydaVia.s_表示日時指定画面_image == null)
+                        if (sydaVia.Form_sydaVia.s_表示日時指定画面_image == null)
                         {
                             temp_aa = new ListViewItem(s);
                             break;
                         }
-                        temp_il.Images.Add(Form_sydaVia.s_表示日時指定画面_image);
+                        temp_il.Images.Add(sydaVia.Form_sydaVia.s_表示日時指定画面_image);
                         temp_aa = new ListViewItem(s, i);
                         i = i + 1;
                         break;
                     case "縮尺指定画面":
-                        if (Form_sydaVia.s_縮尺指定画面_image == null)
+                        if (sydaVia.Form_sydaVia.s_縮尺指定画面_image == null)
                         {
                             temp_aa = new ListViewItem(s);
                             break;
                         }
-                        temp_il.Images.Add(Form_sydaVia.s_縮尺指定画面_image);
+                        temp_il.Images.Add(sydaVia.Form_sydaVia.s_縮尺指定画面_image);
                         temp_aa = new ListViewItem(s, i);
                         i = i + 1;
                         break;
                     case "透過変更画面":
-                        if (Form_sydaVia.s_透過変更画面_image == null)
+                        if (sydaVia.Form_sydaVia.s_透過変更画面_image == null)
                         {
                             temp_aa = new ListViewItem(s);
                             break;
                         }
-                        temp_il.Images.Add(Form_sydaVia.s_透過変更画面_image);
+                        temp_il.Images.Add(sydaVia.Form_sydaVia.s_透過変更画面_image);
                         temp_aa = new ListViewItem(s, i);
                         i = i + 1;
                         break;
                     case "座標表示画面":
-                        if (Form_sydaVia.s_座標表示画面_image == null)
+                        if (sydaVia.Form_sydaVia.s_座標表示画面_image == null)
                         {
                             temp_aa = new ListViewItem(s);
                             break;
                         }
-                        temp_il.Images.Add(Form_sydaVia.s_座標表示画面_image);
+                        temp_il.Images.Add(sydaVia.Form_sydaVia.s_座標表示画面_image);
                         temp_aa = new ListViewItem(s, i);
                         i = i + 1;
                         break;
                     case "データ入力":
-                        if (Form_sydaVia.s_データ入力_image == null)
+                        if (sydaVia.Form_sydaVia.s_データ入力_image == null)
                         {
                             temp_aa = new ListViewItem(s);
                             break;
                         }
-                        temp_il.Images.Add(Form_sydaVia.s_データ入力_image);
+                        temp_il.Images.Add(sydaVia.Form_sydaVia.s_データ入力_image);
                         temp_aa = new ListViewItem(s, i);
                         i = i + 1;
                         break;
                     case "テキスト入力":
-                        if (Form_sydaVia.s_テキスト入力_image == null)
+                        if (sydaVia.Form_sydaVia.s_テキスト入力_image == null)
                         {
                             temp_aa = new ListViewItem(s);
                             break;
                         }
-                        temp_il.Images.Add(Form_sydaVia.s_テキスト入力_image);
+                        temp_il.Images.Add(sydaVia.Form_sydaVia.s_テキスト入力_image);
                         temp_aa = new ListViewItem(s, i);
                         i = i + 1;
                         break;
                     case "データ変更":
-                        if (Form_sydaVia.s_データ変更_image == null)
+                        if (sydaVia.Form_sydaVia.s_データ変更_image == null)
                         {
                             temp_aa = new ListViewItem(s);
                             break;
                         }
-                        temp_il.Images.Add(Form_sydaVia.s_データ変更_image);
+                        temp_il.Images.Add(sydaVia.Form_sydaVia.s_データ変更_image);
                         temp_aa = new ListViewItem(s, i);
                         i = i + 1;
                         break;
                     case "線変更":
-                        if (Form_sydaVia.s_線変更_image == null)
+                        if (sydaVia.Form_sydaVia.s_線変更_image == null)
                         {
                             temp_aa = new ListViewItem(s);
                             break;
                         }
-                        temp_il.Images.Add(Form_sydaVia.s_線変更_image);
+                        temp_il.Images.Add(sydaVia.Form_sydaVia.s_線変更_image);
                         temp_aa = new ListViewItem(s, i);
                         i = i + 1;
                         break;
                     case "テキスト変更":
-                        if (Form_sydaVia.s_テキスト変更_image == null)
+                        if (sydaVia.Form_sydaVia.s_テキスト変更_image == null)
                         {
                             temp_aa = new ListViewItem(s);
                             break;
                         }
-                        temp_il.Images.Add(Form_sydaVia.s_テキスト変更_image);
+                        temp_il.Images.Add(sydaVia.Form_sydaVia.s_テキスト変更_image);
                         temp_aa = new ListViewItem(s, i);
                         i = i + 1;
                         break;
                     case "位置変更":
-                        if (Form_sydaVia.s_位置変更_image == null)
+                        if (sydaVia.Form_sydaVia.s_位置変更_image == null)
                         {
                             temp_aa = new ListViewItem(s);
                             break;
                         }
-                        temp_il.Images.Add(Form_sydaVia.s_位置変更_image);
+                        temp_il.Images.Add(sydaVia.Form_sydaVia.s_位置変更_image);
                         temp_aa = new ListViewItem(s, i);
                         i = i + 1;
                         break;
                     case "表入力":
-                        if (Form_sydaVia.s_表入力_image == null)
+                        if (sydaVia.Form_sydaVia.s_表入力_image == null)
                         {
                             temp_aa = new ListViewItem(s);
                             break;
                         }
-                        temp_il.Images.Add(Form_sydaVia.s_表入力_image);
+                        temp_il.Images.Add(sydaVia.Form_sydaVia.s_表入力_image);
                         temp_aa = new ListViewItem(s, i);
                         i = i + 1;
                         break;
                     case "背景入力":
-                        if (Form_sydaVia.s_背景入力_image == null)
+                        if (sydaVia.Form_sydaVia.s_背景入力_image == null)
                         {
                             temp_aa = new ListViewItem(s);
                             break;
                         }
-                        temp_il.Images.Add(Form_sydaVia.s_背景入力_image);
+                        temp_il.Images.Add(sydaVia.Form_sydaVia.s_背景入力_image);
                         temp_aa = new ListViewItem(s, i);
                         i = i + 1;
                         break;
                     case "背景変更":
-                        if (Form_sydaVia.s_背景変更_image == null)
+                        if (sydaVia.Form_sydaVia.s_背景変更_image == null)
                         {
                             temp_aa = new ListViewItem(s);
                             break;
                         }
-                        temp_il.Images.Add(Form_sydaVia.s_背景変更_image);
+                        temp_il.Images.Add(sydaVia.Form_sydaVia.s_背景変更_image);
                         temp_aa = new ListViewItem(s, i);
                         i = i + 1;
                         break;
                     case "背景塗潰し":
-                        if (Form_sydaVia.s_背景塗潰し_image == null)
+                        if (sydaVia.Form_sydaVia.s_背景塗潰し_image == null)
                         {
                             temp_aa = new ListViewItem(s);
                             break;
                         }
-                        temp_il.Images.Add(Form_sydaVia.s_背景塗潰し_image);
+                        temp_il.Images.Add(sydaVia.Form_sydaVia.s_背景塗潰し_image);
                         temp_aa = new ListViewItem(s, i);
                         i = i + 1;
                         break;
                     case "背景一括削除":
-                        if (Form_sydaVia.s_背景一括削除_image == null)
+                        if (sydaVia.Form_sydaVia.s_背景一括削除_image == null)
                         {
                             temp_aa = new ListViewItem(s);
                             break;
                         }
-                        temp_il.Images.Add(Form_sydaVia.s_背景一括削除_image);
+                        temp_il.Images.Add(sydaVia.Form_sydaVia.s_背景一括削除_image);
                         temp_aa = new ListViewItem(s, i);
                         i = i + 1;
                         break;
                     case "変更":
-                        if (Form_sydaVia.s_変更_image == null)
+                        if (sydaVia.Form_sydaVia.s_変更_image == null)
                         {
                             temp_aa = new ListViewItem(s);
                             break;
                         }
-                        temp_il.Images.Add(Form_sydaVia.s_変更_image);
+                        temp_il.Images.Add(sydaVia.Form_sydaVia.s_変更_image);
                         temp_aa = new ListViewItem(s, i);
                         i = i + 1;
                         break;
                     case "検索":
-                        if (Form_sydaVia.s_検索_image == null)
+                        if (sydaVia.Form_sydaVia.s_検索_image == null)
                         {
                             temp_aa = new ListViewItem(s);
                             break;
                         }
-                        temp_il.Images.Add(Form_sydaVia.s_検索_image);
+                        temp_il.Images.Add(sydaVia.Form_sydaVia.s_検索_image);
                         temp_aa = new ListViewItem(s, i);
                         i = i + 1;
                         break;
                     case "ヘルプ":
-                        if (Form_sydaVia.s_ヘルプ_image == null)
+                        if (sydaVia.Form_sydaVia.s_ヘルプ_image == null)
                         {
                             temp_aa = new ListViewItem(s);
                             break;
                         }
-                        temp_il.Images.Add(Form_sydaVia.s_ヘルプ_image);
+                        temp_il.Images.Add(sydaVia.Form_sydaVia.s_ヘルプ_image);
                         temp_aa = new ListViewItem(s, i);
                         i = i + 1;
                         break;
                     case "バージョン情報":
-                        if (Form_sydaVia.s_バージョン情報_image == null)
+                        if (sydaVia.Form_sydaVia.s_バージョン情報_image == null)
                         {
                             temp_aa = new ListViewItem(s);
                             break;
                         }
-                        temp_il.Images.Add(Form_sydaVia.s_バージョン情報_image);
+                        temp_il.Images.Add(sydaVia.Form_sydaVia.s_バージョン情報_image);
                         temp_aa = new ListViewItem(s, i);
                         i = i + 1;
                         break;
@@ -605,11 +605,11 @@ namespace sydaVia
         private void ポップアップメニュー_FormClosed(object sender, FormClosedEventArgs e)
         {
             Program.L l = Program.L.GetInstance();
-            Form_sydaVia.s_form_ポップアップメニュー = null;
+            sydaVia.Form_sydaVia.s_form_ポップアップメニュー = null;
             // The settings form may not be open, so it is only touched when its reference is set.
-            if (Form_sydaVia.s_form_表示方法 != null)
+            if (sydaVia.Form_sydaVia.s_form_表示方法 != null)
             {
-                Form_sydaVia.s_form_表示方法.ポップアップメニュー表示CB_off();
+                sydaVia.Form_sydaVia.s_form_表示方法.ポップアップメニュー表示CB_off();
             }
             l.b_ポップアップメニュー表示 = false;
         }
@@ -637,106 +637,106 @@ namespace sydaVia
             switch (s)
             {
                 case "終了":
-                    Form_sydaVia.終了ToolStripMenuItem_Click(sender, e);
+                    sydaVia.Form_sydaVia.終了ToolStripMenuItem_Click(sender, e);
                     break;
                 case "保存":
-                    Form_sydaVia.保存メニュー_Click(sender, e);
+                    sydaVia.Form_sydaVia.保存メニュー_Click(sender, e);
                     break;
                 case "新規保存":
-                    Form_sydaVia.新規保存ToolStripMenuItem_Click(sender, e);
+                    sydaVia.Form_sydaVia.新規保存ToolStripMenuItem_Click(sender, e);
                     break;
                 case "ページ設定":
-                    Form_sydaVia.ページ設定ToolStripMenuItem_Click(sender, e);
+                    sydaVia.Form_sydaVia.ページ設定ToolStripMenuItem_Click(sender, e);
                     break;
                 case "印刷プレビュー":
-                    Form_sydaVia.印刷プレビューToolStripMenuItem_Click(sender, e);
+                    sydaVia.Form_sydaVia.印刷プレビューToolStripMenuItem_Click(sender, e);
                     break;
                 case "印刷":
-                    Form_sydaVia.印刷ToolStripMenuItem1_Click(sender, e);
+                    sydaVia.Form_sydaVia.印刷ToolStripMenuItem1_Click(sender, e);
                     break;
                 case "パターン登録":
-                    Form_sydaVia.パターン登録toolStripMenuItem1_Click(sender, e);
+                    sydaVia.Form_sydaVia.パターン登録toolStripMenuItem1_Click(sender, e);
                     break;
                 case "パターン選択":
-                    Form_sydaVia.パターン選択MI_Click(sender, e);
+                    sydaVia.Form_sydaVia.パターン選択MI_Click(sender, e);
                     break;
                 case "背景データ表示方法設定":
-                    Form_sydaVia.都市別データ表示条件設定ToolStripMenuItem_Click(sender, e);
+                    sydaVia.Form_sydaVia.都市別データ表示条件設定ToolStripMenuItem_Click(sender, e);
                     break;
                 case "入力データ表示方法設定":
-                    Form_sydaVia.入力データ表示条件設定ToolStripMenuItem_Click(sender, e);
+                    sydaVia.Form_sydaVia.入力データ表示条件設定ToolStripMenuItem_Click(sender, e);
                     break;
                 case "印刷情報設定":
-                    Form_sydaVia.印刷情報設定ToolStripMenuItem_Click(sender, e);
+                    sydaVia.Form_sydaVia.印刷情報設定ToolStripMenuItem_Click(sender, e);
                     break;
                 case "アイコン登録":
-                    Form_sydaVia.アイコン登録ToolStripMenuItem_Click(sender, e);
+                    sydaVia.Form_sydaVia.アイコン登録ToolStripMenuItem_Click(sender, e);
                     break;
                 case "絵文字登録":
-                    Form_sydaVia.絵文字MI_Click(sender, e);
+                    sydaVia.Form_sydaVia.絵文字MI_Click(sender, e);
                     break;
                 case "データ件数":
-                    Form_sydaVia.データ件数TSMI_Click(sender, e);
+                    sydaVia.Form_sydaVia.データ件数TSMI_Click(sender, e);
                     break;
                 case "表示・印刷方法":
-                    Form_sydaVia.印刷表示方法MI_Click(sender, e);
+                    sydaVia.Form_sydaVia.印刷表示方法MI_Click(sender, e);
                     break;
                 case "表示日時指定画面":
-                    Form_sydaVia.表示日時指定ToolStripMenuItem_Click(sender, e);
+                    sydaVia.Form_sydaVia.表示日時指定ToolStripMenuItem_Click(sender, e);
                     break;
                 case "縮尺指定画面":
-                    Form_sydaVia.縮尺指定メニュー_Click(sender, e);
+                    sydaVia.Form_sydaVia.縮尺指定メニュー_Click(sender, e);
                     break;
                 case "透過変更画面":
-                    Form_sydaVia.透過率変更ToolStripMenuItem_Click(sender, e);
+                    sydaVia.Form_sydaVia.透過率変更ToolStripMenuItem_Click(sender, e);
                     break;
                 case "座標表示画面":
-                    Form_sydaVia.座標表示ToolStripMenuItem_Click(sender, e);
+                    sydaVia.Form_sydaVia.座標表示ToolStripMenuItem_Click(sender, e);
                     break;
                 case "データ入力":
-                    Form_sydaVia.データ入力ToolStripMenuItem_Click(sender, e);
+                    sydaVia.Form_sydaVia.データ入力ToolStripMenuItem_Click(sender, e);
                     break;
                 case "テキスト入力":
-                    Form_sydaVia.テキスト入力TSMI_Click(sender, e);
+                    sydaVia.Form_sydaVia.テキスト入力TSMI_Click(sender, e);
                     break;
                 case "データ変更":
-                    Form_sydaVia.基点表示ToolStripMenuItem_Click(sender, e);
+                    sydaVia.Form_sydaVia.基点表示ToolStripMenuItem_Click(sender, e);
                     break;
                 case "線変更":
-                    Form_sydaVia.業務線変更_Click(sender, e);
+                    sydaVia.Form_sydaVia.業務線変更_Click(sender, e);
                     break;
                 case "テキスト変更":
-                    Form_sydaVia.業務テキスト変更TSMI_Click(sender, e);
+                    sydaVia.Form_sydaVia.業務テキスト変更TSMI_Click(sender, e);
                     break;
                 case "位置変更":
-                    Form_sydaVia.業務位置変更TSMI_Click(sender, e);
+                    sydaVia.Form_sydaVia.業務位置変更TSMI_Click(sender, e);
                     break;
                 case "表入力":
-                    Form_sydaVia.表入力TSMI_Click(sender, e);
+                    sydaVia.Form_sydaVia.表入力TSMI_Click(sender, e);
                     break;
                 case "背景入力":
-                    Form_sydaVia.背景入力MI_Click(sender, e);
+                    sydaVia.Form_sydaVia.背景入力MI_Click(sender, e);
                     break;
                 case "背景変更":
-                    Form_sydaVia.背景変更ToolStripMenuItem_Click(sender, e);
+                    sydaVia.Form_sydaVia.背景変更ToolStripMenuItem_Click(sender, e);
                     break;
                 case "背景塗潰し":
-                    Form_sydaVia.背景塗潰しTSMI_Click(sender, e);
+                    sydaVia.Form_sydaVia.背景塗潰しTSMI_Click(sender, e);
                     break;
                 case "背景一括削除":
-                    Form_sydaVia.背景一括削除ToolStripMenuItem_Click(sender, e);
+                    sydaVia.Form_sydaVia.背景一括削除ToolStripMenuItem_Click(sender, e);
                     break;
                 case "変更":
-                    Form_sydaVia.変更TSMI_Click(sender, e);
+                    sydaVia.Form_sydaVia.変更TSMI_Click(sender, e);
                     break;
                 case "検索":
-                    Form_sydaVia.検索toolStripMenuItem_Click(sender, e);
+                    sydaVia.Form_sydaVia.検索toolStripMenuItem_Click(sender, e);
                     break;
                 case "ヘルプ":
-                    Form_sydaVia.ヘルプTSMI_Click(sender, e);
+                    sydaVia.Form_sydaVia.ヘルプTSMI_Click(sender, e);
                     break;
                 case "バージョン情報":
-                    Form_sydaVia.バージョン情報TSMI_Click(sender, e);
+                    sydaVia.Form_sydaVia.バージョン情報TSMI_Click(sender, e);
                     break;
                 default:
                     break;

@@ -120,7 +120,7 @@ namespace sydaVia
         {
             // Clears the shared reference so the owner can tell this window is closed and open a
             // fresh one.
-            Form_sydaVia.s_form_ポップアップメニュー選択 = null;
+            sydaVia.Form_sydaVia.s_form_ポップアップメニュー選択 = null;
         }
 
         private void ポップアップメニュー選択_KeyDown(object sender, KeyEventArgs e)
@@ -187,9 +187,9 @@ namespace sydaVia
                 }
                 l.al_ポップアップ選択メニュー.Add(item);
                 this.Set_選択LV();
-                if (Form_sydaVia.s_form_ポップアップメニュー != null)
+                if (sydaVia.Form_sydaVia.s_form_ポップアップメニュー != null)
                 {
-                    Form_sydaVia.s_form_ポップアップメニュー.Reset_メニューLV();
+                    sydaVia.Form_sydaVia.s_form_ポップアップメニュー.Reset_メニューLV();
                 }
             }
         }
@@ -215,9 +215,9 @@ namespace sydaVia
                         this.選択LB.SelectedIndex = selectedIndex + 1;
                         // Another open popup-menu window shows this list, so it is refreshed after
                         // each change.
-                        if (Form_sydaVia.s_form_ポップアップメニュー != null)
+                        if (sydaVia.Form_sydaVia.s_form_ポップアップメニュー != null)
                         {
-                            Form_sydaVia.s_form_ポップアップメニュー.Reset_メニューLV();
+                            sydaVia.Form_sydaVia.s_form_ポップアップメニュー.Reset_メニューLV();
                         }
                     }
                 }
@@ -241,9 +241,9 @@ namespace sydaVia
                         this.Set_選択LV();
                         // Restores the selection after the rebuild, same as in 下B_Click.
                         this.選択LB.SelectedIndex = selectedIndex - 1;
-                        if (Form_sydaVia.s_form_ポップアップメニュー != null)
+                        if (sydaVia.Form_sydaVia.s_form_ポップアップメニュー != null)
                         {
-                            Form_sydaVia.s_form_ポップアップメニュー.Reset_メニューLV();
+                            sydaVia.Form_sydaVia.s_form_ポップアップメニュー.Reset_メニューLV();
                         }
                     }
                 }
@@ -263,9 +263,9 @@ namespace sydaVia
                     // Rebuilding the list clears the selection, so the next click fires this
                     // handler again rather than being swallowed.
                     this.Set_選択LV();
-                    if (Form_sydaVia.s_form_ポップアップメニュー != null)
+                    if (sydaVia.Form_sydaVia.s_form_ポップアップメニュー != null)
                     {
-                        Form_sydaVia.s_form_ポップアップメニュー.Reset_メニューLV();
+                        sydaVia.Form_sydaVia.s_form_ポップアップメニュー.Reset_メニューLV();
                     }
                 }
             }

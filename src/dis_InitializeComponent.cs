@@ -93,7 +93,7 @@ namespace sydaVia
 				this.Location = pp;
 			}
 
-			this.Owner = sydaVia.Form_sydaVia.Instance;
+			this.Owner = sydaVia.Form_sydaVia;
 
 			if ( g.b_都市別データ非表示 ) this.都市別データ表示チェック.Checked = false;
 			else this.都市別データ表示チェック.Checked = true;
@@ -223,7 +223,7 @@ namespace sydaVia
 		private void 表示方法_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
 		{
 			// Clears the main window's reference so that a new instance is created next time.
-			Form_sydaVia.s_form_表示方法 = null;			
+			sydaVia.Form_sydaVia.s_form_表示方法 = null;			
 		}
 
 		private void 表示印刷方法_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
@@ -268,7 +268,7 @@ namespace sydaVia
 			if ( this.s_first == false ) g.b_inifile_change = true;
 			// The screen rectangle is replaced with a new RECT_L before the full redraw.
 			g.rect_画面 = new 	Program.RECT_L();
-			Form_sydaVia.all_disp ();					
+			sydaVia.Form_sydaVia.all_disp ();					
 		}
 
 		private void 入力データ表示チェック_CheckedChanged(object sender, System.EventArgs e)
@@ -278,7 +278,7 @@ namespace sydaVia
 			else g.b_入力データ非表示 = true;
 			if ( this.s_first == false ) g.b_inifile_change = true;
 			g.rect_画面 = new 	Program.RECT_L();
-			Form_sydaVia.all_disp ();								
+			sydaVia.Form_sydaVia.all_disp ();								
 		}
 
 		private void 印刷イメージCB_CheckedChanged(object sender, System.EventArgs e)
@@ -288,7 +288,7 @@ namespace sydaVia
 			else g.b_印刷イメージ = false;
 			if ( this.s_first == false ) g.b_inifile_change = true;
 			g.rect_画面 = new 	Program.RECT_L();
-			Form_sydaVia.all_disp ();										
+			sydaVia.Form_sydaVia.all_disp ();										
 		}
 
 		private void 回転角度UD_ValueChanged(object sender, System.EventArgs e)
@@ -317,19 +317,19 @@ namespace sydaVia
 			// Converts degrees to radians. For example, 90 gives π/2 ≈ 1.5708.
 			g.i16_revolution = (short)this.回転角度UD.Value;
 			g.d_revolution = ( g.i16_revolution * Math.PI ) / 180.0;
-			Form_sydaVia.all_disp ();			
+			sydaVia.Form_sydaVia.all_disp ();			
 			if ( this.s_first == false ) g.b_inifile_change = true;
 			// s_me is cleared only for this redraw and then restored.
-			Form_sydaVia.s_me = false;
-			Form_sydaVia.all_disp ();
-			Form_sydaVia.s_me = true;
+			sydaVia.Form_sydaVia.s_me = false;
+			sydaVia.Form_sydaVia.all_disp ();
+			sydaVia.Form_sydaVia.s_me = true;
 		}
 		private void 透過率加算ND_ValueChanged(object sender, System.EventArgs e)
 		{
 			Program.L g = Program.L.GetInstance();
 			g.si_透過率加算 = (float)this.透過率加算ND.Value;			
 			g.rect_画面 = new 	Program.RECT_L();
-			Form_sydaVia.all_disp ();		
+			sydaVia.Form_sydaVia.all_disp ();		
 		}
 
 		private void 全ID表示CB_CheckedChanged(object sender, System.EventArgs e)
@@ -338,7 +338,7 @@ namespace sydaVia
 			if ( this.全ID表示CB.Checked ) g.b_全ID表示 = true;
 			else g.b_全ID表示 = false;
 			g.rect_画面 = new 	Program.RECT_L();
-			Form_sydaVia.all_disp ();					
+			sydaVia.Form_sydaVia.all_disp ();					
 		}
 
 		private void アイコン表示_CheckedChanged(object sender, System.EventArgs e)
@@ -352,8 +352,8 @@ namespace sydaVia
 		private void set_flag () {
 			Program.L g = Program.L.GetInstance();
 
-			if ( Form_sydaVia.s_form_データ入力 != null && Form_sydaVia.s_form_データ入力.s_inp.form_画像表示 != null ) {
-				Form_sydaVia.s_form_データ入力.s_inp.form_画像表示.Close();
+			if ( sydaVia.Form_sydaVia.s_form_データ入力 != null && sydaVia.Form_sydaVia.s_form_データ入力.s_inp.form_画像表示 != null ) {
+				sydaVia.Form_sydaVia.s_form_データ入力.s_inp.form_画像表示.Close();
 			}
 
 			foreach ( Program.INP_DATA inp in g.al_DATA ) {
@@ -372,7 +372,7 @@ namespace sydaVia
 			if ( this.サムネイル表示.Checked ) g.i_image = 3;
 			if ( this.s_first == false ) g.b_inifile_change = true;
 			g.rect_画面 = new 	Program.RECT_L();
-			Form_sydaVia.all_disp ();
+			sydaVia.Form_sydaVia.all_disp ();
 		}
 
 		private void フォーム表示_CheckedChanged(object sender, System.EventArgs e)
@@ -415,9 +415,9 @@ namespace sydaVia
 				g.i_image_form_size = bit;
 				if ( this.s_first == false ) g.b_inifile_change = true;
 				g.rect_画面 = new 	Program.RECT_L();
-				Form_sydaVia.s_me = false;
-				Form_sydaVia.all_disp ();
-				Form_sydaVia.s_me = true;
+				sydaVia.Form_sydaVia.s_me = false;
+				sydaVia.Form_sydaVia.all_disp ();
+				sydaVia.Form_sydaVia.s_me = true;
 			}
 			catch {
 				MessageBox.Show ( "初期ビット数が数値ではありません。", "エラー" );
@@ -437,7 +437,7 @@ namespace sydaVia
 				g.i_image_thumbnail_size = bit;
 				if ( this.s_first == false ) g.b_inifile_change = true;
 				g.rect_画面 = new 	Program.RECT_L();
-				Form_sydaVia.all_disp ();
+				sydaVia.Form_sydaVia.all_disp ();
 			}
 			catch {
 				MessageBox.Show ( "サムネイルビット数が数値ではありません。", "エラー" );
@@ -452,7 +452,7 @@ namespace sydaVia
 			// no printer chosen.
 			if ( this.プリンタCB.SelectedIndex == -1 ) return;
 			g.st_PrinterName = (string)this.プリンタCB.SelectedItem;
-			Form_sydaVia.Reset_Printer ();
+			sydaVia.Form_sydaVia.Reset_Printer ();
 			// The paper list now belongs to the new printer, so the old paper position is cleared
 			// before the list is rebuilt.
 			g.i_PaperSize_pos = -1;
@@ -469,18 +469,18 @@ namespace sydaVia
 			// Only custom papers carry their own size to the main form. For other papers both
 			// values are zero.
 			if ( g.papersize.Kind == System.Drawing.Printing.PaperKind.Custom ) {
-				Form_sydaVia.s_custom_height = g.papersize.Height;
-				Form_sydaVia.s_custom_width = g.papersize.Width;
+				sydaVia.Form_sydaVia.s_custom_height = g.papersize.Height;
+				sydaVia.Form_sydaVia.s_custom_width = g.papersize.Width;
 			}
 			else {
-				Form_sydaVia.s_custom_height = 0;
-				Form_sydaVia.s_custom_width = 0;
+				sydaVia.Form_sydaVia.s_custom_height = 0;
+				sydaVia.Form_sydaVia.s_custom_width = 0;
 			}
 			g.i_PaperSize_pos = this.用紙CB.SelectedIndex;
-			Form_sydaVia.Set_PaperSize ();
+			sydaVia.Form_sydaVia.Set_PaperSize ();
 			// While s_from_sydaVia is set, the settings are stored but the display is not redrawn.
 			if ( this.s_from_sydaVia == false ) {
-				Form_sydaVia.all_disp ();
+				sydaVia.Form_sydaVia.all_disp ();
 			}
 		}
 		private void 縦RB_CheckedChanged(object sender, System.EventArgs e)
@@ -490,7 +490,7 @@ namespace sydaVia
 			// Checked false.
 			g.b_tate = this.縦RB.Checked;
 			if ( this.s_from_sydaVia == false ) {
-				Form_sydaVia.all_disp ();
+				sydaVia.Form_sydaVia.all_disp ();
 			}
 		}
 
@@ -501,9 +501,9 @@ namespace sydaVia
 			else g.b_黒字指定 = false;
 			if ( this.s_first == false ) g.b_inifile_change = true;
 			g.rect_画面 = new 	Program.RECT_L();
-			Form_sydaVia.s_me = false;
-			Form_sydaVia.all_disp ();
-			Form_sydaVia.s_me = true;
+			sydaVia.Form_sydaVia.s_me = false;
+			sydaVia.Form_sydaVia.all_disp ();
+			sydaVia.Form_sydaVia.s_me = true;
 		}
 
 		private void 黒枠指定CB_CheckedChanged(object sender, System.EventArgs e)
@@ -513,9 +513,9 @@ namespace sydaVia
 			else g.b_黒枠指定 = false;
 			if ( this.s_first == false ) g.b_inifile_change = true;
 			g.rect_画面 = new 	Program.RECT_L();
-			Form_sydaVia.s_me = false;
-			Form_sydaVia.all_disp ();		
-			Form_sydaVia.s_me = true;
+			sydaVia.Form_sydaVia.s_me = false;
+			sydaVia.Form_sydaVia.all_disp ();		
+			sydaVia.Form_sydaVia.s_me = true;
 		}
 
 		private void 枠表示色L_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
@@ -530,9 +530,9 @@ namespace sydaVia
 					枠表示色L.BackColor = Program.Reverse_Color ( this.枠表示色L.ForeColor, SystemColors.Control );
 					if ( this.s_first == false ) g.b_inifile_change = true;
 					g.rect_画面 = new 	Program.RECT_L();
-					Form_sydaVia.s_me = false;
-					Form_sydaVia.all_disp ();		
-					Form_sydaVia.s_me = true;
+					sydaVia.Form_sydaVia.s_me = false;
+					sydaVia.Form_sydaVia.all_disp ();		
+					sydaVia.Form_sydaVia.s_me = true;
 				}
 			}
 		}
@@ -563,20 +563,20 @@ namespace sydaVia
 			if ( this.s_first == false ) g.b_inifile_change = true;
 			g.rect_画面 = new 	Program.RECT_L();
 
-			Form_sydaVia.s_me = false;
-			Form_sydaVia.all_disp ();		
-			Form_sydaVia.s_me = true;
+			sydaVia.Form_sydaVia.s_me = false;
+			sydaVia.Form_sydaVia.all_disp ();		
+			sydaVia.Form_sydaVia.s_me = true;
 		}
 
 		private void テキスト入力フォント変更CB_CheckedChanged(object sender, System.EventArgs e)
 		{
 			Program.L g = Program.L.GetInstance();
 			g.b_テキスト入力フォント変更 = this.テキスト入力フォント変更CB.Checked;
-			if ( Form_sydaVia.s_form_データ入力 != null ) {
-				Form_sydaVia.s_form_データ入力.Invalidate();
+			if ( sydaVia.Form_sydaVia.s_form_データ入力 != null ) {
+				sydaVia.Form_sydaVia.s_form_データ入力.Invalidate();
 			}
-			if ( Form_sydaVia.s_form_背景データ入力 != null ) {
-				Form_sydaVia.s_form_背景データ入力.Invalidate();
+			if ( sydaVia.Form_sydaVia.s_form_背景データ入力 != null ) {
+				sydaVia.Form_sydaVia.s_form_背景データ入力.Invalidate();
 			}
 			// Only entries with a manage_pos other than -1 have change windows repainted.
 			foreach ( Program.INP_DATA inp in g.al_DATA ) {
@@ -586,11 +586,11 @@ namespace sydaVia
 					}
 				}
 			}
-			if ( Form_sydaVia.s_form_背景変更 != null ) {
-				Form_sydaVia.s_form_背景変更.Invalidate();
+			if ( sydaVia.Form_sydaVia.s_form_背景変更 != null ) {
+				sydaVia.Form_sydaVia.s_form_背景変更.Invalidate();
 			}
-			if ( Form_sydaVia.s_form_絵文字登録 != null ) {
-				Form_sydaVia.s_form_絵文字登録.Invalidate();
+			if ( sydaVia.Form_sydaVia.s_form_絵文字登録 != null ) {
+				sydaVia.Form_sydaVia.s_form_絵文字登録.Invalidate();
 			}
 			if ( this.s_first == false ) g.b_inifile_change = true;
 		}
@@ -614,9 +614,9 @@ namespace sydaVia
 					this.基点表示色L.ForeColor = dlg.Color;
 					基点表示色L.BackColor = Program.Reverse_Color ( this.基点表示色L.ForeColor, SystemColors.Control );
 					g.rect_画面 = new 	Program.RECT_L();
-					Form_sydaVia.s_me = false;
-					Form_sydaVia.all_disp ();		
-					Form_sydaVia.s_me = true;
+					sydaVia.Form_sydaVia.s_me = false;
+					sydaVia.Form_sydaVia.all_disp ();		
+					sydaVia.Form_sydaVia.s_me = true;
 				}
 			}
 		}
@@ -647,9 +647,9 @@ namespace sydaVia
 			if ( this.s_first == false ) g.b_inifile_change = true;
 			g.rect_画面 = new 	Program.RECT_L();
 
-			Form_sydaVia.s_me = false;
-			Form_sydaVia.all_disp ();		
-			Form_sydaVia.s_me = true;
+			sydaVia.Form_sydaVia.s_me = false;
+			sydaVia.Form_sydaVia.all_disp ();		
+			sydaVia.Form_sydaVia.s_me = true;
 		}
 
 		private void iniFile名表示CB_CheckedChanged(object sender, System.EventArgs e)
@@ -658,7 +658,7 @@ namespace sydaVia
 			if ( this.s_first == false ) g.b_inifile_change = true;
 			g.b_inifile名_title表示 = this.iniFile名表示CB.Checked;
 			g.rect_画面 = new 	Program.RECT_L();
-			Form_sydaVia.all_disp ();												
+			sydaVia.Form_sydaVia.all_disp ();												
 		}
 
 		private void ポップアップメニュー表示CB_CheckedChanged(object sender, System.EventArgs e)
@@ -675,17 +675,17 @@ namespace sydaVia
 				}
 				// Only one popup menu window exists. If it is already open, its list is reset
 				// instead.
-				if ( Form_sydaVia.s_form_ポップアップメニュー == null ) {
-					Form_sydaVia.s_form_ポップアップメニュー = new ポップアップメニュー();
-					Form_sydaVia.s_form_ポップアップメニュー.Show();
+				if ( sydaVia.Form_sydaVia.s_form_ポップアップメニュー == null ) {
+					sydaVia.Form_sydaVia.s_form_ポップアップメニュー = new ポップアップメニュー();
+					sydaVia.Form_sydaVia.s_form_ポップアップメニュー.Show();
 				}
 				else {
-					Form_sydaVia.s_form_ポップアップメニュー.Reset_メニューLV ();
+					sydaVia.Form_sydaVia.s_form_ポップアップメニュー.Reset_メニューLV ();
 				}
 			}
 			else {
-				if ( Form_sydaVia.s_form_ポップアップメニュー != null ) {
-					Form_sydaVia.s_form_ポップアップメニュー.Close();
+				if ( sydaVia.Form_sydaVia.s_form_ポップアップメニュー != null ) {
+					sydaVia.Form_sydaVia.s_form_ポップアップメニュー.Close();
 				}
 			}
 			// Stores the final check state, which is false if the popup was refused above.
@@ -704,12 +704,12 @@ namespace sydaVia
 		private void ポップアップ選択B_Click(object sender, System.EventArgs e)
 		{
 			// Only one selection window is created. Later clicks just focus it.
-			if ( Form_sydaVia.s_form_ポップアップメニュー選択 == null ) {
-				Form_sydaVia.s_form_ポップアップメニュー選択 = new ポップアップメニュー選択();
-				Form_sydaVia.s_form_ポップアップメニュー選択.Show();
+			if ( sydaVia.Form_sydaVia.s_form_ポップアップメニュー選択 == null ) {
+				sydaVia.Form_sydaVia.s_form_ポップアップメニュー選択 = new ポップアップメニュー選択();
+				sydaVia.Form_sydaVia.s_form_ポップアップメニュー選択.Show();
 			}
 			else {
-				Form_sydaVia.s_form_ポップアップメニュー選択.Focus();
+				sydaVia.Form_sydaVia.s_form_ポップアップメニュー選択.Focus();
 			}
 		}
 

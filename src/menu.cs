@@ -475,7 +475,7 @@ namespace sydaVia
 		private void InitializeComponent()
 		{
 		    this.components = new System.ComponentModel.Container();
-		    System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(sydaVia.menu));
+		    System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(global::sydaVia.menu));
 		    this.ボタン1B = new System.Windows.Forms.Button();
 		    this.ボタン2B = new System.Windows.Forms.Button();
 		    this.ボタン3B = new System.Windows.Forms.Button();

@@ -3,10 +3,8 @@ using System.Drawing;
 
 namespace sydaVia
 {
-	public class sydaVia : System.Windows.Forms.Form
+	public partial class sydaVia : System.Windows.Forms.Form
 	{
-		public Program.DATE s_begin;
-		public Program.DATE s_end;
 		
 		////////////////////////////////////////////////////////////////////////////
 		private void Print_助け合い(Graphics myG, Program.INP_DATA inp)

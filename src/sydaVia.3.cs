@@ -187,7 +187,7 @@ namespace sydaVia
 			s_アイコン登録_image = アイコン登録TSMI.Image;
 			s_絵文字登録_image = 絵文字登録TSMI.Image;
 			s_データ件数_image = データ件数TSMI.Image;
-			h = 表示印刷方法TSMI.Image;
+			s_印刷表示方法_image = 表示印刷方法TSMI.Image;
 			s_表示日時指定画面_image = 表示日時指定画面TSMI.Image;
 			s_縮尺指定画面_image = 縮尺指定画面TSMI.Image;
 			s_透過変更画面_image = 透過率変更画面TSMI.Image;

@@ -757,7 +757,7 @@ public void 背景一括削除ToolStripMenuItem_Click(Object sender,EventArgs e)
 		if(新規背景データ.Count==0)
 		{		//データなし
 			p=new Program.リカバリー();
-			p.区分 = (int)Common.RecoverKbn.背景 ;
+			p.区分 = (int)Program.区分.背景 ;
 			p.背景_新 = new Program.DISP_DATA();
 			p.背景_新.copy(背景);
 			save.al.Add(p);
@@ -768,7 +768,7 @@ public void 背景一括削除ToolStripMenuItem_Click(Object sender,EventArgs e)
 			if(tmp_2.データ番号 > 背景.データ番号)
 			{	//先頭より小さい
 				p=new Program.リカバリー();
-				p.区分 = (int)Common.RecoverKbn.背景 ;
+				p.区分 = (int)Program.区分.背景 ;
 				p.背景_新 = new Program.DISP_DATA();
 				p.背景_新.copy(背景);
 				save.al.Add(p);
@@ -779,7 +779,7 @@ public void 背景一括削除ToolStripMenuItem_Click(Object sender,EventArgs e)
 				if(tmp_2.データ番号 < 背景.データ番号)
 				{	//最終データより大きい
 					p=new Program.リカバリー();
-					p.区分 = (int)Common.RecoverKbn.背景 ;
+					p.区分 = (int)Program.区分.背景 ;
 					p.背景_新 = new Program.DISP_DATA();
 					p.背景_新.copy(背景);
 					save.al.Add(p);
@@ -800,7 +800,7 @@ public void 背景一括削除ToolStripMenuItem_Click(Object sender,EventArgs e)
 							else
 							{
 								p=new Program.リカバリー();
-								p.区分 = (int)Common.RecoverKbn.背景 ;
+								p.区分 = (int)Program.区分.背景 ;
 								p.背景_旧 = new Program.DISP_DATA();
 								p.背景_旧.copy(tmp_2);
 								p.背景_新 = new Program.DISP_DATA();
@@ -820,7 +820,7 @@ public void 背景一括削除ToolStripMenuItem_Click(Object sender,EventArgs e)
 							else
 							{				//背景データ内容が変更されている
 								p=new Program.リカバリー();
-								p.区分 = (int)Common.RecoverKbn.背景 ;
+								p.区分 = (int)Program.区分.背景 ;
 								p.背景_旧 = new Program.DISP_DATA();
 								p.背景_旧.copy(tmp_2);
 								p.背景_新 = new Program.DISP_DATA();
@@ -834,7 +834,7 @@ public void 背景一括削除ToolStripMenuItem_Click(Object sender,EventArgs e)
 						if(i==pos)
 						{		//ここにintertできる
 							p=new Program.リカバリー();
-							p.区分 = (int)Common.RecoverKbn.背景 ;
+							p.区分 = (int)Program.区分.背景 ;
 							p.背景_新 = new Program.DISP_DATA();
 							p.背景_新.copy(背景);
 							save.al.Add(p);
@@ -850,7 +850,7 @@ public void 背景一括削除ToolStripMenuItem_Click(Object sender,EventArgs e)
 							else
 							{				//背景データ内容が変更されている
 								p=new Program.リカバリー();
-								p.区分 = (int)Common.RecoverKbn.背景 ;
+								p.区分 = (int)Program.区分.背景 ;
 								p.背景_旧 = new Program.DISP_DATA();
 								p.背景_旧.copy(tmp_2);
 								p.背景_新 = new Program.DISP_DATA();
@@ -881,7 +881,7 @@ public void 背景一括削除ToolStripMenuItem_Click(Object sender,EventArgs e)
 		if(新規背景データ.Count>0)
 		{
 			p=new Program.リカバリー();
-			p.区分 = (int)Common.RecoverKbn.背景 ;
+			p.区分 = (int)Program.区分.背景 ;
 			p.背景_旧 = new Program.DISP_DATA();
 			p.背景_旧.copy(背景);
 			save.al.Add(p);

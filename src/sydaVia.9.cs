@@ -9,7 +9,7 @@ using System.Windows.Forms;
 using System.Drawing.Text;
 using System.Management;
 using System.Diagnostics;
-using Program;
+using static sydaVia.Program;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement;
 using static System.Windows.Forms.LinkLabel;
 using static System.Net.Mime.MediaTypeNames;

@@ -19,6 +19,14 @@ namespace sydaVia
         /// before it is assigned gets null.
         /// </summary>
         public static sydaVia Form_sydaVia = null;
+        /// <summary>
+        /// The result of 住宅塗潰しサブ: OK when the click was handled, CANCEL when it hit nothing.
+        /// </summary>
+        public static class RESULT
+        {
+            public const int OK = 1;
+            public const int CANCEL = 0;
+        }
         //---子フォーム ---
         public bool s_b_sub_Load = false;
         /// <summary>
@@ -80,10 +88,9 @@ namespace sydaVia
         //---変数 ---
         public bool s_draw = false;			// 画面印刷中 true
         /// <summary>
-        /// Declared as long, although 100 fits in an int. Any place it is passed as an int needs an
-        /// explicit cast.
+        /// A time slider position (seconds) waiting for the next paint; 0 means nothing is pending.
         /// </summary>
-        public long s_trackBar2_BYO = 100;   // スクロールBARの変更時の初期待機値
+        public long s_trackBar2_BYO = 0;   // スクロールBARの変更時の待機値
         public bool s_kiten_disp = true;	// 基点表示
         public bool s_haikei_maint = false;	// 背景印刷中 true
         /// <summary>
@@ -146,7 +153,7 @@ namespace sydaVia
         public Image s_印刷情報設定_image;
         public Image s_アイコン登録_image;
         public Image s_絵文字登録_image;
-        public Image h;                     //背景データ絵文字入力
+        public Image s_印刷表示方法_image;
         public Image s_データ件数_image;
         public Image s_表示日時指定画面_image;  //表示メニュー
         public Image s_縮尺指定画面_image;
