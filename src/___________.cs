@@ -1057,17 +1057,41 @@ namespace sydaVia
 		/// </summary>
 		private void 追加B_Click(object sender, System.EventArgs e)
 		{
+			Program.L L = Program.L.GetInstance();
+
+			if (ID_check() != 0)
+			{
+				return;
+			}
+			if (サイズ追加(s_inp_manage.al_FONT, 上限縮尺TB, サイズTB, サイズ変換設定LB))
+			{
+				// SIZE.STR[1] is regenerated in the flat "scale,size,..." form that data_save
+				// parses.
+				s_inp_manage.SIZE.STR[1] = "";
+				foreach (Program.QUEUE win in s_inp_manage.al_FONT)
+				{
+					if (s_inp_manage.SIZE.STR[1] != "")
+					{
+						s_inp_manage.SIZE.STR[1] += ",";
+					}
+					s_inp_manage.SIZE.STR[1] += Convert.ToString(win.INT[0]+","+Convert.ToString(win.INT[1]));
+				}
+				L.b_inifile_change = true;
+			}
+		}
+
+		/// <summary>
+		/// The pair check and insertion of 追加B_Click, on any (scale, size) list: also used by
+		/// 詳細設定 for a record's own size table. A refused pair shows its message and gives false.
+		/// </summary>
+		public static bool サイズ追加(ArrayList al, TextBox 上限縮尺TB, TextBox サイズTB, ListBox サイズ変換設定LB)
+		{
 			int i;
 			string s="";
 			Program.QUEUE q = new Program.QUEUE();
-			Program.L L = Program.L.GetInstance();
 
 			try
 			{
-				if (ID_check() != 0)
-				{
-					return;
-				}
 				// s is set before each step to the message for that step. A Convert failure lands
 				// in the same catch and shows the matching text.
 				s = "上限縮尺が未入力です。";
@@ -1097,7 +1121,7 @@ namespace sydaVia
 				i = 0;
 				// Example: with (1000,12),(5000,8), adding (3000,10) inserts at index 1; adding
 				// (5000,6) changes the second size to 6; adding (9000,4) appends.
-				foreach (Program.QUEUE win in s_inp_manage.al_FONT)
+				foreach (Program.QUEUE win in al)
 				{
 					s = "設定済みのデータです。";
 					if (win.INT[0] == q.INT[0] && win.INT[1] == q.INT[1])
@@ -1106,7 +1130,7 @@ namespace sydaVia
 					}
 					if (win.INT[0] > q.INT[0])
 					{
-						s_inp_manage.al_FONT.Insert(i,q);
+						al.Insert(i,q);
 						break;
 					}
 					if (win.INT[0] == q.INT[0])
@@ -1115,39 +1139,52 @@ namespace sydaVia
 						break;
 					}
 					i++;
-					if (i == s_inp_manage.al_FONT.Count)
+					if (i == al.Count)
 					{
-						s_inp_manage.al_FONT.Add(q);
+						al.Add(q);
 						break;
 					}
 				}
 				// On an empty list the loop body never runs, so the first pair is added here.
-				if (s_inp_manage.al_FONT.Count == 0)
+				if (al.Count == 0)
 				{
-					s_inp_manage.al_FONT.Add(q);
+					al.Add(q);
 				}
-				this.サイズ変換設定LB.Items.Clear();
-				foreach (Program.QUEUE win in s_inp_manage.al_FONT)
-				{
-					this.サイズ変換設定LB.Items.Add(Convert.ToString(win.INT[0])+","+Convert.ToString(win.INT[1]));
-				}
-				// SIZE.STR[1] is regenerated in the flat "scale,size,..." form that data_save
-				// parses.
-				s_inp_manage.SIZE.STR[1] = "";
-				foreach (Program.QUEUE win in s_inp_manage.al_FONT)
-				{
-					if (s_inp_manage.SIZE.STR[1] != "")
-					{
-						s_inp_manage.SIZE.STR[1] += ",";
-					}
-					s_inp_manage.SIZE.STR[1] += Convert.ToString(win.INT[0]+","+Convert.ToString(win.INT[1]));
-				}
-				L.b_inifile_change = true;
+				サイズ表示(al, サイズ変換設定LB);
 			}
 			catch
 			{
 				MessageBox.Show(s,"エラー",MessageBoxButtons.OK);
+				return false;
 			}
+			return true;
+		}
+
+		/// <summary>
+		/// Lists the (scale, size) pairs as "scale,size" rows, in the list's order.
+		/// </summary>
+		public static void サイズ表示(ArrayList al, ListBox サイズ変換設定LB)
+		{
+			サイズ変換設定LB.Items.Clear();
+			foreach (Program.QUEUE q in al)
+			{
+				サイズ変換設定LB.Items.Add(Convert.ToString(q.INT[0])+","+Convert.ToString(q.INT[1]));
+			}
+		}
+
+		/// <summary>
+		/// Deletes the clicked row's pair (rows and list share one order). False when no row is
+		/// selected, as when clearing the rows re-enters the handler.
+		/// </summary>
+		public static bool サイズ削除(ArrayList al, ListBox サイズ変換設定LB)
+		{
+			if (サイズ変換設定LB.SelectedIndex == -1)
+			{
+				return false;
+			}
+			al.RemoveAt(サイズ変換設定LB.SelectedIndex);
+			サイズ表示(al, サイズ変換設定LB);
+			return true;
 		}
 
 		/// <summary>
@@ -1162,17 +1199,9 @@ namespace sydaVia
 			{
 				return;
 			}
-			if (サイズ変換設定LB.SelectedIndex == -1)
+			if (サイズ削除(s_inp_manage.al_FONT, サイズ変換設定LB) == false)
 			{
 				return;
-			}
-			// The list box rows and al_FONT share the same order, so the selected index addresses
-			// the same pair.
-			s_inp_manage.al_FONT.RemoveAt(サイズ変換設定LB.SelectedIndex);
-			サイズ変換設定LB.Items.Clear();
-			foreach (Program.QUEUE q in s_inp_manage.al_FONT)
-			{
-				サイズ変換設定LB.Items.Add(Convert.ToString(q.INT[0])+","+Convert.ToString(q.INT[1]));
 			}
 			s_inp_manage.SIZE.STR[1] = "";
 			foreach (Program.QUEUE q in s_inp_manage.al_FONT)

@@ -70,6 +70,25 @@ namespace sydaVia.Tests
             return form;
         }
 
+        /// <summary>
+        /// Starts the program again on the data the last start left behind (a restart: the data
+        /// file keeps what was registered).
+        /// </summary>
+        public static sydaVia 再起動()
+        {
+            Close();
+            Program.L l = Program.L.GetInstance();
+            l.b_stop = false;
+            Program.INITIAL();
+            Assert.True(l.st_ERR == "", l.st_ERR);
+            sydaVia form = new sydaVia();
+            form.Show();
+            Application.DoEvents();
+            form.Refresh();
+            Application.DoEvents();
+            return form;
+        }
+
         /// <summary>Ends the program without its exit questions (b_stop), as its own error paths do.</summary>
         public static void Close()
         {
