@@ -567,32 +567,13 @@ namespace sydaVia
 
 		private void 透過率UD_ValueChanged(object sender, System.EventArgs e)
 		{
-			int parm;
 			Program.L L = Program.L.GetInstance();
 
 			// The text is validated only when it differs from the snapshot taken in Paint.
 			// Repainting therefore never reports an error.
-			if (this.s_old_透過率UD != this.透過率UD.Text)
+			if (UDチェック(this.s_old_透過率UD,this.透過率UD.Text,0,255,"透過率(0～255)を入力して下さい。") != 0)
 			{
-				if (透過率UD.Text.Trim() == "")
-				{
-					MessageBox.Show("透過率(0～255)を入力して下さい。", "エラー");
-					return;
-				}
-				try
-				{
-					parm = Convert.ToInt32(透過率UD.Text);
-				}
-				catch
-				{
-					MessageBox.Show("透過率(0～255)を入力して下さい。", "エラー");
-					return;
-				}
-				if (parm < 0 || parm > 255)
-				{
-					MessageBox.Show("透過率(0～255)を入力して下さい。", "エラー");
-					return;
-				}
+				return;
 			}
 			s_inp_manage.ATTR[1] = (int)透過率UD.Value;
 			if (this.s_first == false)
@@ -613,32 +594,46 @@ namespace sydaVia
 			sydaVia.Form_sydaVia.all_disp();
 		}
 
-		private void 線幅UD_ValueChanged(object sender, System.EventArgs e)
+		/// <summary>
+		/// Returns 1 after showing msg when text, differing from the snapshot old, is not a number
+		/// from min to max; otherwise 0. 背景データ表示条件設定 checks its spinners with it too.
+		/// </summary>
+		public static int UDチェック(string old,string text,int min,int max,string msg)
 		{
 			int parm;
-			Program.L L = Program.L.GetInstance();
 
-			if (this.s_old_線幅UD != this.線幅UD.Text)
+			if (old != text)
 			{
-				if (this.線幅UD.Text.Trim() == "")
+				if (text.Trim() == "")
 				{
-					MessageBox.Show("線幅(1～100)を入力して下さい。", "エラー");
-					return;
+					MessageBox.Show(msg, "エラー");
+					return 1;
 				}
 				try
 				{
-					parm = Convert.ToInt32(線幅UD.Text);
+					parm = Convert.ToInt32(text);
 				}
 				catch
 				{
-					MessageBox.Show("線幅(1～100)を入力して下さい。", "エラー");
-					return;
+					MessageBox.Show(msg, "エラー");
+					return 1;
 				}
-				if (parm < 1 || parm > 100)
+				if (parm < min || parm > max)
 				{
-					MessageBox.Show("線幅(1～100)を入力して下さい。", "エラー");
-					return;
+					MessageBox.Show(msg, "エラー");
+					return 1;
 				}
+			}
+			return 0;
+		}
+
+		private void 線幅UD_ValueChanged(object sender, System.EventArgs e)
+		{
+			Program.L L = Program.L.GetInstance();
+
+			if (UDチェック(this.s_old_線幅UD,this.線幅UD.Text,1,100,"線幅(1～100)を入力して下さい。") != 0)
+			{
+				return;
 			}
 			s_inp_manage.ATTR[5] = (int)線幅UD.Value;
 			if (s_first == false)
@@ -646,6 +641,31 @@ namespace sydaVia
 				L.b_inifile_change = true;
 			}
 			sydaVia.Form_sydaVia.all_disp();
+		}
+
+		/// <summary>
+		/// Returns the number in text, 0 or more. Negative or non-numeric text is reported and gives
+		/// -1. 背景データ表示条件設定 checks its order and scale range with it too.
+		/// </summary>
+		public static int 数値チェック(string text)
+		{
+			int parm;
+
+			try
+			{
+				parm = Convert.ToInt32(text);
+				if (parm < 0)
+				{
+					MessageBox.Show("数値(0～)範囲外です。","エラー",MessageBoxButtons.OK);
+					return -1;
+				}
+			}
+			catch
+			{
+				MessageBox.Show("数値(0～)エラーです。","エラー",MessageBoxButtons.OK);
+				return -1;
+			}
+			return parm;
 		}
 
 		/// <summary>
@@ -660,21 +680,12 @@ namespace sydaVia
 			{
 				return;
 			}
-			try
+			parm = 数値チェック(this.表示順UD.Text);
+			if (parm < 0)
 			{
-				parm = Convert.ToInt32(this.表示順UD.Text);
-				if (parm < 0)
-				{
-					MessageBox.Show("数値(0～)範囲外です。","エラー",MessageBoxButtons.OK);
-					return;
-				}
-				s_inp_manage.ATTR[9] = (int)this.表示順UD.Value;
-			}
-			catch
-			{
-				MessageBox.Show("数値(0～)エラーです。","エラー",MessageBoxButtons.OK);
 				return;
 			}
+			s_inp_manage.ATTR[9] = (int)this.表示順UD.Value;
 			// A new RECT_L discards the cached screen rectangle, so all_disp redraws with the new
 			// order or scale range.
 			L.rect_画面 = new Program.RECT_L();
@@ -778,21 +789,12 @@ namespace sydaVia
 			{
 				return;
 			}
-			try
+			parm = 数値チェック(this.表示開始.Text);
+			if (parm < 0)
 			{
-				parm = Convert.ToInt32(this.表示開始.Text);
-				if (parm < 0)
-				{
-					MessageBox.Show("数値(0～)範囲外です。","エラー",MessageBoxButtons.OK);
-					return;
-				}
-				s_inp_manage.ATTR[6] = parm;
-			}
-			catch
-			{
-				MessageBox.Show("数値(0～)エラーです。","エラー",MessageBoxButtons.OK);
 				return;
 			}
+			s_inp_manage.ATTR[6] = parm;
 			L.rect_画面 = new Program.RECT_L();
 			sydaVia.Form_sydaVia.all_disp();
 		}
@@ -809,21 +811,12 @@ namespace sydaVia
 			{
 				return;
 			}
-			try
+			parm = 数値チェック(this.表示終了.Text);
+			if (parm < 0)
 			{
-				parm = Convert.ToInt32(this.表示終了.Text);
-				if (parm < 0)
-				{
-					MessageBox.Show("数値(0～)範囲外です。","エラー",MessageBoxButtons.OK);
-					return;
-				}
-				s_inp_manage.ATTR[7] = parm;
-			}
-			catch
-			{
-				MessageBox.Show("数値(0～)エラーです。","エラー",MessageBoxButtons.OK);
 				return;
 			}
+			s_inp_manage.ATTR[7] = parm;
 
 			L.rect_画面 = new Program.RECT_L();
 			sydaVia.Form_sydaVia.all_disp();
@@ -1050,45 +1043,55 @@ namespace sydaVia
 			}
 		}
 
+		private void 追加B_Click(object sender, System.EventArgs e)
+		{
+			Program.L L = Program.L.GetInstance();
+
+			if (ID_check() != 0)
+			{
+				return;
+			}
+			if (サイズ追加(上限縮尺TB.Text,サイズTB.Text,s_inp_manage.SIZE,s_inp_manage.al_FONT,サイズ変換設定LB))
+			{
+				L.b_inifile_change = true;
+			}
+		}
+
 		/// <summary>
 		/// Adds an upper-scale/size pair to al_FONT, keeping the list in ascending scale order.
 		/// Rules: scale &gt;= 10 and size &gt;= 3. An exact duplicate is rejected, and a pair with
-		/// an existing scale replaces that size.
+		/// an existing scale replaces that size. Returns false after the message when the pair is
+		/// refused. 背景データ表示条件設定 adds its pairs with it too.
 		/// </summary>
-		private void 追加B_Click(object sender, System.EventArgs e)
+		public static bool サイズ追加(string 上限縮尺,string サイズ,Program.QUEUE SIZE,ArrayList al_FONT,ListBox サイズ変換設定LB)
 		{
 			int i;
 			string s="";
 			Program.QUEUE q = new Program.QUEUE();
-			Program.L L = Program.L.GetInstance();
 
 			try
 			{
-				if (ID_check() != 0)
-				{
-					return;
-				}
 				// s is set before each step to the message for that step. A Convert failure lands
 				// in the same catch and shows the matching text.
 				s = "上限縮尺が未入力です。";
-				if (上限縮尺TB.Text.Trim() == "")
+				if (上限縮尺.Trim() == "")
 				{
 					throw new Exception();
 				}
 				s = "上限縮尺数値エラー。";
-				q.INT[0] = Convert.ToInt32(上限縮尺TB.Text);
+				q.INT[0] = Convert.ToInt32(上限縮尺);
 				s = "上限縮尺が10未満です。";
 				if (q.INT[0] < 10)
 				{
 					throw new Exception();
 				}
 				s = "フォントサイズが未入力です。";
-				if (サイズTB.Text.Trim() == "")
+				if (サイズ.Trim() == "")
 				{
 					throw new Exception();
 				}
 				s = "フォントサイズ数値エラー。";
-				q.INT[1] = Convert.ToInt32(サイズTB.Text);
+				q.INT[1] = Convert.ToInt32(サイズ);
 				s = "フォントサイズが3未満です。";
 				if (q.INT[1] < 3)
 				{
@@ -1097,7 +1100,7 @@ namespace sydaVia
 				i = 0;
 				// Example: with (1000,12),(5000,8), adding (3000,10) inserts at index 1; adding
 				// (5000,6) changes the second size to 6; adding (9000,4) appends.
-				foreach (Program.QUEUE win in s_inp_manage.al_FONT)
+				foreach (Program.QUEUE win in al_FONT)
 				{
 					s = "設定済みのデータです。";
 					if (win.INT[0] == q.INT[0] && win.INT[1] == q.INT[1])
@@ -1106,7 +1109,7 @@ namespace sydaVia
 					}
 					if (win.INT[0] > q.INT[0])
 					{
-						s_inp_manage.al_FONT.Insert(i,q);
+						al_FONT.Insert(i,q);
 						break;
 					}
 					if (win.INT[0] == q.INT[0])
@@ -1115,38 +1118,46 @@ namespace sydaVia
 						break;
 					}
 					i++;
-					if (i == s_inp_manage.al_FONT.Count)
+					if (i == al_FONT.Count)
 					{
-						s_inp_manage.al_FONT.Add(q);
+						al_FONT.Add(q);
 						break;
 					}
 				}
 				// On an empty list the loop body never runs, so the first pair is added here.
-				if (s_inp_manage.al_FONT.Count == 0)
+				if (al_FONT.Count == 0)
 				{
-					s_inp_manage.al_FONT.Add(q);
+					al_FONT.Add(q);
 				}
-				this.サイズ変換設定LB.Items.Clear();
-				foreach (Program.QUEUE win in s_inp_manage.al_FONT)
-				{
-					this.サイズ変換設定LB.Items.Add(Convert.ToString(win.INT[0])+","+Convert.ToString(win.INT[1]));
-				}
-				// SIZE.STR[1] is regenerated in the flat "scale,size,..." form that data_save
-				// parses.
-				s_inp_manage.SIZE.STR[1] = "";
-				foreach (Program.QUEUE win in s_inp_manage.al_FONT)
-				{
-					if (s_inp_manage.SIZE.STR[1] != "")
-					{
-						s_inp_manage.SIZE.STR[1] += ",";
-					}
-					s_inp_manage.SIZE.STR[1] += Convert.ToString(win.INT[0]+","+Convert.ToString(win.INT[1]));
-				}
-				L.b_inifile_change = true;
+				サイズ表示(SIZE,al_FONT,サイズ変換設定LB);
+				return true;
 			}
 			catch
 			{
 				MessageBox.Show(s,"エラー",MessageBoxButtons.OK);
+				return false;
+			}
+		}
+
+		/// <summary>
+		/// Lists the pairs of al_FONT in the list box, and regenerates SIZE.STR[1] in the flat
+		/// "scale,size,..." form that data_save parses.
+		/// </summary>
+		public static void サイズ表示(Program.QUEUE SIZE,ArrayList al_FONT,ListBox サイズ変換設定LB)
+		{
+			サイズ変換設定LB.Items.Clear();
+			foreach (Program.QUEUE q in al_FONT)
+			{
+				サイズ変換設定LB.Items.Add(Convert.ToString(q.INT[0])+","+Convert.ToString(q.INT[1]));
+			}
+			SIZE.STR[1] = "";
+			foreach (Program.QUEUE q in al_FONT)
+			{
+				if (SIZE.STR[1] != "")
+				{
+					SIZE.STR[1] += ",";
+				}
+				SIZE.STR[1] += Convert.ToString(q.INT[0]+","+Convert.ToString(q.INT[1]));
 			}
 		}
 
@@ -1169,20 +1180,7 @@ namespace sydaVia
 			// The list box rows and al_FONT share the same order, so the selected index addresses
 			// the same pair.
 			s_inp_manage.al_FONT.RemoveAt(サイズ変換設定LB.SelectedIndex);
-			サイズ変換設定LB.Items.Clear();
-			foreach (Program.QUEUE q in s_inp_manage.al_FONT)
-			{
-				サイズ変換設定LB.Items.Add(Convert.ToString(q.INT[0])+","+Convert.ToString(q.INT[1]));
-			}
-			s_inp_manage.SIZE.STR[1] = "";
-			foreach (Program.QUEUE q in s_inp_manage.al_FONT)
-			{
-				if (s_inp_manage.SIZE.STR[1] != "")
-				{
-					s_inp_manage.SIZE.STR[1] += ",";
-				}
-				s_inp_manage.SIZE.STR[1] += Convert.ToString(q.INT[0]+","+Convert.ToString(q.INT[1]));
-			}
+			サイズ表示(s_inp_manage.SIZE,s_inp_manage.al_FONT,サイズ変換設定LB);
 			L.b_inifile_change = true;
 		}
 		/// <summary>
