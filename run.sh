@@ -6,4 +6,4 @@ here=$(cd "$(dirname "$0")" && pwd)
 . "$here/env.sh"
 # The dllmaps of App.config name ./libsydavia_native.so: start from the exe's folder.
 cd "$here/src/bin"
-exec mono sydaVia.exe "$@"
+exec mono "$PWD/sydaVia.exe" "$@"
