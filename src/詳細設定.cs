@@ -500,7 +500,7 @@ namespace sydaVia
 			表示開始UD.Value = s_det.min_scale;
 			表示終了UD.Value = s_det.max_scale;
 			使用中止CB.Checked = (s_サイズ.INT[0] == 1);
-			入力データ表示条件設定.サイズ表示(s_サイズ.al, サイズ変換設定LB);
+			入力データ表示条件設定.サイズ表示(s_サイズ, s_サイズ.al, サイズ変換設定LB);
 			set_フォント();
 		}
 
@@ -560,12 +560,18 @@ namespace sydaVia
 
 		private void 追加B_Click(object sender, System.EventArgs e)
 		{
-			入力データ表示条件設定.サイズ追加(s_サイズ.al, 上限縮尺TB, サイズTB, サイズ変換設定LB);
+			入力データ表示条件設定.サイズ追加(上限縮尺TB.Text, サイズTB.Text, s_サイズ, s_サイズ.al, サイズ変換設定LB);
 		}
 
 		private void サイズ変換設定LB_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			入力データ表示条件設定.サイズ削除(s_サイズ.al, サイズ変換設定LB);
+			// Rows and pairs share one order; clearing the rows re-enters here with -1.
+			if (サイズ変換設定LB.SelectedIndex == -1)
+			{
+				return;
+			}
+			s_サイズ.al.RemoveAt(サイズ変換設定LB.SelectedIndex);
+			入力データ表示条件設定.サイズ表示(s_サイズ, s_サイズ.al, サイズ変換設定LB);
 		}
 
 		/// <summary>
