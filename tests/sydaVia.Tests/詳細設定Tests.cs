@@ -22,16 +22,20 @@ namespace sydaVia.Tests
                 Program.L l = Program.L.GetInstance();
                 form.データ入力ToolStripMenuItem_Click(null, EventArgs.Empty);
                 データ入力 f = form.s_form_データ入力;
-                起動.部品<ListBox>(f, "ID").SelectedIndex = 0;
-                // The base point: a click on the map.
-                クリック(form, new Point(400, 300));
+                ListBox id = 起動.部品<ListBox>(f, "ID");
+                for (int i = 0; i < id.Items.Count; i++)
+                {
+                    if (id.Items[i].ToString().Contains("MJ")) id.SelectedIndex = i;
+                }
+                // The base point: a click on an empty part of the map.
+                クリック(form, 基点);
                 起動.部品<TextBox>(f, "テキストTB").Text = "見本テキスト";
                 起動.部品<Button>(f, "テキスト確定").PerformClick();
                 int 拒否後の行数 = -1;
                 操作(delegate (詳細設定 d)
                 {
                     // The colour as the colour dialog's OK sets it.
-                    d.s_det.red = 0;
+                    d.s_det.red = 255;
                     d.s_det.green = 0;
                     d.s_det.blue = 255;
                     起動.部品<NumericUpDown>(d, "回転UD").Value = 30;
@@ -50,11 +54,11 @@ namespace sydaVia.Tests
                 起動.部品<Button>(f, "登録").PerformClick();
 
                 form = 起動.再起動();
-                Program.INP_DATA inp = (Program.INP_DATA)l.al_DATA[0];
+                Program.INP_DATA inp = (Program.INP_DATA)l.al_DATA[l.al_DATA.Count - 1];
                 Assert.Equal(30, inp.det.RotateTransform);
                 Assert.Equal(5000, ((Program.QUEUE)inp.サイズ.al[0]).INT[0]);
-                Rectangle r = 描画範囲(form, c => c.B > 200 && c.R < 80 && c.G < 80);
-                Assert.True(r.Height > r.Width * 0.4, "blue and at an angle: " + r);
+                Rectangle r = 描画範囲(form, c => c.B > 200 && c.R > 200 && c.G < 80);
+                Assert.True(r.Height > r.Width * 0.4, "magenta and at an angle: " + r);
 
                 form.業務テキスト変更TSMI_Click(null, EventArgs.Empty);
                 Point[] 範囲 = inp.文字範囲;
@@ -66,16 +70,20 @@ namespace sydaVia.Tests
                 起動.部品<Button>(form.s_form_テキスト変更, "詳細設定B").PerformClick();
                 起動.部品<Button>(form.s_form_テキスト変更, "テキスト変更B").PerformClick();
                 form = 起動.再起動();
-                Assert.Equal(-1, ((Program.INP_DATA)l.al_DATA[0]).det.alpha);
-                Assert.Equal(Rectangle.Empty, 描画範囲(form, c => c.B > 200 && c.R < 80 && c.G < 80));
-                r = 描画範囲(form, c => c.B < 80 && c.R < 80 && c.G < 80);
-                Assert.True(r.Height < r.Width * 0.4, "black and level: " + r);
+                Assert.Equal(-1, ((Program.INP_DATA)l.al_DATA[l.al_DATA.Count - 1]).det.alpha);
+                Assert.Equal(Rectangle.Empty, 描画範囲(form, c => c.B > 200 && c.R > 200 && c.G < 80));
+                // Drawn in the colour of its ID (MJ: blue), level.
+                r = 描画範囲(form, c => c.B > 200 && c.R < 80 && c.G < 80);
+                Assert.True(r.Height < r.Width * 0.4, "blue and level: " + r);
             }
             finally
             {
                 起動.Close();
             }
         }
+
+        /// <summary>An empty part of the sample map, where the text is placed.</summary>
+        static readonly Point 基点 = new Point(200, 150);
 
         /// <summary>A left click on the map, as the mouse handlers get it.</summary>
         static void クリック(sydaVia form, Point p)
@@ -118,9 +126,10 @@ namespace sydaVia.Tests
                     g.Clear(pb.BackColor);
                     form.Draw(g);
                 }
-                for (int y = 0; y < b.Height; y++)
+                // Only near the text's base point: the sample draws other texts elsewhere.
+                for (int y = Math.Max(0, 基点.Y - 80); y < Math.Min(b.Height, 基点.Y + 80); y++)
                 {
-                    for (int x = 0; x < b.Width; x++)
+                    for (int x = Math.Max(0, 基点.X - 80); x < Math.Min(b.Width, 基点.X + 120); x++)
                     {
                         if (色(b.GetPixel(x, y)))
                         {
