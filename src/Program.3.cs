@@ -461,6 +461,35 @@ namespace sydaVia
             }
         }
         //---------------------------------------------------------------------------------------------------------
+        /// <summary>
+        /// Shifts a record's base point, every point and its range by the main form's offset
+        /// (s_X_shift/s_Y_shift), and stamps the update date; in copy mode the record is new, so
+        /// its create date too.
+        /// </summary>
+        public static void 移動量加算(COORDINATE ido, COORDINATE keido, ArrayList al_pos, RECT_L hani, DATE create_date, DATE update_date)
+        {
+            long x = sydaVia.Form_sydaVia.s_X_shift;
+            long y = sydaVia.Form_sydaVia.s_Y_shift;
+
+            ido.BYO10000 += y;
+            keido.BYO10000 += x;
+            foreach (ITI iti in al_pos)
+            {
+                iti.ido += y;
+                iti.keido += x;
+            }
+            hani.HIDARISITA_IDO += y;
+            hani.MIGIUE_IDO += y;
+            hani.HIDARISITA_KEIDO += x;
+            hani.MIGIUE_KEIDO += x;
+            update_date.MOJI = DateTime.Now.ToString("G");
+            update_date.INP_DATE_CHECK();
+            if (sydaVia.Form_sydaVia.s_複写)
+            {
+                create_date.copy(update_date);
+            }
+        }
+        //---------------------------------------------------------------------------------------------------------
         public static string Check_omit_CHAR(ref string ws)
         {
             // Only the first backslash is removed per call, and its message is returned. null
