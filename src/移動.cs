@@ -210,7 +210,7 @@ namespace sydaVia
                         履.入力_旧 = new Program.INP_DATA();
                         履.入力_旧.copy(wID);
                     }
-                    移動量加算(wID.IDO, wID.KEIDO, wID.al_pos, wID.hani, wID.create_date, wID.update_date);
+                    Program.移動量加算(wID.IDO, wID.KEIDO, wID.al_pos, wID.hani, wID.create_date, wID.update_date);
                     wID.data_len = wID.データ長();
                     if (f.s_複写)
                     {
@@ -245,7 +245,7 @@ namespace sydaVia
                         履.背景_旧 = new Program.DISP_DATA();
                         履.背景_旧.copy(wDD);
                     }
-                    移動量加算(wDD.IDO, wDD.KEIDO, wDD.al_pos, wDD.hani, wDD.create_date, wDD.update_date);
+                    Program.移動量加算(wDD.IDO, wDD.KEIDO, wDD.al_pos, wDD.hani, wDD.create_date, wDD.update_date);
                     wDD.data_len = wDD.データ長();
                     if (f.s_複写)
                     {
@@ -274,34 +274,6 @@ namespace sydaVia
             f.s_X_shift = f.s_Y_shift = 0;
             l.rect_画面 = new Program.RECT_L();
             f.all_disp();
-        }
-
-        /// <summary>
-        /// Shifts a record's base point, every point and its range by the offset, and stamps the
-        /// update date; in copy mode the record is new, so its create date too.
-        /// </summary>
-        private void 移動量加算(Program.COORDINATE ido, Program.COORDINATE keido, ArrayList al_pos, Program.RECT_L hani, Program.DATE create_date, Program.DATE update_date)
-        {
-            long x = sydaVia.Form_sydaVia.s_X_shift;
-            long y = sydaVia.Form_sydaVia.s_Y_shift;
-
-            ido.BYO10000 += y;
-            keido.BYO10000 += x;
-            foreach (Program.ITI iti in al_pos)
-            {
-                iti.ido += y;
-                iti.keido += x;
-            }
-            hani.HIDARISITA_IDO += y;
-            hani.MIGIUE_IDO += y;
-            hani.HIDARISITA_KEIDO += x;
-            hani.MIGIUE_KEIDO += x;
-            update_date.MOJI = DateTime.Now.ToString("G");
-            update_date.INP_DATE_CHECK();
-            if (sydaVia.Form_sydaVia.s_複写)
-            {
-                create_date.copy(update_date);
-            }
         }
     }
 }

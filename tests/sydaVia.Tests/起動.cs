@@ -104,6 +104,8 @@ namespace sydaVia.Tests
                 Application.DoEvents();
             }
             sydaVia.Form_sydaVia = null;
+            // 画面クリア, as the program's exit does: the next start rebuilds its display order.
+            Program.L.GetInstance().rect_画面 = new Program.RECT_L();
             s_messages.Clear();
             s_answers.Clear();
         }
