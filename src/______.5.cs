@@ -179,7 +179,7 @@ namespace sydaVia
 
                         // The second pass appends every non-deleted ID the first pass skipped, so
                         // the list covers all IDs with pattern IDs on top.
-                        if(s_パターンのみ != true)
+                        if(s_パターンのみ != true || al_ss.Count == 0)
                         {
                             foreach (Program.INP_MANAGE s_Wx in cl_l.al_ID)
                             {

@@ -115,7 +115,7 @@ namespace sydaVia
 		/// <summary>
 		/// Fills the ID dropdown from non-deleted entries. Sorted mode follows al_ID order,
 		/// optionally limited to the base pattern. Unsorted mode lists the base pattern's IDs in
-		/// pattern order, then, unless pattern-only, the remaining IDs.
+		/// pattern order, then, unless pattern-only with a pattern set, the remaining IDs.
 		/// </summary>
 		private void set_combobox()
 		{
@@ -182,7 +182,7 @@ namespace sydaVia
 						}
 					}
 				}
-				if (パターンのみCB.Checked == false)
+				if (パターンのみCB.Checked == false || al_hen.Count == 0)
 				{
 					foreach (Program.INP_MANAGE INP_MANAGE in L.al_ID)
 					{
