@@ -82,6 +82,7 @@ namespace sydaVia
             // Fires 表示LB_SelectedIndexChanged, which fills the ListView in Details view and
             // repaints.
             表示LB.SelectedIndex = 0;
+            s_first = false;
         }
 
         private void 絵文字登録_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
@@ -276,8 +277,8 @@ namespace sydaVia
             文字TB.Font = new Font(l.st_userfont, 文字TB.Font.Size, 文字TB.Font.Style);
             絵文字LV.Font = new Font(l.st_userfont, 絵文字LV.Font.Size, 絵文字LV.Font.Style);
 
-            // s_first is never cleared here, so this branch depends on code elsewhere setting it
-            // to false.
+            // Load clears s_first after selecting the saved font, so only a user's choice marks the
+            // settings changed.
             if (!s_first)
             {
                 l.b_inifile_change = true;
