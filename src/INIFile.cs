@@ -527,6 +527,7 @@ namespace sydaVia
 							if (ksi == "背景入力") continue;
 							if (ksi == "背景変更") continue;
 							if (ksi == "背景塗潰し") continue;
+							if (ksi == "背景一括削除") continue;
 							if (ksi == "変更") continue;
 							if (ksi == "検索") continue;
 							if (ksi == "ヘルプ") continue;
