@@ -137,7 +137,7 @@ namespace sydaVia
                         {
                             s_form_線変更.s_apt_pos = idx;
 
-                            this.Cursor = Cursors.Cross;
+                            if (!inst.b_カーソル無変更) this.Cursor = Cursors.Cross;
 
                             inst.ML_on = true;
                             inst.ML_move = false;
@@ -2754,7 +2754,7 @@ namespace sydaVia
                         {
                             s_pos_データ変更 = idx;
 
-                            this.Cursor = Cursors.Cross;
+                            if (!inst.b_カーソル無変更) this.Cursor = Cursors.Cross;
 
                             s_draw = false;
 
@@ -2776,7 +2776,7 @@ namespace sydaVia
                         {
                             s_pos_背景変更 = idx;
 
-                            this.Cursor = Cursors.Cross;
+                            if (!inst.b_カーソル無変更) this.Cursor = Cursors.Cross;
 
                             s_draw = false;
 
@@ -2809,7 +2809,7 @@ namespace sydaVia
                         {
                             s_pos_データ入力 = idx;
 
-                            this.Cursor = Cursors.Cross;
+                            if (!inst.b_カーソル無変更) this.Cursor = Cursors.Cross;
 
                             s_draw = false;
 
@@ -2839,7 +2839,7 @@ namespace sydaVia
                         {
                             s_pos_背景入力 = idx;
 
-                            this.Cursor = Cursors.Cross;
+                            if (!inst.b_カーソル無変更) this.Cursor = Cursors.Cross;
 
                             s_draw = false;
 
