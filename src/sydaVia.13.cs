@@ -858,6 +858,7 @@ namespace sydaVia
 			if(s_表示日時指定_show)
 			{
 				表示日時指定.s_Form_表示日時指定.s_date = l.T_CENTER;
+				表示日時指定.s_Form_表示日時指定.Invalidate();
 			}
 			// The screen rectangle is reset so the next paint recomputes it for the new time.
 			l.rect_画面 = new Program.RECT_L();
