@@ -39,6 +39,11 @@ namespace sydaVia.Tests
                     if (Path.GetFileName(f) != ini) File.Delete(f);
                 }
             }
+            // run.sh starts the program in its exe folder, beside the native stand-in that the
+            // dllmaps name (./libsydavia_native.so): the INI's DIRECTORY (files/doc) is taken
+            // from there.
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libsydavia_native.so"), Path.Combine(s_folder, "libsydavia_native.so"));
+            Directory.SetCurrentDirectory(s_folder);
             Program.L l = Program.L.GetInstance();
             l.b_stop = false;
             l.st_ERR = "";

@@ -19,10 +19,11 @@ namespace sydaVia.Tests
                 Assert.Same(form, sydaVia.Form_sydaVia);
                 Assert.NotEqual("", 起動.部品<ToolStripStatusLabel>(form, "日時L").Text);
                 Assert.Contains("表示スケール( 1/1000 )", 起動.部品<ToolStripStatusLabel>(form, "スケールL").Text);
-                // The sample data: 18 background records (roads, houses, place names), 7 input
-                // records, among them 3 residents and their supporter, each drawn with its circle.
+                // The sample data: 18 background records (roads, houses, place names), 8 input
+                // records, among them 3 residents and their supporter, each drawn with its circle,
+                // and a photo linked from files/doc.
                 Assert.Equal(18, l.al_DISP.Count);
-                Assert.Equal(7, l.al_DATA.Count);
+                Assert.Equal(8, l.al_DATA.Count);
                 Assert.Equal(3, l.処理町内会.al_対象者.Count);
                 Assert.Equal(1, l.処理町内会.al_支援者.Count);
                 foreach (Program.INP_DATA d in l.al_DATA)
