@@ -369,6 +369,8 @@ namespace sydaVia
                 ref str線,
                 ref str塗り,
                 ref str文字,
+                ref str文字,
+                ref str文字,
                 ref ps用紙サイズ,
                 //アレイリスト
                 al_regions表示色,
@@ -390,6 +392,7 @@ namespace sydaVia
                 al_本図右横方位,
                 al_本図用紙指定,
                 al_機械語バージョン,
+                al_枠,
                 al_枠,
                 //ITI
                 i_用紙横,

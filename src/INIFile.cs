@@ -11,7 +11,7 @@ namespace sydaVia
 {
 	public class INIFile
 	{
-		public void INIFile読込(string ファイル絶対パス,ref bool b_BIAS, ref bool b_CHANGE, ref bool b_EXCEL連携, ref bool b_FOCUS移動, ref bool b_IDソート順, ref bool b_inifile_write, ref bool b_inifile名_title表示, ref bool b_tate, ref bool b_印刷イメージ, ref bool b_カーソル無変更, ref bool b_業務メニュー, ref bool b_黒字指定, ref bool b_黒枠指定, ref bool b_結合線, ref bool b_自動スクロール, ref bool b_支援者, ref bool b_スクロール抑止, ref bool b_対象者, ref bool b_縦横比率維持, ref bool b_中央線, ref bool b_ツールメニュー, ref bool b_テキスト入力フォント変更, ref bool b_都市別データ非表示, ref bool b_入力データ非表示, ref bool b_表示順, ref bool b_フォルダ展開, ref bool b_ポップアップメニュー表示, ref bool b_和歴入力, ref bool b_時系列, ref bool b_まとめ役, ref Color c_change_kiten_color, ref Color c_frame_color, ref Color c_位置変更色, ref Color c_結合線, ref Color c_座標点表示色, ref Color c_支援者, ref Color c_対象者, ref Color c_データ複写, ref Color c_まとめ役, ref short i16_revolution, ref int i_frame_dot, ref int i_image, ref int i_image_form_size, ref int i_image_thumbnail_size, ref int i_start_scale, ref int i_s_TEXT_POINT, ref int i_位置変更線幅, ref int i_結合線線種, ref int i_結合線線幅, ref int i_座標点線幅, ref int i_座標点半径, ref int i_支援者線種, ref int i_支援者線幅, ref int i_対象者線種, ref int i_対象者線幅, ref int i_助け合い表示方法, ref int i_まとめ役線種, ref int i_まとめ役線幅, ref long l_start_time, ref float si_透過率加算, ref double start_margin_top, ref double start_margin_bottom, ref double start_margin_left, ref double start_margin_right, ref string s001, ref string s_コメント, ref string st_BASE_PATTERN, ref string st_DRIVE, ref string st_ICON, ref string st_PATH, ref string st_PrinterName, ref string st_userfont, ref string st_会, ref string st_画面切替, ref string st_業務, ref string st_支援者ID, ref string st_支援者名称, ref string st_対象者ID, ref string st_対象者名称, ref string st_助け合いID, ref PaperSize papersize, ArrayList al_DIRECTORY, ArrayList al_DISP_MANAGE, ArrayList al_EXCEL表示, ArrayList al_HEADER, ArrayList al_ICON, ArrayList al_ID, ArrayList al_MediaPlayer拡張子, ArrayList al_PATTERN, ArrayList al_userchar, ArrayList al_介護認定, ArrayList al_画像拡張子, ArrayList al_健康状態, ArrayList al_固定縮尺, ArrayList al_参照, ArrayList al_支援者区分, ArrayList al_世帯状況, ArrayList al_町内会, ArrayList al_必要支援事項, ArrayList al_歩行程度, ArrayList al_ポップアップ選択メニュー, Program.ITI l_bias, Program.ITI START_POS, ref Program.QUEUE qd)
+		public void INIFile読込(string ファイル絶対パス,ref bool b_BIAS, ref bool b_CHANGE, ref bool b_EXCEL連携, ref bool b_FOCUS移動, ref bool b_IDソート順, ref bool b_inifile_write, ref bool b_inifile名_title表示, ref bool b_tate, ref bool b_印刷イメージ, ref bool b_カーソル無変更, ref bool b_業務メニュー, ref bool b_黒字指定, ref bool b_黒枠指定, ref bool b_結合線, ref bool b_自動スクロール, ref bool b_支援者, ref bool b_スクロール抑止, ref bool b_対象者, ref bool b_縦横比率維持, ref bool b_中央線, ref bool b_ツールメニュー, ref bool b_テキスト入力フォント変更, ref bool b_都市別データ非表示, ref bool b_入力データ非表示, ref bool b_表示順, ref bool b_フォルダ展開, ref bool b_ポップアップメニュー表示, ref bool b_和歴入力, ref bool b_時系列, ref bool b_まとめ役, ref Color c_change_kiten_color, ref Color c_frame_color, ref Color c_位置変更色, ref Color c_結合線, ref Color c_座標点表示色, ref Color c_支援者, ref Color c_対象者, ref Color c_データ複写, ref Color c_まとめ役, ref short i16_revolution, ref int i_frame_dot, ref int i_image, ref int i_image_form_size, ref int i_image_thumbnail_size, ref int i_start_scale, ref int i_s_TEXT_POINT, ref int i_位置変更線幅, ref int i_結合線線種, ref int i_結合線線幅, ref int i_座標点線幅, ref int i_座標点半径, ref int i_支援者線種, ref int i_支援者線幅, ref int i_対象者線種, ref int i_対象者線幅, ref int i_助け合い表示方法, ref int i_まとめ役線種, ref int i_まとめ役線幅, ref long l_start_time, ref float si_透過率加算, ref double start_margin_top, ref double start_margin_bottom, ref double start_margin_left, ref double start_margin_right, ref string s001, ref string s_コメント, ref string st_BASE_PATTERN, ref string st_DRIVE, ref string st_ICON, ref string st_PATH, ref string st_PrinterName, ref string st_userfont, ref string st_会, ref string st_画面切替, ref string st_業務, ref string st_支援者ID, ref string st_支援者名称, ref string st_対象者ID, ref string st_対象者名称, ref string st_助け合いID, ref string st_まとめ役ID, ref string st_まとめ役名, ref PaperSize papersize, ArrayList al_DIRECTORY, ArrayList al_DISP_MANAGE, ArrayList al_EXCEL表示, ArrayList al_HEADER, ArrayList al_ICON, ArrayList al_ID, ArrayList al_MediaPlayer拡張子, ArrayList al_PATTERN, ArrayList al_userchar, ArrayList al_介護認定, ArrayList al_画像拡張子, ArrayList al_健康状態, ArrayList al_固定縮尺, ArrayList al_参照, ArrayList al_支援者区分, ArrayList al_世帯状況, ArrayList al_町内会, ArrayList al_必要支援事項, ArrayList al_歩行程度, ArrayList al_ポップアップ選択メニュー, ArrayList al_まとめ役区分, Program.ITI l_bias, Program.ITI START_POS, ref Program.QUEUE qd)
 		{
 			int i, j, k, m = 0, n;
 			int ar = 0, ag = 0, ab = 0, como = 0;
@@ -58,7 +58,7 @@ namespace sydaVia
 			{
 				if ((wk.StartsWith("[") == true) && (wk.EndsWith("]") == true))
 				{
-					if ((wk == "[町内会コード]") || (wk == "[支援者区分]") ||
+					if ((wk == "[町内会コード]") || (wk == "[支援者区分]") || (wk == "[まとめ役区分]") ||
 						(wk == "[要援護者区分]") || (wk == "[世帯状況]") ||
 						(wk == "[歩行程度]") || (wk == "[健康状態]") ||
 						(wk == "[介護認定]") || (wk == "[必要支援事項]") ||
@@ -907,6 +907,13 @@ namespace sydaVia
 						wk = l.st_VALUE;
 						if (CHECK_STRING(ref wk, ref st_支援者ID, "支援者ID", "支援者名称") == false) return;
 						if (CHECK_STRING(ref wk, ref st_支援者名称, "支援者名称", "") == false) return;
+						continue;
+					}
+					if (l.st_KEY == "まとめ役ID")
+					{
+						wk = l.st_VALUE;
+						if (CHECK_STRING(ref wk, ref st_まとめ役ID, "まとめ役ID", "まとめ役名") == false) return;
+						if (CHECK_STRING(ref wk, ref st_まとめ役名, "まとめ役名", "") == false) return;
 						continue;
 					}
 					if (l.st_KEY == "和歴入力")
@@ -1905,6 +1912,7 @@ namespace sydaVia
 							if (j == -1)
 							{
 								idi.SIZE.INT[1] = Convert.ToInt32(wk);
+								wk = "";
 							}
 							else
 							{
@@ -2012,6 +2020,7 @@ namespace sydaVia
 							if (j == -1)
 							{
 								idi2.SIZE.INT[1] = Convert.ToInt32(wk);
+								wk = "";
 							}
 							else
 							{
@@ -2166,6 +2175,17 @@ namespace sydaVia
 					wk = l.st_KEY;
 					if (CHECK_INT32(ref wk, ref z.区分, "支援者区分", "") == false) return;
 					z.支援者区分名 = l.st_VALUE;
+					l.st_ERR = "";
+					continue;
+				}
+				if (l.st_SECTION == "[まとめ役区分]")
+				{
+					Program.まとめ役 z;
+					z = new Program.まとめ役();
+					al_まとめ役区分.Add(z);
+					wk = l.st_KEY;
+					if (CHECK_INT32(ref wk, ref z.区分, "まとめ役区分", "") == false) return;
+					z.まとめ役名 = l.st_VALUE;
 					l.st_ERR = "";
 					continue;
 				}

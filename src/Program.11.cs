@@ -205,6 +205,7 @@ namespace sydaVia
 			public Pen pen支援者 = new Pen(Color.Black);
 			public Pen pen支援者_中央線 = new Pen(Color.Black);
 			public Pen pen結合線 = new Pen(Color.Black);
+			public Pen penまとめ役 = new Pen(Color.Black);
 			public string st_業務 = "";
 			public Color c_座標点表示色 = Color.Red;
 			public int i_座標点線幅 = 1;

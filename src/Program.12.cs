@@ -482,9 +482,9 @@ namespace sydaVia
                                     ref b_0, ref b_0, ref b_0, ref b_0, ref b_0, ref b_0, ref b_0, ref b_0, ref b_0, ref b_0,
                                     ref col_0, ref col_1, ref col_2, ref col_3, ref col_4, ref col_5, ref col_6, ref col_0, ref col_0,
                                     ref sh_0, ref int_1, ref int_1, ref int_1, ref int_1, ref int_1, ref int_1, ref int_1, ref int_1, ref int_1, ref int_1, ref int_1, ref int_1, ref int_1, ref int_1, ref int_1, ref int_1, ref int_1, ref int_1, ref int64_0, ref f_0, ref d_0, ref d_0, ref d_0, ref d_0,
-                                    ref st_0, ref st_1, ref st_2, ref st_3, ref st_4, ref st_5, ref st_6, ref st_7, ref st_8, ref st_9, ref st_10, ref st_11, ref st_12, ref st_13, ref st_14, ref st_15,
+                                    ref st_0, ref st_1, ref st_2, ref st_3, ref st_4, ref st_5, ref st_6, ref st_7, ref st_8, ref st_9, ref st_10, ref st_11, ref st_12, ref st_13, ref st_14, ref st_15, ref st_15, ref st_15,
                                     ref oPaperSize,
-                                    ar_0, s_背景, ar_1, ar_2, ar_3, s_入力, ar_4, ar_5, ar_6, ar_7, ar_8, ar_9, ar_10, ar_11, ar_12, ar_13, ar_14, ar_15, ar_16, ar_17,
+                                    ar_0, s_背景, ar_1, ar_2, ar_3, s_入力, ar_4, ar_5, ar_6, ar_7, ar_8, ar_9, ar_10, ar_11, ar_12, ar_13, ar_14, ar_15, ar_16, ar_17, ar_17,
                                     iti_0, iti_1,
                                     ref qq);
 

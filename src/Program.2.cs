@@ -135,6 +135,16 @@ namespace sydaVia
                 l.st_支援者ID ="";
                 l.st_支援者名称 ="";
                 l.al_支援者区分.Clear();
+                l.st_まとめ役ID = "";
+                l.st_まとめ役名 = "まとめ役";
+                l.al_まとめ役区分.Clear();
+                l.al_世帯状況.Clear();
+                l.al_歩行程度.Clear();
+                l.al_健康状態.Clear();
+                l.al_介護認定.Clear();
+                l.al_必要支援事項.Clear();
+                l.st_助け合いID = "";
+                l.al_助け合いID.Clear();
                 l.al_町内会.Clear();
                 
                 l.st_業務 = "";
@@ -369,6 +379,8 @@ namespace sydaVia
                                                         ref l.st_対象者ID,
                                                         ref l.st_対象者名称,
                                                         ref l.st_助け合いID,                 //85
+                                                        ref l.st_まとめ役ID,
+                                                        ref l.st_まとめ役名,
                                                         ref l.papersize,
                                                         l.al_DIRECTORY,
                                                         l.al_DISP_MANAGE,
@@ -390,6 +402,7 @@ namespace sydaVia
                                                         l.al_必要支援事項,
                                                         l.al_歩行程度,
                                                         l.al_ポップアップ選択メニュー,
+                                                        l.al_まとめ役区分,
                                                         l.l_bias,
                                                         l.START_POS,
                                                         ref l.q_INI_DATA);

@@ -390,23 +390,23 @@ namespace sydaVia {
 
 		#endregion
 
-		private System.Windows.Forms.TextBox 携帯番号TB;
+		protected System.Windows.Forms.TextBox 携帯番号TB;
 		private System.Windows.Forms.Label label10;
-		private System.Windows.Forms.TextBox 注記TB;
+		protected System.Windows.Forms.TextBox 注記TB;
 		private System.Windows.Forms.Label label9;
 		private System.Windows.Forms.Button 追加B;
 		private System.Windows.Forms.ListBox 対象対象者LB;
 		private System.Windows.Forms.ListBox 対象者LB;
 		private System.Windows.Forms.Label 対象対象者L;
 		private System.Windows.Forms.Label 対象者L;
-		private System.Windows.Forms.Label 経度L;
-		private System.Windows.Forms.Label 緯度L;
+		protected System.Windows.Forms.Label 経度L;
+		protected System.Windows.Forms.Label 緯度L;
 		private System.Windows.Forms.ComboBox 支援者区分CB;
-		private System.Windows.Forms.ComboBox 性別CB;
-		private System.Windows.Forms.TextBox 電話番号TB;
-		private System.Windows.Forms.TextBox 生年月日TB;
-		private System.Windows.Forms.TextBox 氏名TB;
-		private System.Windows.Forms.TextBox 住所TB;
+		protected System.Windows.Forms.ComboBox 性別CB;
+		protected System.Windows.Forms.TextBox 電話番号TB;
+		protected System.Windows.Forms.TextBox 生年月日TB;
+		protected System.Windows.Forms.TextBox 氏名TB;
+		protected System.Windows.Forms.TextBox 住所TB;
 		private System.Windows.Forms.Label label7;
 		private System.Windows.Forms.Label label6;
 		private System.Windows.Forms.Label label5;
@@ -414,9 +414,9 @@ namespace sydaVia {
 		private System.Windows.Forms.Label label3;
 		private System.Windows.Forms.Label label2;
 		private System.Windows.Forms.Label 町内会名L;
-		private System.Windows.Forms.Button 画像B;
-		private System.Windows.Forms.Button 絵文字B;
-		private System.Windows.Forms.Button アイコンB;
+		protected System.Windows.Forms.Button 画像B;
+		protected System.Windows.Forms.Button 絵文字B;
+		protected System.Windows.Forms.Button アイコンB;
 		private System.Windows.Forms.ToolTip toolTip1;
 	}
 }

@@ -28,6 +28,13 @@ namespace sydaVia {
 			InitializeComponent();
 		}
 
+		/// <summary>
+		/// For まとめ役登録, which builds its own controls and shares this form's handlers.
+		/// </summary>
+		protected 支援者登録(bool b_まとめ役)
+		{
+		}
+
 		private void 支援者登録_Load(object sender, System.EventArgs e)
 		{
 			int i;
@@ -89,7 +96,7 @@ namespace sydaVia {
 			}
 		}
 
-		public void Set_対象対象者LB()
+		public virtual void Set_対象対象者LB()
 		{
 			Program.L l = Program.L.GetInstance();
 
@@ -107,7 +114,7 @@ namespace sydaVia {
 			sydaVia.Form_sydaVia.all_disp();
 		}
 
-		private void 支援者登録_Resize(object sender, System.EventArgs e)
+		protected void 支援者登録_Resize(object sender, System.EventArgs e)
 		{
 			// The size recorded at load is the minimum, so the form never shrinks below its
 			// designed layout.
@@ -119,17 +126,17 @@ namespace sydaVia {
 			}
 		}
 
-		private void 支援者登録_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+		protected void 支援者登録_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			Program.KeyDown(e);
 		}
 
-		private void 支援者登録_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
+		protected void 支援者登録_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			Program.KeyUp(e);
 		}
 
-		private void 支援者登録_MouseEnter(object sender, System.EventArgs e)
+		protected void 支援者登録_MouseEnter(object sender, System.EventArgs e)
 		{
 			Program.L l = Program.L.GetInstance();
 
@@ -138,7 +145,7 @@ namespace sydaVia {
 			}
 		}
 
-		private void 支援者登録_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
+		protected void 支援者登録_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
 		{
 			string st;
 			System.Drawing.Bitmap bit;
@@ -195,13 +202,13 @@ namespace sydaVia {
 			}
 		}
 
-		private void 住所TB_TextChanged(object sender, System.EventArgs e)
+		protected void 住所TB_TextChanged(object sender, System.EventArgs e)
 		{
 			Program.TEXT t = (Program.TEXT)s_inp.al_name[1];
 			t.VALUE = 住所TB.Text;
 		}
 
-		private void 氏名TB_TextChanged(object sender, System.EventArgs e)
+		protected void 氏名TB_TextChanged(object sender, System.EventArgs e)
 		{
 			Program.TEXT t = (Program.TEXT)s_inp.al_name[0];
 			t.VALUE = 氏名TB.Text;
@@ -209,7 +216,7 @@ namespace sydaVia {
 			sydaVia.Form_sydaVia.all_disp();
 		}
 
-		private void 生年月日TB_DoubleClick(object sender, System.EventArgs e)
+		protected void 生年月日TB_DoubleClick(object sender, System.EventArgs e)
 		{
 			Program.L l = Program.L.GetInstance();
 
@@ -244,7 +251,7 @@ namespace sydaVia {
 			生年月日TB.Text = s_datetime;
 		}
 
-		private void 絵文字B_Click(object sender, System.EventArgs e)
+		protected void 絵文字B_Click(object sender, System.EventArgs e)
 		{
 			Program.L l = Program.L.GetInstance();
 
@@ -286,7 +293,7 @@ namespace sydaVia {
 			Invalidate();
 		}
 
-		private void アイコンB_Click(object sender, System.EventArgs e)
+		protected void アイコンB_Click(object sender, System.EventArgs e)
 		{
 			Program.L l = Program.L.GetInstance();
 
@@ -311,7 +318,7 @@ namespace sydaVia {
 			TopMost = true;
 		}
 
-		private void 画像B_Click(object sender, System.EventArgs e)
+		protected void 画像B_Click(object sender, System.EventArgs e)
 		{
 			s_image = true;
 			リンクファイル選択 f = new リンクファイル選択();
@@ -327,6 +334,23 @@ namespace sydaVia {
 			t.VALUE = s_inp.file_name;
 			sydaVia.Form_sydaVia.all_disp();
 			this.Invalidate();
+		}
+
+		/// <summary>
+		/// The category code kept in slot 5. This needs a helper category to be selected; when
+		/// al_支援者区分 is empty, SelectedIndex stays -1.
+		/// </summary>
+		protected virtual int 区分()
+		{
+			Program.L l = Program.L.GetInstance();
+			Program.支援者区分 kubun = (Program.支援者区分)l.al_支援者区分[支援者区分CB.SelectedIndex];
+			return kubun.区分;
+		}
+
+		/// <summary>The name used in the messages.</summary>
+		protected virtual string 名称()
+		{
+			return Program.L.GetInstance().st_支援者名称;
 		}
 
 		private void 対象者LB_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -364,7 +388,7 @@ namespace sydaVia {
 			Invalidate();
 		}
 
-		private void 追加B_Click(object sender, System.EventArgs e)
+		protected void 追加B_Click(object sender, System.EventArgs e)
 		{
 			Program.対象支援関連 dk = new Program.対象支援関連();
 			Program.L l = Program.L.GetInstance();
@@ -419,7 +443,7 @@ namespace sydaVia {
 			inp.T1.INP_DATE_CHECK();
 			inp.T2.INP_DATE_CHECK();
 			Program.DATE_HANI(inp.T1.BYO, ref l.MIN_BYO, ref l.MAX_BYO);
-			inp.data_class = l.st_支援者ID;
+			inp.data_class = s_inp.data_class;
 
 			inp.attr_cnt = 1;
 			inp.w_attr = "C1";
@@ -451,10 +475,7 @@ namespace sydaVia {
 			inp.al_name.Add(t);
 
 			t = new Program.TEXT();
-			// This needs a helper category to be selected; when al_支援者区分 is empty, SelectedIndex
-			// stays -1.
-			Program.支援者区分 kubun = (Program.支援者区分)l.al_支援者区分[支援者区分CB.SelectedIndex];
-			t.VALUE = Convert.ToString(kubun.区分);
+			t.VALUE = Convert.ToString(区分());
 			inp.al_name.Add(t);
 
 			t = new Program.TEXT();
@@ -544,7 +565,7 @@ namespace sydaVia {
 
 			st = Program.INP_DATA_WRITE(inp);
 			if (st != "") {
-				MessageBox.Show("支援者登録エラー発生:" + st, "エラー");
+				MessageBox.Show(名称() + "登録エラー発生:" + st, "エラー");
 				return;
 			}
 
@@ -575,7 +596,7 @@ namespace sydaVia {
 			if (sydaVia.Form_sydaVia.s_form_対象者登録 != null) {
 				sydaVia.Form_sydaVia.s_form_対象者登録.Invalidate();
 			}
-			sydaVia.Form_sydaVia.s_msg = l.st_支援者名称 + "を登録しました。";
+			sydaVia.Form_sydaVia.s_msg = 名称() + "を登録しました。";
 			sydaVia.Form_sydaVia.all_disp();
 		}
 	}

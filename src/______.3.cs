@@ -986,9 +986,9 @@ namespace sydaVia
 						ref BackColor, ref BackColor, ref BackColor, ref BackColor, ref BackColor, ref BackColor, ref BackColor, ref BackColor, ref BackColor,
 						ref S, ref I, ref I, ref I, ref I, ref I, ref I, ref I, ref I, ref I, ref I, ref I, ref I, ref I, ref I, ref I, ref I, ref I, ref I,
 						ref l, ref fDPI, ref GLAT, ref GLAT, ref GLAT, ref GLAT,
-						ref AT, ref DC, ref DF, ref DK, ref DM, ref st_PATH, ref DS, ref DT, ref EF, ref EK, ref EM, ref EO, ref GK, ref GM, ref JK, ref JM,
+						ref AT, ref DC, ref DF, ref DK, ref DM, ref st_PATH, ref DS, ref DT, ref EF, ref EK, ref EM, ref EO, ref GK, ref GM, ref JK, ref JM, ref JM, ref JM,
 						ref myPaperSize,
-						地図, MAPSIZE, Div, Page, NENP, HZ, 基本, A市, A小, DB, 住所, CITY, SIKUCHOSON, MAP, ICON, 色, 指定, MESH, 画面, 印刷,
+						地図, MAPSIZE, Div, Page, NENP, HZ, 基本, A市, A小, DB, 住所, CITY, SIKUCHOSON, MAP, ICON, 色, 指定, MESH, 画面, 印刷, 表示,
 						itmSrch, itmRplc, ref wORK
 					);
 

@@ -100,6 +100,11 @@ namespace sydaVia
             // The coordinator label's text comes from the stored display name, not from the
             // designer text.
             this.まとめ役表示色L.Text = program.st_まとめ役名;
+            this.まとめ役CB.Checked = program.b_まとめ役;
+            this.まとめ役線種CB.SelectedIndex = program.i_まとめ役線種;
+            this.まとめ役線幅TB.Text = Convert.ToString(program.i_まとめ役線幅);
+            this.まとめ役表示色L.ForeColor = program.c_まとめ役;
+            this.まとめ役表示色L.BackColor = Program.Reverse_Color(まとめ役表示色L.ForeColor, System.Drawing.SystemColors.Control);
 
             // Setting the controls above fires their Changed handlers. While s_first is true, the
             // guarded handlers store the value but do not mark the ini file as changed or redraw.

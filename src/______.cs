@@ -7,54 +7,33 @@ using System.Management;
 
 namespace sydaVia
 	{
-	public class まとめ役登録 : Form
+	/// <summary>
+	/// A まとめ役 is registered as a 支援者 is, without 対象者 links: the fields, pickers, map
+	/// position and 追加 are 支援者登録's; the ID, the 区分 list and the name are the まとめ役's.
+	/// </summary>
+	public class まとめ役登録 : 支援者登録
 		{
-		public Program.INP_DATA s_inp = new Program.INP_DATA();
-
 		private System.ComponentModel.IContainer components;
-		private System.Windows.Forms.Button 画像B;
-		private System.Windows.Forms.Button 絵文字B;
-		private System.Windows.Forms.Button アイコンB;
-		private System.Windows.Forms.Label 経度L;
-		private System.Windows.Forms.Label 緯度L;
-		private System.Windows.Forms.TextBox 氏名TB;
-		private System.Windows.Forms.TextBox 住所TB;
 		private Label label3;
 		private Label label2;
 		private Label 町内会名L;
 
-		public int sc_Width_Min, sc_Height_Min;
 		public static まとめ役登録 s_Form_まとめ役登録 = null;
 
-		public string s_datetime;
-
-		public string s_氏名TB_save = "";
-
-		public 絵文字選択 s_絵文字選択;
-
-		public Font s_絵文字_元フォント;
-		public string s_絵文字 = "";
-		private TextBox 携帯番号TB;
 		private Label label10;
-		private TextBox 注記TB;
 		private Label label9;
 		private ComboBox まとめ役区分CB;
-		private ComboBox 性別CB;
-		private TextBox 電話番号TB;
-		private TextBox 生年月日TB;
 		private Label label7;
 		private Label label6;
 		private Label label5;
 		private Label label4;
 		private ToolTip toolTip1;
-
-		public bool s_image = false;
-		public string s_file = "";
+		private Button 追加B;
 	
 
 		
 		
-		public まとめ役登録()
+		public まとめ役登録() : base(true)
 			{
 			InitializeComponent();
 			}
@@ -129,6 +108,29 @@ namespace sydaVia
 				}
 			}
 
+		private void まとめ役登録_FormClosed(object sender, FormClosedEventArgs e)
+			{
+			sydaVia.Form_sydaVia.s_form_まとめ役登録 = null;
+			sydaVia.Form_sydaVia.all_disp();
+			}
+
+		/// <summary>The まとめ役区分 chosen; with none in the INI, SelectedIndex stays -1.</summary>
+		protected override int 区分()
+			{
+			Program.L l_cs = Program.L.GetInstance();
+			return ((Program.まとめ役)l_cs.al_まとめ役区分[まとめ役区分CB.SelectedIndex]).区分;
+			}
+
+		protected override string 名称()
+			{
+			return Program.L.GetInstance().st_まとめ役名;
+			}
+
+		/// <summary>A まとめ役 has no 対象者 links.</summary>
+		public override void Set_対象対象者LB()
+			{
+			}
+
 		protected override void Dispose(bool disposing)
 			{
 			if (disposing && (components != null))
@@ -165,6 +167,7 @@ namespace sydaVia
 			this.label5 = new System.Windows.Forms.Label();
 			this.label4 = new System.Windows.Forms.Label();
 			this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
+			this.追加B = new System.Windows.Forms.Button();
 			this.SuspendLayout();
 			// 
 			// 画像B
@@ -175,6 +178,7 @@ namespace sydaVia
 			this.画像B.TabIndex = 146;
 			this.画像B.Text = "画像";
 			this.画像B.UseVisualStyleBackColor = true;
+			this.画像B.Click += new System.EventHandler(this.画像B_Click);
 			// 
 			// 絵文字B
 			// 
@@ -184,6 +188,7 @@ namespace sydaVia
 			this.絵文字B.TabIndex = 145;
 			this.絵文字B.Text = "絵文字";
 			this.絵文字B.UseVisualStyleBackColor = true;
+			this.絵文字B.Click += new System.EventHandler(this.絵文字B_Click);
 			// 
 			// アイコンB
 			// 
@@ -193,6 +198,7 @@ namespace sydaVia
 			this.アイコンB.TabIndex = 144;
 			this.アイコンB.Text = "アイ\r\nコン";
 			this.アイコンB.UseVisualStyleBackColor = true;
+			this.アイコンB.Click += new System.EventHandler(this.アイコンB_Click);
 			// 
 			// 経度L
 			// 
@@ -220,6 +226,7 @@ namespace sydaVia
 			this.氏名TB.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
 			this.氏名TB.Size = new System.Drawing.Size(142, 40);
 			this.氏名TB.TabIndex = 141;
+			this.氏名TB.TextChanged += new System.EventHandler(this.氏名TB_TextChanged);
 			// 
 			// 住所TB
 			// 
@@ -227,6 +234,7 @@ namespace sydaVia
 			this.住所TB.Name = "住所TB";
 			this.住所TB.Size = new System.Drawing.Size(142, 19);
 			this.住所TB.TabIndex = 140;
+			this.住所TB.TextChanged += new System.EventHandler(this.住所TB_TextChanged);
 			// 
 			// label3
 			// 
@@ -327,6 +335,7 @@ namespace sydaVia
 			this.生年月日TB.Name = "生年月日TB";
 			this.生年月日TB.Size = new System.Drawing.Size(125, 19);
 			this.生年月日TB.TabIndex = 151;
+			this.生年月日TB.DoubleClick += new System.EventHandler(this.生年月日TB_DoubleClick);
 			// 
 			// label7
 			// 
@@ -364,11 +373,23 @@ namespace sydaVia
 			this.label4.TabIndex = 147;
 			this.label4.Text = "生年月日：";
 			// 
+			// 追加B
+			// 
+			this.追加B.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+			this.追加B.Location = new System.Drawing.Point(312, 227);
+			this.追加B.Name = "追加B";
+			this.追加B.Size = new System.Drawing.Size(75, 23);
+			this.追加B.TabIndex = 159;
+			this.追加B.Text = "追加";
+			this.追加B.UseVisualStyleBackColor = true;
+			this.追加B.Click += new System.EventHandler(this.追加B_Click);
+			// 
 			// まとめ役登録
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(394, 271);
+			this.Controls.Add(this.追加B);
 			this.Controls.Add(this.携帯番号TB);
 			this.Controls.Add(this.label10);
 			this.Controls.Add(this.注記TB);
@@ -394,7 +415,13 @@ namespace sydaVia
 			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
 			this.Name = "まとめ役登録";
 			this.Text = "まとめ役登録";
+			this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.まとめ役登録_FormClosed);
 			this.Load += new System.EventHandler(this.まとめ役登録_Load);
+			this.Paint += new System.Windows.Forms.PaintEventHandler(this.支援者登録_Paint);
+			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.支援者登録_KeyDown);
+			this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.支援者登録_KeyUp);
+			this.MouseEnter += new System.EventHandler(this.支援者登録_MouseEnter);
+			this.Resize += new System.EventHandler(this.支援者登録_Resize);
 			this.ResumeLayout(false);
 			this.PerformLayout();
 

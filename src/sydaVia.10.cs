@@ -190,6 +190,9 @@ namespace sydaVia
                 myL.pen結合線.DashStyle = DashStyle.DashDotDot;
                 break;
             }
+            // The coordinator ring, from まとめ役情報 in the same way (line types 0-4).
+            myL.penまとめ役 = new Pen(myL.b_黒字指定 ? Color.Black : myL.c_まとめ役, myL.i_まとめ役線幅);
+            myL.penまとめ役.DashStyle = new DashStyle[] { DashStyle.Solid, DashStyle.Dot, DashStyle.Dash, DashStyle.DashDot, DashStyle.DashDotDot }[myL.i_まとめ役線種];
             var myPen2 = new Pen(myL.c_座標点表示色, myL.i_座標点線幅);
             var myBrush = new SolidBrush(Color.Red);
             var myBrush2 = new SolidBrush(Color.Black);
@@ -2276,6 +2279,18 @@ namespace sydaVia
                                 if (myL.b_中央線) {
                                     myG.DrawLine(myL.pen支援者_中央線, new Point(myINP_DATA.kiten.X - myINP_DATA.半径 + 1, myINP_DATA.kiten.Y - 1), new Point(myINP_DATA.kiten.X + myINP_DATA.半径 - 1, myINP_DATA.kiten.Y - 1));
                                 }
+                            }
+                        }
+                        // 助け合いマップ entries: their marker also gives the kiten_rect that their map
+                        // click looks for.
+                        if (myINP_DATA.w_attr == "C2" && myL.al_助け合いID.Contains(myINP_DATA.data_class)) {
+                            Disp_助け合い(myG, myINP_DATA);
+                        }
+                        if (myINP_DATA.data_class == myL.st_まとめ役ID && myL.st_業務 == "助け合い") {
+                            Disp_助け合い(myG, myINP_DATA);
+                            myINP_DATA.半径 = (int)Math.Sqrt(Math.Pow(myINP_DATA.kiten_rect.Width / 2, 2.0) + Math.Pow(myINP_DATA.kiten_rect.Height / 2, 2.0));
+                            if (myL.b_まとめ役) {
+                                myG.DrawEllipse(myL.penまとめ役, myINP_DATA.kiten.X - myINP_DATA.半径 - 1, myINP_DATA.kiten.Y - myINP_DATA.半径 - 1, myINP_DATA.半径 * 2, myINP_DATA.半径 * 2);
                             }
                         }
                         // Geometry of input items. changed compares against the edit form's

@@ -496,28 +496,30 @@ namespace sydaVia
 				}
 				#endregion
 				#region 支援者登録
-				if(s_form_支援者登録!=null && s_form_支援者登録.s_inp.KEIDO.BYO10000!=0 && s_form_支援者登録.s_inp.IDO.BYO10000!=0)
+				// まとめ役登録 is a 支援者登録 and is nudged the same way.
+				支援者登録 f_支援者登録 = s_form_支援者登録 != null ? s_form_支援者登録 : s_form_まとめ役登録;
+				if(f_支援者登録!=null && f_支援者登録.s_inp.KEIDO.BYO10000!=0 && f_支援者登録.s_inp.IDO.BYO10000!=0)
 				{
-					iti_out.keido = s_form_支援者登録.s_inp.KEIDO.BYO10000;
-					iti_out.ido   = s_form_支援者登録.s_inp.IDO.BYO10000;
+					iti_out.keido = f_支援者登録.s_inp.KEIDO.BYO10000;
+					iti_out.ido   = f_支援者登録.s_inp.IDO.BYO10000;
 					Program.SET_ITI(e,ref iti_out);
 					switch(e.KeyCode)
 					{
 					case Keys.Down :
-						while(true){if(s_form_支援者登録.s_inp.KEIDO.BYO10000!=iti_out.keido || s_form_支援者登録.s_inp.IDO.BYO10000!=iti_out.ido) break; iti_out.ido--;} break;
+						while(true){if(f_支援者登録.s_inp.KEIDO.BYO10000!=iti_out.keido || f_支援者登録.s_inp.IDO.BYO10000!=iti_out.ido) break; iti_out.ido--;} break;
 					case Keys.Left :
-						while(true){if(s_form_支援者登録.s_inp.KEIDO.BYO10000!=iti_out.keido || s_form_支援者登録.s_inp.IDO.BYO10000!=iti_out.ido) break; iti_out.keido--;} break;
+						while(true){if(f_支援者登録.s_inp.KEIDO.BYO10000!=iti_out.keido || f_支援者登録.s_inp.IDO.BYO10000!=iti_out.ido) break; iti_out.keido--;} break;
 					case Keys.Right :
-						while(true){if(s_form_支援者登録.s_inp.KEIDO.BYO10000!=iti_out.keido || s_form_支援者登録.s_inp.IDO.BYO10000!=iti_out.ido) break; iti_out.keido++;} break;
+						while(true){if(f_支援者登録.s_inp.KEIDO.BYO10000!=iti_out.keido || f_支援者登録.s_inp.IDO.BYO10000!=iti_out.ido) break; iti_out.keido++;} break;
 					case Keys.Up :
-						while(true){if(s_form_支援者登録.s_inp.KEIDO.BYO10000!=iti_out.keido || s_form_支援者登録.s_inp.IDO.BYO10000!=iti_out.ido) break; iti_out.ido++;} break;
+						while(true){if(f_支援者登録.s_inp.KEIDO.BYO10000!=iti_out.keido || f_支援者登録.s_inp.IDO.BYO10000!=iti_out.ido) break; iti_out.ido++;} break;
 					}
-					s_form_支援者登録.s_inp.IDO.BYO10000 = iti_out.ido;
-					s_form_支援者登録.s_inp.IDO.BYO_TO_DO();
-					s_form_支援者登録.s_inp.KEIDO.BYO10000 = iti_out.keido;
-					s_form_支援者登録.s_inp.KEIDO.BYO_TO_DO();
+					f_支援者登録.s_inp.IDO.BYO10000 = iti_out.ido;
+					f_支援者登録.s_inp.IDO.BYO_TO_DO();
+					f_支援者登録.s_inp.KEIDO.BYO10000 = iti_out.keido;
+					f_支援者登録.s_inp.KEIDO.BYO_TO_DO();
 					all_disp();
-					s_form_支援者登録.Invalidate();
+					f_支援者登録.Invalidate();
 					b0 = false;return;
 				}
 				#endregion

@@ -1061,18 +1061,20 @@ namespace sydaVia
 				画面PB.Invalidate();
 				return;
 			}
-			if (s_form_支援者登録 != null && !l.ML_move)
+			// まとめ役登録 is a 支援者登録 and takes the click the same way.
+			支援者登録 f_支援者登録 = s_form_支援者登録 != null ? s_form_支援者登録 : s_form_まとめ役登録;
+			if (f_支援者登録 != null && !l.ML_move)
 			{
 				if (s_after_move)
 				{
 					s_after_move = false;
 					return;
 				}
-				s_form_支援者登録.s_inp.IDO.BYO10000 = clickIti.ido;
-				s_form_支援者登録.s_inp.IDO.BYO_TO_DO();
-				s_form_支援者登録.s_inp.KEIDO.BYO10000 = clickIti.keido;
-				s_form_支援者登録.s_inp.KEIDO.BYO_TO_DO();
-				s_form_支援者登録.Invalidate();
+				f_支援者登録.s_inp.IDO.BYO10000 = clickIti.ido;
+				f_支援者登録.s_inp.IDO.BYO_TO_DO();
+				f_支援者登録.s_inp.KEIDO.BYO10000 = clickIti.keido;
+				f_支援者登録.s_inp.KEIDO.BYO_TO_DO();
+				f_支援者登録.Invalidate();
 				画面PB.Invalidate();
 				return;
 			}
@@ -1710,8 +1712,8 @@ namespace sydaVia
 				{
 					continue;
 				}
-				// Clicking at or above the marker centre with the Excel link usable opens the
-				// Excel path. Clicking below the centre, having no link, or an item whose display
+				// Clicking at or below the marker centre with the Excel link usable opens the
+				// Excel path. Clicking above the centre, having no link, or an item whose display
 				// window is already open leads to the detail windows. Each side keeps only items
 				// that pass its own skip test.
 				if (inp.kiten.Y > e.Y || !l.b_EXCEL連携 || l.al_EXCEL表示.Count == 0 || inp.form_対象者表示 != null || inp.form_支援者表示 != null)
@@ -2224,10 +2226,11 @@ namespace sydaVia
 			}
 			// Mutual-aid entries: "C2" items of a registered mutual-aid class whose kiten_rect
 			// contains the click open a view window, or the shared change window when the change
-			// menu is checked. Only the first hit is handled.
+			// menu is checked. Only the first hit is handled. They belong to the other works, where
+			// the menus offer 助け合いマップ登録/変更; the 助け合い work has its people above.
 			for (int i = 0; i < l.al_DATA.Count; i++)
 			{
-				if (l.st_業務 != "助け合い")
+				if (l.st_業務 == "助け合い")
 				{
 					break;
 				}

@@ -446,13 +446,24 @@ namespace sydaVia
 		}
 
         /// <summary>
-        /// Coordinator registration skips all the preconditions and window closing that the other
-        /// registration menus perform, and only keeps a single instance.
+        /// Coordinator registration needs an association and the まとめ役ID. Every other window is
+        /// closed first, so the map click sets the coordinator's position. Only a single instance
+        /// is kept.
         /// </summary>
         private void まとめ役登録TSMI_Click(System.Object sender, System.EventArgs e)
 		{
 			//'業務／まとめ役登録
+			Program.L l_Pro_L = Program.L.GetInstance();
+			if(l_Pro_L.al_町内会.Count==0){
+				MessageBox.Show(l_Pro_L.st_会 + "が設定されていません。", "エラー");
+				return;
+			}
+			if(l_Pro_L.st_まとめ役ID == ""){
+				MessageBox.Show(l_Pro_L.st_まとめ役名 + "IDが設定されていません。", "エラー");
+				return;
+			}
 			if(s_form_まとめ役登録 == null){
+				all_close();
 				this.s_form_まとめ役登録 = new まとめ役登録();
 				s_form_まとめ役登録.Show();
 			}else{

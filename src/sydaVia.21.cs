@@ -928,15 +928,15 @@ namespace sydaVia
             業務ヘルプTSDDB.HideDropDown();
         }
         /// <summary>
-        /// Draws the marker of one target-person or supporter record at its base point. Other data
-        /// classes are skipped. The display mode g_L.i_助け合い表示方法 selects the style: 3 is a photo, 2
+        /// Draws the marker of one target-person, supporter or coordinator record, or of a 助け合いマップ
+        /// entry (C2), at its base point. Other data classes are skipped. The display mode g_L.i_助け合い表示方法 selects the style: 3 is a photo, 2
         /// is an icon, 1 is a code, and the name is the fallback. Whichever branch draws also
         /// stores the drawn area in inp.kiten_rect.
         /// </summary>
         private void Disp_助け合い(Graphics myG, Program.INP_DATA inp)
         {
             //助け合いを表示する。
-            int w, h;
+            int w, h, n;
             float x, y, s;
             string extension;
 
@@ -952,7 +952,7 @@ namespace sydaVia
 
             Program.L g_L = Program.L.GetInstance();
 
-            if (inp.data_class != g_L.st_対象者ID && inp.data_class != g_L.st_支援者ID)
+            if (inp.data_class != g_L.st_対象者ID && inp.data_class != g_L.st_支援者ID && inp.data_class != g_L.st_まとめ役ID && inp.w_attr != "C2")
             {
                 return;
             }
@@ -964,8 +964,10 @@ namespace sydaVia
             x = inp.kiten.X;
             y = inp.kiten.Y;
 
-            kiten = (Program.TEXT)inp.al_name[13];
-            // Photo mode needs both al_name[13] and a file name. Otherwise the chain falls through
+            // The linked file and the emoji are in slots 13 and 14 of a person, 10 and 11 of a C2 entry.
+            n = inp.w_attr == "C2" ? 10 : 13;
+            kiten = (Program.TEXT)inp.al_name[n];
+            // Photo mode needs both al_name[n] and a file name. Otherwise the chain falls through
             // to the code or name branches.
             if (g_L.i_助け合い表示方法 == 3 && kiten.VALUE != "" && inp.file_name != "")
             { //住居の管理番号が設定されていて、ファイルが設定されている場合。
@@ -1137,7 +1139,7 @@ namespace sydaVia
                     myG.DrawString("？", font_疑問, drawBrush, x - s / 2, y - s / 2);
                 }
             }
-            else if ((kiten = (Program.TEXT)inp.al_name[14]).VALUE != "" &&
+            else if ((kiten = (Program.TEXT)inp.al_name[n + 1]).VALUE != "" &&
                 g_L.i_助け合い表示方法 == 1)
             {
                 //コード表示

@@ -91,10 +91,12 @@ private void Disp_助け合い2(Graphics myG){
 			Disp_助け合い(myG, s_form_対象者登録.s_inp);
 		}
 	}
-	if(s_form_支援者登録 != null){
-		if(s_form_支援者登録.s_inp.IDO.BYO10000 != 0 && s_form_支援者登録.s_inp.KEIDO.BYO10000 != 0){
-			Program.CALC_座標変換(ref s_form_支援者登録.s_inp.kiten, s_form_支援者登録.s_inp.KEIDO.BYO10000, s_form_支援者登録.s_inp.IDO.BYO10000);
-			Disp_助け合い(myG, s_form_支援者登録.s_inp);
+	// まとめ役登録 is a 支援者登録 and is drawn the same way.
+	支援者登録 f_支援者登録 = s_form_支援者登録 != null ? s_form_支援者登録 : s_form_まとめ役登録;
+	if(f_支援者登録 != null){
+		if(f_支援者登録.s_inp.IDO.BYO10000 != 0 && f_支援者登録.s_inp.KEIDO.BYO10000 != 0){
+			Program.CALC_座標変換(ref f_支援者登録.s_inp.kiten, f_支援者登録.s_inp.KEIDO.BYO10000, f_支援者登録.s_inp.IDO.BYO10000);
+			Disp_助け合い(myG, f_支援者登録.s_inp);
 		}
 	}
 	if(s_form_対象者変更 != null){

@@ -303,6 +303,9 @@ namespace sydaVia {
 			if (s_form_支援者登録 != null) {
 				s_form_支援者登録.Close();
 			}
+			if (s_form_まとめ役登録 != null) {
+				s_form_まとめ役登録.Close();
+			}
 			if (s_form_対象者変更 != null) {
 				s_form_対象者変更.Close();
 			}
