@@ -1,0 +1,53 @@
+using System.Windows.Forms;
+using Xunit;
+
+namespace sydaVia.Tests
+{
+    public class 対象者支援者変更Tests
+    {
+        /// <summary>
+        /// B3: a map click on a person opens 対象者表示 (照会); with 対象者／支援者変更 checked it
+        /// opens 対象者変更 / 支援者変更. A resident's phone is changed, a link is dropped on the
+        /// supporter's side and a resident is deleted; after a restart the file has all three
+        /// and the links agree on both sides.
+        /// </summary>
+        [Fact]
+        public void 対象者支援者変更_照会変更削除が再起動後も残る()
+        {
+            sydaVia form = 起動.Start();
+            try
+            {
+                Program.INP_DATA 山田 = 業務.データ("山田 花子");
+                業務.クリック(form, 山田.kiten);
+                Assert.NotNull(山田.form_対象者表示);
+
+                業務.メニュー(form, "対象者支援者変更TSMI");
+                Assert.Null(山田.form_対象者表示);
+                業務.クリック(form, 山田.kiten);
+                対象者変更 f = form.s_form_対象者変更;
+                Assert.Equal(山田.データ番号, f.s_データ番号);
+                起動.部品<TextBox>(f, "電話番号TB").Text = "03-9999-0001";
+                起動.部品<Button>(f, "変更").PerformClick();
+
+                業務.クリック(form, 業務.データ("田中 太郎").kiten);
+                支援者変更 g = form.s_form_支援者変更;
+                ListBox 対象 = 起動.部品<ListBox>(g, "対象対象者LB");
+                対象.SelectedIndex = 対象.Items.IndexOf("鈴木 トメ");
+                起動.部品<Button>(g, "変更").PerformClick();
+
+                業務.クリック(form, 業務.データ("佐藤 一郎").kiten);
+                起動.部品<Button>(form.s_form_対象者変更, "削除B").PerformClick();
+
+                業務.再起動();
+                Assert.Equal("03-9999-0001", 業務.項目(業務.データ("山田 花子"), 3));
+                Assert.Null(業務.データ("佐藤 一郎"));
+                Assert.Equal(業務.データ("山田 花子").データ番号.ToString(), 業務.項目(業務.データ("田中 太郎"), 7));
+                Assert.Equal("", 業務.項目(業務.データ("鈴木 トメ"), 7));
+            }
+            finally
+            {
+                起動.Close();
+            }
+        }
+    }
+}
