@@ -60,8 +60,6 @@ namespace sydaVia.Tests
             起動.Close();
             l.b_stop = false;
             l.st_ERR = "";
-            // As the program's own reloads do: the display list is rebuilt for the new data.
-            l.rect_画面 = new Program.RECT_L();
             Program.INITIAL();
             Assert.True(l.st_ERR == "", l.st_ERR);
             sydaVia form = new sydaVia();

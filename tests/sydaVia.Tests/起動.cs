@@ -42,9 +42,6 @@ namespace sydaVia.Tests
             Program.L l = Program.L.GetInstance();
             l.b_stop = false;
             l.st_ERR = "";
-            // A new process has no display list yet: without this, the first paint of a later
-            // start keeps the previous start's list (same view) and draws nothing of the new data.
-            l.rect_画面 = new Program.RECT_L();
             // Program.Main: the INI folder under the exe folder, in lower case.
             l.s017 = (s_folder + @"\Files\INI_FILE").ToLower();
             l.i_翌年 = DateTime.Now.Year + 1;
