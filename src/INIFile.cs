@@ -1905,6 +1905,7 @@ namespace sydaVia
 							if (j == -1)
 							{
 								idi.SIZE.INT[1] = Convert.ToInt32(wk);
+								wk = "";
 							}
 							else
 							{
@@ -2012,6 +2013,7 @@ namespace sydaVia
 							if (j == -1)
 							{
 								idi2.SIZE.INT[1] = Convert.ToInt32(wk);
+								wk = "";
 							}
 							else
 							{

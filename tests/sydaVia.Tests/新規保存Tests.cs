@@ -1,0 +1,125 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace sydaVia.Tests
+{
+    public class 新規保存Tests
+    {
+        /// <summary>
+        /// The 保存 job: a changed display condition, and with the check box the scale, written
+        /// by 保存 to the current INI, are there at the next start.
+        /// </summary>
+        [Fact]
+        public void 保存_変更した表示条件が次の起動に残る()
+        {
+            sydaVia form = 起動.Start();
+            Program.L l = Program.L.GetInstance();
+            try
+            {
+                string ini = l.INI_FILE.Full_Path;
+                // 表示・印刷方法: 入力データ表示 off; and another scale.
+                l.b_入力データ非表示 = true;
+                l.i_scale = 2000;
+                操作(f =>
+                {
+                    Assert.True(起動.部品<TextBox>(f, "ファイル名TB").ReadOnly);
+                    起動.部品<CheckBox>(f, "表示位置保存CB").Checked = true;
+                    起動.部品<Button>(f, "保存B").PerformClick();
+                });
+                form.保存メニュー_Click(null, EventArgs.Empty);
+                Assert.Null(form.s_form_新規保存);
+
+                再起動();
+                Assert.Equal(ini, l.INI_FILE.Full_Path);
+                Assert.True(l.b_入力データ非表示);
+                Assert.Equal(2000, l.start_scale);
+            }
+            finally
+            {
+                // INITIAL does not clear a start scale read before.
+                l.start_scale = 0;
+                起動.Close();
+            }
+        }
+
+        /// <summary>
+        /// The 新規保存 job: an empty or existing name is refused; a new name creates the INI,
+        /// which becomes the current one, is offered by the INI list and starts the next time.
+        /// </summary>
+        [Fact]
+        public void 新規保存_新しい名前のINIが次の起動で選べる()
+        {
+            sydaVia form = 起動.Start();
+            Program.L l = Program.L.GetInstance();
+            try
+            {
+                string sample = l.INI_FILE.Full_Path;
+                l.b_入力データ非表示 = true;
+                起動.応答("OK", "OK");
+                操作(f =>
+                {
+                    foreach (string name in new string[] { "", "sample", "見本2" })
+                    {
+                        起動.部品<TextBox>(f, "ファイル名TB").Text = name;
+                        起動.部品<Button>(f, "保存B").PerformClick();
+                    }
+                });
+                form.新規保存ToolStripMenuItem_Click(null, EventArgs.Empty);
+                Assert.Equal("ファイル名を入力して下さい。", 起動.s_messages[0]);
+                Assert.Contains("は既に存在します。", 起動.s_messages[1]);
+                Assert.Null(form.s_form_新規保存);
+                Assert.Equal("見本2", l.INI_FILE.NAME);
+                // The business toolbar's INI list offers it.
+                Assert.Contains(Path.DirectorySeparatorChar + "見本2.ini", 起動.部品<ToolStripComboBox>(form, "ファイルTSCB").Items.Cast<string>());
+
+                // With two INI files the next start asks which; the new one alone starts.
+                File.Delete(sample);
+                再起動();
+                Assert.Equal("見本2", l.INI_FILE.NAME);
+                Assert.True(l.b_入力データ非表示);
+            }
+            finally
+            {
+                起動.Close();
+            }
+        }
+
+        /// <summary>Works the 新規保存 form once it is shown: ShowDialog blocks the test thread.</summary>
+        static void 操作(Action<新規保存> a)
+        {
+            Timer t = new Timer();
+            t.Interval = 50;
+            t.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f is 新規保存 && f.Visible)
+                    {
+                        t.Stop();
+                        a((新規保存)f);
+                        return;
+                    }
+                }
+            };
+            t.Start();
+        }
+
+        /// <summary>
+        /// The next start on the same files, as Program.Main runs it. Under Mono the saved font
+        /// names (MS UI Gothic) are replaced with a warning for each of the four background fonts.
+        /// </summary>
+        static void 再起動()
+        {
+            起動.Close();
+            Program.L l = Program.L.GetInstance();
+            l.b_stop = false;
+            l.st_ERR = "";
+            起動.応答("OK", "OK", "OK", "OK");
+            Program.INITIAL();
+            Assert.True(l.st_ERR == "", l.st_ERR);
+        }
+    }
+}
