@@ -464,9 +464,7 @@ R1:
                 {
                     MOJI = "0";
                 }
-                // The coordinator entry takes its width from i_結合線線幅 rather than a width field of
-                // its own.
-                MOJI = MOJI + "," + Convert.ToString(L.i_まとめ役線種) + "," + Convert.ToString(L.i_結合線線幅) + "," +
+                MOJI = MOJI + "," + Convert.ToString(L.i_まとめ役線種) + "," + Convert.ToString(L.i_まとめ役線幅) + "," +
                     Convert.ToString(L.c_まとめ役.A) + "," + Convert.ToString(L.c_まとめ役.R) + "," +
                     Convert.ToString(L.c_まとめ役.G) + "," + Convert.ToString(L.c_まとめ役.B);
                 newsec.STR[3] = "まとめ役情報";

@@ -20,10 +20,11 @@ namespace sydaVia.Tests
             try
             {
                 string ini = l.INI_FILE.Full_Path;
-                // 表示・印刷方法: 入力データ表示 off; and another scale.
+                // 表示・印刷方法: 入力データ表示 off; 助け合い登録: まとめ役線幅; and another scale.
                 l.b_入力データ非表示 = true;
+                l.i_まとめ役線幅 = 7;
                 l.i_scale = 2000;
-                操作(f =>
+                操作<新規保存>(f =>
                 {
                     Assert.True(起動.部品<TextBox>(f, "ファイル名TB").ReadOnly);
                     起動.部品<CheckBox>(f, "表示位置保存CB").Checked = true;
@@ -32,15 +33,16 @@ namespace sydaVia.Tests
                 form.保存メニュー_Click(null, EventArgs.Empty);
                 Assert.Null(form.s_form_新規保存);
 
-                再起動();
+                // Under Mono the saved font name MS UI Gothic of the four background fonts is
+                // replaced, with a warning each.
+                起動.再起動("OK", "OK", "OK", "OK");
                 Assert.Equal(ini, l.INI_FILE.Full_Path);
                 Assert.True(l.b_入力データ非表示);
+                Assert.Equal(7, l.i_まとめ役線幅);
                 Assert.Equal(2000, l.start_scale);
             }
             finally
             {
-                // INITIAL does not clear a start scale read before.
-                l.start_scale = 0;
                 起動.Close();
             }
         }
@@ -59,7 +61,7 @@ namespace sydaVia.Tests
                 string sample = l.INI_FILE.Full_Path;
                 l.b_入力データ非表示 = true;
                 起動.応答("OK", "OK");
-                操作(f =>
+                操作<新規保存>(f =>
                 {
                     foreach (string name in new string[] { "", "sample", "見本2" })
                     {
@@ -75,9 +77,17 @@ namespace sydaVia.Tests
                 // The business toolbar's INI list offers it.
                 Assert.Contains(Path.DirectorySeparatorChar + "見本2.ini", 起動.部品<ToolStripComboBox>(form, "ファイルTSCB").Items.Cast<string>());
 
-                // With two INI files the next start asks which; the new one alone starts.
-                File.Delete(sample);
-                再起動();
+                // The next start offers both INI files; 見本2 is chosen. Under Mono the saved font
+                // name MS UI Gothic of the four background fonts is replaced, with a warning each.
+                string[] offered = null;
+                操作<INIファイル選択>(f =>
+                {
+                    ListView lv = 起動.部品<ListView>(f, "ファイル選択LV");
+                    offered = lv.Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(t => t).ToArray();
+                    lv.Items.Cast<ListViewItem>().First(i => i.Text == "見本2").Selected = true;
+                });
+                起動.再起動("OK", "OK", "OK", "OK");
+                Assert.Equal(new[] { "sample", "見本2" }, offered);
                 Assert.Equal("見本2", l.INI_FILE.NAME);
                 Assert.True(l.b_入力データ非表示);
             }
@@ -87,8 +97,8 @@ namespace sydaVia.Tests
             }
         }
 
-        /// <summary>Works the 新規保存 form once it is shown: ShowDialog blocks the test thread.</summary>
-        static void 操作(Action<新規保存> a)
+        /// <summary>Works a dialog once it is shown: ShowDialog blocks the test thread.</summary>
+        static void 操作<T>(Action<T> a) where T : Form
         {
             Timer t = new Timer();
             t.Interval = 50;
@@ -96,30 +106,15 @@ namespace sydaVia.Tests
             {
                 foreach (Form f in Application.OpenForms)
                 {
-                    if (f is 新規保存 && f.Visible)
+                    if (f is T && f.Visible)
                     {
                         t.Stop();
-                        a((新規保存)f);
+                        a((T)f);
                         return;
                     }
                 }
             };
             t.Start();
-        }
-
-        /// <summary>
-        /// The next start on the same files, as Program.Main runs it. Under Mono the saved font
-        /// names (MS UI Gothic) are replaced with a warning for each of the four background fonts.
-        /// </summary>
-        static void 再起動()
-        {
-            起動.Close();
-            Program.L l = Program.L.GetInstance();
-            l.b_stop = false;
-            l.st_ERR = "";
-            起動.応答("OK", "OK", "OK", "OK");
-            Program.INITIAL();
-            Assert.True(l.st_ERR == "", l.st_ERR);
         }
     }
 }

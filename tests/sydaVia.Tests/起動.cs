@@ -72,11 +72,13 @@ namespace sydaVia.Tests
 
         /// <summary>
         /// Starts the program again on the data the last start left behind (a restart: the data
-        /// file keeps what was registered).
+        /// file keeps what was registered). The message boxes of the start are answered with the
+        /// buttons named, as 応答 does.
         /// </summary>
-        public static sydaVia 再起動()
+        public static sydaVia 再起動(params string[] buttons)
         {
             Close();
+            応答(buttons);
             Program.L l = Program.L.GetInstance();
             l.b_stop = false;
             Program.INITIAL();
