@@ -487,6 +487,9 @@ namespace sydaVia
                     this.s_file.copy(file);
                     this.b_PASS = true;
                     this.Set_ファイル選択LV();
+                    // The rebuilt list has no selection; under Mono its rebuild raised no
+                    // SelectedIndexChanged to take the flag, which would swallow the next click.
+                    this.b_PASS = false;
                     base.Invalidate();
                 }
             }

@@ -469,8 +469,9 @@ namespace sydaVia
 			{
 				FILE g = new FILE();
 				g.st_上位バス = l.s017;
-				// Lower path is the part after s017, so it begins with the directory separator.
-				g.st_下位パス = s.Substring(l.s017.Length);
+				// Lower path is the part after s017, so it begins with the directory separator,
+				// written with "\" (the selection window splits on it; Mono gives "/").
+				g.st_下位パス = s.Substring(l.s017.Length).Replace(Path.DirectorySeparatorChar, '\\');
 				g.b_FILE = false;
 				l.al_ini_Files.Add(g);
 				Program.Get_ini_Flles_下位(s);
@@ -489,7 +490,7 @@ namespace sydaVia
 			{
 				FILE f = new FILE();
 				st = Path.GetDirectoryName(ss);
-				st = st.Substring(l.s017.Length);
+				st = st.Substring(l.s017.Length).Replace(Path.DirectorySeparatorChar, '\\');
 
 				f.Full_Path = ss;
 				f.st_上位バス = l.s017;
@@ -504,7 +505,7 @@ namespace sydaVia
 			{
 				FILE g = new FILE();
 				g.st_上位バス = l.s017;
-				g.st_下位パス = s.Substring(l.s017.Length);
+				g.st_下位パス = s.Substring(l.s017.Length).Replace(Path.DirectorySeparatorChar, '\\');
 				g.b_FILE = false;
 				l.al_ini_Files.Add(g);
 				Program.Get_ini_Flles_下位(s);
