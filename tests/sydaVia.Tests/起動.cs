@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Xunit;
 
@@ -24,10 +25,12 @@ namespace sydaVia.Tests
         static Timer s_timer;
 
         /// <summary>
-        /// Copies the sample data, keeping only the INI named (all INIs when null), and runs the
-        /// start up to INITIAL. st_ERR holds what stopped it.
+        /// Copies the sample data and runs the start as Program.Main does: GET_MENU, the project
+        /// menu when start.txt lists projects, INITIAL. Only the INI named is kept (all when
+        /// null); start.txt keeps its project lines only when projects is set.
+        /// st_ERR holds what stopped it.
         /// </summary>
-        public static Program.L Initial(string ini = "sample.ini")
+        public static Program.L Initial(string ini = "sample.ini", bool projects = false)
         {
             Close();
             s_folder = Path.Combine(Path.GetTempPath(), "sydavia-" + Guid.NewGuid().ToString("N"));
@@ -39,27 +42,39 @@ namespace sydaVia.Tests
                     if (Path.GetFileName(f) != ini) File.Delete(f);
                 }
             }
+            string start = Path.Combine(s_folder, "files", "start.txt");
+            if (!projects) File.WriteAllLines(start, Array.FindAll(File.ReadAllLines(start), s => s.StartsWith("PASSWORD=")));
+            // The program's folder (Application.StartupPath, taken from the runtime's program
+            // path) is the copy, so GET_MENU finds its start.txt and CHANGE.dat is read there.
+            string[] args = Environment.GetCommandLineArgs();
+            args[0] = Path.Combine(s_folder, "sydaVia.exe");
+            mono_runtime_set_main_args(args.Length, args);
             Program.L l = Program.L.GetInstance();
             l.b_stop = false;
             l.st_ERR = "";
+            l.al_PW.Clear();
+            l.st_INITIAL_FILE = "";
             // Program.Main: the INI folder under the exe folder, in lower case.
-            l.s017 = (s_folder + @"\Files\INI_FILE").ToLower();
+            l.s017 = (Application.StartupPath + @"\Files\INI_FILE").ToLower();
             l.i_翌年 = DateTime.Now.Year + 1;
             Program.GET_MENU();
-            // GET_MENU reads start.txt beside the exe, which is the test host here: its
-            // PASSWORD= line (the sample data file has no password) is taken from the copy.
-            foreach (string line in File.ReadAllLines(Path.Combine(s_folder, "files", "start.txt")))
+            if (l.st_ERR != "") return l;
+            if (l.al_スタートメニュー.Count > 0)
             {
-                if (line.StartsWith("PASSWORD=")) l.al_PW.Add(line.Substring(9));
+                Program.メニュー選択();
+                if (l.i_スタートメニュー == -1) return l;
             }
             Program.INITIAL();
             return l;
         }
 
+        [DllImport("__Internal")]
+        static extern int mono_runtime_set_main_args(int argc, string[] argv);
+
         /// <summary>Starts the program and shows the main window after its first paint.</summary>
-        public static sydaVia Start(string ini = "sample.ini")
+        public static sydaVia Start(string ini = "sample.ini", bool projects = false)
         {
-            Program.L l = Initial(ini);
+            Program.L l = Initial(ini, projects);
             Assert.True(l.st_ERR == "", l.st_ERR);
             Assert.False(l.b_stop);
             sydaVia form = new sydaVia();
@@ -116,6 +131,28 @@ namespace sydaVia.Tests
                 };
             }
             s_timer.Start();
+        }
+
+        /// <summary>
+        /// Runs the action on the next form of type T once it shows (a dialog the program waits
+        /// on). The timer is returned so that a guard that was not needed can be stopped.
+        /// </summary>
+        public static Timer 操作<T>(Action<T> action) where T : Form
+        {
+            Timer t = new Timer();
+            t.Interval = 50;
+            t.Tick += delegate
+            {
+                foreach (Form f in ToList(Application.OpenForms))
+                {
+                    if (!(f is T) || !f.Visible) continue;
+                    t.Stop();
+                    action((T)f);
+                    return;
+                }
+            };
+            t.Start();
+            return t;
         }
 
         /// <summary>A private member of a form (its designer controls), by name.</summary>
