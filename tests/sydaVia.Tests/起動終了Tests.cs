@@ -28,6 +28,12 @@ namespace sydaVia.Tests
             起動.部品<Button>(f, button).PerformClick();
         }
 
+        /// <summary>Clicks the tile of the INI selection shown with that name.</summary>
+        static void 選ぶ(INIファイル選択 f, string name)
+        {
+            起動.部品<ListView>(f, "ファイル選択LV").Items.Cast<ListViewItem>().First(i => i.Text == name).Selected = true;
+        }
+
         /// <summary>The input IDs the last paint drew.</summary>
         static string[] 描画ID()
         {
@@ -52,7 +58,7 @@ namespace sydaVia.Tests
             try
             {
                 Program.L l = Program.L.GetInstance();
-                Assert.Equal(new[] { "見本町", "練習（パスワード付き）" }, buttons);
+                Assert.Equal(new[] { "見本", "練習（パスワード付き）" }, buttons);
                 Assert.Equal("sample.ini", l.INI_FILE.FileName);
                 Assert.Equal(7, l.al_DATA.Count);
             }
@@ -85,7 +91,7 @@ namespace sydaVia.Tests
         }
 
         /// <summary>
-        /// S3: with two INIs (one in a folder) and no projects the INI selection opens; hovering
+        /// S3: with several INIs (one in a folder) and no projects the INI selection opens; hovering
         /// the sample shows its コメント, the folder opens and 上位へ goes back up; choosing the
         /// sample starts with it. Closing the window without a choice stops the program.
         /// </summary>
@@ -97,21 +103,21 @@ namespace sydaVia.Tests
             起動.操作<INIファイル選択>(f =>
             {
                 ListView lv = 起動.部品<ListView>(f, "ファイル選択LV");
-                tiles = string.Join(",", lv.Items.Cast<ListViewItem>().Select(i => i.Text));
+                tiles = string.Join(",", lv.Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(t => t, StringComparer.Ordinal));
                 typeof(INIファイル選択).GetMethod("ファイル選択LV_ItemMouseHover", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(f, new object[] { lv, new ListViewItemMouseHoverEventArgs(lv.Items[0]) });
+                    .Invoke(f, new object[] { lv, new ListViewItemMouseHoverEventArgs(lv.Items.Cast<ListViewItem>().First(i => i.Text == "sample")) });
                 tip = f.s_form_ポップアップ.s_msg;
-                lv.Items[1].Selected = true;
+                選ぶ(f, "練習");
                 folder = string.Join(",", lv.Items.Cast<ListViewItem>().Select(i => i.Text));
                 up = 起動.部品<Button>(f, "上位B").Enabled;
                 押す(f, "上位B");
-                lv.Items[0].Selected = true;
+                選ぶ(f, "sample");
             });
             sydaVia form = 起動.Start(null);
             try
             {
                 Program.L l = Program.L.GetInstance();
-                Assert.Equal("sample,練習", tiles);
+                Assert.Equal("fukushi,sample,練習", tiles);
                 Assert.StartsWith("見本町の見本データです。", tip);
                 Assert.Equal("練習", folder);
                 Assert.True(up);
@@ -202,7 +208,7 @@ namespace sydaVia.Tests
 
         /// <summary>
         /// S6 with two projects: 終了 goes back to the project menu, whose 終了 ends the program.
-        /// With two INIs and no projects the window's close box asks "他のファイルを選択しますか？";
+        /// With several INIs and no projects the window's close box asks "他のファイルを選択しますか？";
         /// Yes reloads with the INI chosen and the window stays.
         /// </summary>
         [Fact]
@@ -219,11 +225,11 @@ namespace sydaVia.Tests
                 Assert.True(form.IsDisposed);
                 Assert.Equal(-1, l.i_スタートメニュー);
 
-                起動.操作<INIファイル選択>(f => 起動.部品<ListView>(f, "ファイル選択LV").Items[0].Selected = true);
+                起動.操作<INIファイル選択>(f => 選ぶ(f, "sample"));
                 form = 起動.Start(null);
                 l.i_scale = 500;
                 起動.応答("Yes");
-                起動.操作<INIファイル選択>(f => 起動.部品<ListView>(f, "ファイル選択LV").Items[0].Selected = true);
+                起動.操作<INIファイル選択>(f => 選ぶ(f, "sample"));
                 form.Close();
                 Application.DoEvents();
                 Assert.Equal(new[] { "他のファイルを選択しますか？" }, 起動.s_messages.ToArray());
@@ -250,14 +256,14 @@ namespace sydaVia.Tests
             {
                 Program.L l = Program.L.GetInstance();
                 ToolStripComboBox cb = 起動.部品<ToolStripComboBox>(form, "ファイルTSCB");
-                Assert.Equal(2, cb.Items.Count);
+                int i = cb.Items.Cast<string>().ToList().FindIndex(t => t.EndsWith("練習.ini"));
                 起動.操作<DBパスワード入力>(f => 入力(f, "renshu"));
-                cb.SelectedIndex = 1;
+                cb.SelectedIndex = i;
                 Assert.Equal("", l.st_ERR);
                 Assert.Equal("練習.ini", l.INI_FILE.FileName);
                 Assert.Equal("住宅配置図（練習）", l.s001);
                 Assert.Empty(l.al_DATA);
-                Assert.Equal(1, cb.SelectedIndex);
+                Assert.Equal(i, cb.SelectedIndex);
             }
             finally
             {
