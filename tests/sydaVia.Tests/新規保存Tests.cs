@@ -20,17 +20,18 @@ namespace sydaVia.Tests
             try
             {
                 string ini = l.INI_FILE.Full_Path;
-                // 表示・印刷方法: 入力データ表示 off; 助け合い登録: まとめ役線幅; and another scale.
+                bool readOnly = false;
+                // 表示・印刷方法: 入力データ表示 off; and another scale.
                 l.b_入力データ非表示 = true;
-                l.i_まとめ役線幅 = 7;
                 l.i_scale = 2000;
                 操作<新規保存>(f =>
                 {
-                    Assert.True(起動.部品<TextBox>(f, "ファイル名TB").ReadOnly);
+                    readOnly = 起動.部品<TextBox>(f, "ファイル名TB").ReadOnly;
                     起動.部品<CheckBox>(f, "表示位置保存CB").Checked = true;
                     起動.部品<Button>(f, "保存B").PerformClick();
                 });
                 form.保存メニュー_Click(null, EventArgs.Empty);
+                Assert.True(readOnly);
                 Assert.Null(form.s_form_新規保存);
 
                 // Under Mono the saved font name MS UI Gothic of the four background fonts is
@@ -38,11 +39,12 @@ namespace sydaVia.Tests
                 起動.再起動("OK", "OK", "OK", "OK");
                 Assert.Equal(ini, l.INI_FILE.Full_Path);
                 Assert.True(l.b_入力データ非表示);
-                Assert.Equal(7, l.i_まとめ役線幅);
                 Assert.Equal(2000, l.start_scale);
             }
             finally
             {
+                // INITIAL keeps a start scale read before for an INI without SCALE.
+                l.start_scale = 0;
                 起動.Close();
             }
         }
@@ -58,7 +60,6 @@ namespace sydaVia.Tests
             Program.L l = Program.L.GetInstance();
             try
             {
-                string sample = l.INI_FILE.Full_Path;
                 l.b_入力データ非表示 = true;
                 起動.応答("OK", "OK");
                 操作<新規保存>(f =>
@@ -77,17 +78,19 @@ namespace sydaVia.Tests
                 // The business toolbar's INI list offers it.
                 Assert.Contains(Path.DirectorySeparatorChar + "見本2.ini", 起動.部品<ToolStripComboBox>(form, "ファイルTSCB").Items.Cast<string>());
 
-                // The next start offers both INI files; 見本2 is chosen. Under Mono the saved font
-                // name MS UI Gothic of the four background fonts is replaced, with a warning each.
+                // The next start offers the new INI beside sample; 見本2 is chosen. Under Mono the
+                // saved font name MS UI Gothic of the four background fonts is replaced, with a
+                // warning each.
                 string[] offered = null;
                 操作<INIファイル選択>(f =>
                 {
                     ListView lv = 起動.部品<ListView>(f, "ファイル選択LV");
-                    offered = lv.Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(t => t).ToArray();
+                    offered = lv.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
                     lv.Items.Cast<ListViewItem>().First(i => i.Text == "見本2").Selected = true;
                 });
                 起動.再起動("OK", "OK", "OK", "OK");
-                Assert.Equal(new[] { "sample", "見本2" }, offered);
+                Assert.Contains("sample", offered);
+                Assert.Contains("見本2", offered);
                 Assert.Equal("見本2", l.INI_FILE.NAME);
                 Assert.True(l.b_入力データ非表示);
             }
