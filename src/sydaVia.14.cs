@@ -1895,8 +1895,10 @@ namespace sydaVia
                             {
                                 // If walking down would never reach the start touch, the walk runs
                                 // to vertex 0 and returns without closing. The user must connect
-                                // the rest with another click.
-                                if (q_end.INT[3] <= q_start.INT[3])
+                                // the rest with another click. On the same segment it is reached
+                                // when the start touch is nearer the segment's start than the end
+                                // foot (as the forward walk below decides it).
+                                if (q_end.INT[3] < q_start.INT[3] || q_end.INT[3] == q_start.INT[3] && !(q_end.INT[2] == 1 && (q_start.INT[2] == 2 || Program.CalcDistance(iti_a, iti_始) < Program.CalcDistance(iti_a, iti_終))))
                                 {
                                     for (; kk >= 0; kk--)
                                     {
@@ -2420,7 +2422,7 @@ namespace sydaVia
                             iti_a = (Program.ITI)disp.al_pos[q_start.INT[3]];
                             if (b_逆順)
                             {
-                                if (q_end.INT[3] <= q_start.INT[3])
+                                if (q_end.INT[3] < q_start.INT[3] || q_end.INT[3] == q_start.INT[3] && !(q_end.INT[2] == 1 && (q_start.INT[2] == 2 || Program.CalcDistance(iti_a, iti_始) < Program.CalcDistance(iti_a, iti_終))))
                                 {
                                     for (; kk >= 0; kk--)
                                     {

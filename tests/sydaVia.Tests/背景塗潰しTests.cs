@@ -75,6 +75,55 @@ namespace sydaVia.Tests
             }
         }
 
+        /// <summary>
+        /// An outline whose two ends rest on one segment of the clicked road closes also when the
+        /// walk from its last end toward the click runs back toward the road's start.
+        /// </summary>
+        [Fact]
+        public void 背景塗潰し_両端が同じ線分に接する外形は逆向きにたどっても閉じる()
+        {
+            sydaVia form = 起動.Start();
+            try
+            {
+                Program.L l = Program.L.GetInstance();
+                int count = l.al_DATA.Count;
+                Program.ITI 始点 = null;   // start of the horizontal road that begins furthest west
+                foreach (Program.DISP_DATA d in l.al_DISP)
+                {
+                    if (d.data_class != "DK") continue;
+                    Program.ITI a = (Program.ITI)d.al_pos[0], b = (Program.ITI)d.al_pos[d.al_pos.Count - 1];
+                    if (a.ido == b.ido && a.keido < b.keido && (始点 == null || a.keido < 始点.keido)) 始点 = a;
+                }
+                form.背景塗潰しTSMI_Click(null, EventArgs.Empty);
+                背景塗潰し f = form.s_form_背景塗潰し;
+                CheckedListBox clb = 起動.部品<CheckedListBox>(f, "対象IDCLB");
+                clb.SetItemChecked(clb.Items.IndexOf("DK(背景)：道路区間"), true);
+                ComboBox cb = 起動.部品<ComboBox>(f, "作成IDCB");
+                cb.SelectedIndex = cb.Items.IndexOf("HB 避難場所");
+
+                // The working outline as a first click on a line leaves it: a U below the road, drawn
+                // from west to east, with the base point inside.
+                long x = 始点.keido + 117000, y = 始点.ido;
+                f.s_aL_pos.Add(new Program.ITI(x, y));
+                f.s_aL_pos.Add(new Program.ITI(x, y - 30000));
+                f.s_aL_pos.Add(new Program.ITI(x + 15000, y - 30000));
+                f.s_aL_pos.Add(new Program.ITI(x + 15000, y));
+                f.s_基点 = new Program.ITI(x + 7500, y - 28000);
+                f.s_表示 = 1;
+                f.Add_SAVE();
+                form.Refresh();
+
+                起動.応答("OK");
+                クリック(form, 画面(new Program.ITI(x + 7500, y)));
+                Assert.Equal(new[] { "塗潰しデータを登録します。" }, 起動.s_messages);
+                Assert.Equal(count + 1, l.al_DATA.Count);
+            }
+            finally
+            {
+                起動.Close();
+            }
+        }
+
         static Program.INP_DATA 記録(Program.L l, string id)
         {
             foreach (Program.INP_DATA d in l.al_DATA)
