@@ -32,7 +32,7 @@ namespace sydaVia.Tests
                 Assert.NotNull(f);
                 Application.DoEvents();
 
-                List<string> msgs = ダイアログ応答();
+                List<string> msgs = ダイアログ応答(form);
                 クリック(form, new Point(角.X - 20, 角.Y - 80));
                 Assert.Equal(new[] { "「塗潰し対象ID」が選択されていません。" }, msgs);
 
@@ -113,6 +113,7 @@ namespace sydaVia.Tests
                 f.Add_SAVE();
                 form.Refresh();
 
+                ダイアログ応答(form);
                 起動.応答("OK");
                 クリック(form, 画面(new Program.ITI(x + 7500, y)));
                 Assert.Equal(new[] { "塗潰しデータを登録します。" }, 起動.s_messages);
@@ -151,21 +152,28 @@ namespace sydaVia.Tests
             Application.DoEvents();
         }
 
-        /// <summary>Closes each ダイアログ (the program's own notice window) as it opens, keeping its text.</summary>
-        static List<string> ダイアログ応答()
+        /// <summary>
+        /// Closes each ダイアログ (the program's own notice window) as it opens while this start of
+        /// the program lasts, keeping its text.
+        /// </summary>
+        static List<string> ダイアログ応答(sydaVia form)
         {
             List<string> msgs = new List<string>();
             Timer timer = new Timer();
             timer.Interval = 50;
             timer.Tick += delegate
             {
+                if (sydaVia.Form_sydaVia != form)
+                {
+                    timer.Stop();
+                    return;
+                }
                 foreach (Form d in Application.OpenForms)
                 {
                     if (d is ダイアログ && d.Visible)
                     {
                         msgs.Add(((ダイアログ)d).s_msg);
                         d.Close();
-                        timer.Stop();
                         return;
                     }
                 }
