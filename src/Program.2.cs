@@ -123,6 +123,7 @@ namespace sydaVia
                 l.st_INTERVAL = null;
                 l.st_PrinterName = "";
                 l.START_POS.ido = l.START_POS.keido = 0;
+                l.start_scale = 0;
 
                 l.st_ICON = null;
 

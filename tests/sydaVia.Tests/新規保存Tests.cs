@@ -43,8 +43,6 @@ namespace sydaVia.Tests
             }
             finally
             {
-                // INITIAL keeps a start scale read before for an INI without SCALE.
-                l.start_scale = 0;
                 起動.Close();
             }
         }
