@@ -19,7 +19,7 @@ namespace sydaVia.Tests
                 ID表示 f = form.s_form_ID表示;
                 ListView lv = 起動.部品<ListView>(f, "IDLV");
                 Assert.Equal("処理INIFile：sample", 起動.部品<Label>(f, "処理INIFile名L").Text);
-                Assert.Equal("入力 2", 行(lv, "HB"));
+                Assert.Equal("入力 2", 行(lv, "HR"));
                 Assert.Equal("背景 11", 行(lv, "JK"));
                 起動.部品<CheckBox>(f, "背景CB").Checked = false;
                 Assert.Null(行(lv, "JK"));

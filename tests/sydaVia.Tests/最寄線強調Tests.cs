@@ -20,7 +20,7 @@ namespace sydaVia.Tests
                 Program.INP_DATA 経路 = null;
                 foreach (Program.INP_DATA d in l.al_DATA)
                 {
-                    if (d.data_class == "HR") 経路 = d;
+                    if (d.data_class == "HR" && 経路 == null) 経路 = d;
                 }
                 業務.呼ぶ(form, "sydaVia_KeyDown", new KeyEventArgs(Keys.Escape));
                 Assert.True(form.s_key_Esc);

@@ -9,7 +9,7 @@ namespace sydaVia.Tests
     public class 画像表示Tests
     {
         /// <summary>
-        /// V10: a double-click on the park's photo link (files/doc/見本写真.png) opens it in
+        /// V10: a double-click on the evacuation route's photo link (files/doc/見本写真.png) opens it in
         /// 画像表示; 拡大 enlarges it by a tenth, and with 画像透過 on, its slider makes the
         /// viewer translucent. A second double-click opens no second viewer.
         /// </summary>

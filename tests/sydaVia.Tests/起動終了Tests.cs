@@ -60,7 +60,7 @@ namespace sydaVia.Tests
                 Program.L l = Program.L.GetInstance();
                 Assert.Equal(new[] { "見本", "練習（パスワード付き）" }, buttons);
                 Assert.Equal("sample.ini", l.INI_FILE.FileName);
-                Assert.Equal(7, l.al_DATA.Count);
+                Assert.Equal(8, l.al_DATA.Count);
             }
             finally
             {
@@ -122,7 +122,7 @@ namespace sydaVia.Tests
                 Assert.Equal("練習", folder);
                 Assert.True(up);
                 Assert.Equal("sample.ini", l.INI_FILE.FileName);
-                Assert.Equal(7, l.al_DATA.Count);
+                Assert.Equal(8, l.al_DATA.Count);
 
                 起動.操作<INIファイル選択>(f => f.Close());
                 Assert.True(起動.Initial(null).b_stop);

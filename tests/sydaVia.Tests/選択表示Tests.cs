@@ -8,7 +8,7 @@ namespace sydaVia.Tests
     {
         /// <summary>
         /// V8: a Ctrl+drag around the park lists the input records in the rectangle (the park
-        /// and the evacuation route; not the park's photo link, nor residents) in 選択表示 and
+        /// and the evacuation route; not the route's photo link, nor residents) in 選択表示 and
         /// leaves the scale alone; over an empty spot it only says that nothing is there.
         /// </summary>
         [Fact]
