@@ -24,7 +24,7 @@ namespace sydaVia.Tests
                 ComboBox id = 起動.部品<ComboBox>(f, "ID");
                 Button 変更 = 起動.部品<Button>(f, "button1");
                 Button 削除 = 起動.部品<Button>(f, "button2");
-                Assert.Equal(5, id.Items.Count);
+                Assert.Equal(6, id.Items.Count);
 
                 id.Text = "HR";
                 Assert.Equal("変更", 変更.Text);
@@ -61,9 +61,9 @@ namespace sydaVia.Tests
                 Assert.Equal("追加", 変更.Text);
                 起動.部品<TextBox>(f, "入力データ名").Text = "掲示板";
                 変更.PerformClick();
-                Assert.Equal(6, l.al_ID.Count);
+                Assert.Equal(7, l.al_ID.Count);
                 削除.PerformClick();
-                Assert.Equal(5, l.al_ID.Count);
+                Assert.Equal(6, l.al_ID.Count);
 
                 form.put_initial_file();
                 起動.Close();

@@ -55,7 +55,7 @@ namespace sydaVia.Tests
                 Program.INP_DATA hr = null;
                 foreach (Program.INP_DATA d in l.al_DATA)
                 {
-                    if (d.data_class == "HR") hr = d;
+                    if (d.data_class == "HR" && d.al_pos.Count > 1) hr = d;
                 }
                 Point a = new Point(), b = new Point();
                 Program.CALC_座標変換(ref a, (Program.ITI)hr.al_pos[0]);
