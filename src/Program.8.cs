@@ -1075,7 +1075,11 @@ namespace sydaVia
 			Process[] ps = Process.GetProcesses();
 			foreach( Process pro in ps )
 			{
-				if( pro.ProcessName == "EXCEL" )
+				// Under Mono the name of a process that has ended since GetProcesses is not kept:
+				// reading it throws, and such a process is passed over.
+				string name;
+				try { name = pro.ProcessName; } catch( InvalidOperationException ) { continue; }
+				if( name == "EXCEL" )
 				{
 					wss2 = pro.StartTime.ToString( "yyyy-MM-dd HH:mm:ss" );
 					if( wss.Equals( "" ) ) { wss = wss2; r = pro.Id; }
