@@ -1042,7 +1042,7 @@ namespace sydaVia
                 }
 
                 recovery.入力_新 = new Program.INP_DATA();
-                recovery.入力_新.copy(inp2);
+                recovery.入力_新.copy(inp);
                 save_queue_dat.al.Add(recovery);
                 Program.Add_SAVE(save_queue_dat);
                 L.i_change_al_pos = L.i_change_al_line = s_pos = -1;
