@@ -374,13 +374,13 @@ namespace sydaVia
             }
             s_b_PROC = true;
             iData = Clipboard.GetDataObject();
-            if (!iData.GetDataPresent(DataFormats.Text))
+            if (!iData.GetDataPresent(DataFormats.UnicodeText))
             {
                 MessageBox.Show("クリップボードがテキストでありません。", "エラー");
                 s_b_PROC = false;
                 return;
             }
-            TEXT = (string)iData.GetData(DataFormats.Text);
+            TEXT = (string)iData.GetData(DataFormats.UnicodeText);
             for (; ; )
             {
                 if (TEXT == "")
@@ -579,8 +579,8 @@ namespace sydaVia
                         indx1 = TEXT.IndexOf("0\r\n");
                         if (indx1 == 0)
                         {
-                            TEXT = TEXT.Substring(indx + 3);
-                            break;
+                            TEXT = TEXT.Substring(indx1 + 3);
+                            continue;
                         }
                         if (indx == -1)
                         {
@@ -996,8 +996,8 @@ namespace sydaVia
                     indx1 = TEXT.IndexOf("0\r\n");
                     if (indx1 == 0)
                     {
-                        TEXT = TEXT.Substring(indx + 3);
-                        break;
+                        TEXT = TEXT.Substring(indx1 + 3);
+                        continue;
                     }
                     if (indx == -1)
                     {
