@@ -830,6 +830,9 @@ namespace sydaVia
                 i++;
             }
             DialogResult result = MessageBox.Show("削除します。", L.s001, MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation);
+            // A paint of the map while the message shows rebuilds the list (Set_変更LV), which
+            // resets s_line.
+            this.s_line = i;
 
             if (result == DialogResult.Cancel)
             {
