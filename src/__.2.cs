@@ -830,6 +830,9 @@ namespace sydaVia
                 i++;
             }
             DialogResult result = MessageBox.Show("削除します。", L.s001, MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation);
+            // A paint of the map while the message shows rebuilds the list (Set_変更LV), which
+            // resets s_line.
+            this.s_line = i;
 
             if (result == DialogResult.Cancel)
             {
@@ -1042,7 +1045,7 @@ namespace sydaVia
                 }
 
                 recovery.入力_新 = new Program.INP_DATA();
-                recovery.入力_新.copy(inp2);
+                recovery.入力_新.copy(inp);
                 save_queue_dat.al.Add(recovery);
                 Program.Add_SAVE(save_queue_dat);
                 L.i_change_al_pos = L.i_change_al_line = s_pos = -1;
