@@ -1056,14 +1056,6 @@ namespace sydaVia
 			{
 				s_form_変更.Close();
 			}
-			if (s_form_テキスト入力 != null)
-			{
-				s_form_テキスト入力.Close();
-			}
-			if (s_form_テキスト入力_2 != null)
-			{
-				s_form_テキスト入力_2.Close();
-			}
 			if (s_form_表入力 != null)
 			{
 				s_form_表入力.Close();
