@@ -45,6 +45,9 @@ namespace sydaVia.Tests
             // Program.Main: the INI folder under the exe folder, in lower case.
             l.s017 = (s_folder + @"\Files\INI_FILE").ToLower();
             l.i_翌年 = DateTime.Now.Year + 1;
+            // As the program's own re-starts do (e.g. ファイルTSCB): the map window of the last
+            // drawing is forgotten, so the first paint builds the display list anew.
+            l.rect_画面 = new Program.RECT_L();
             Program.GET_MENU();
             // GET_MENU reads start.txt beside the exe, which is the test host here: its
             // PASSWORD= line (the sample data file has no password) is taken from the copy.
