@@ -388,7 +388,7 @@ namespace sydaVia
                 al_18.Clear();
                 al_19.Clear();
                 al_20.Clear();
-                file.INIFile読込(file2.Full_Path, ref flag, ref flag, ref flag, ref flag, ref flag, ref flag, ref flag, ref flag, ref flag, ref flag, ref flag, ref flag, ref flag, ref flag, ref flag, ref flag, ref flag, ref flag, ref flag, ref flag, ref flag, ref flag, ref flag, ref flag, ref flag, ref flag, ref flag, ref flag, ref flag, ref flag, ref color, ref color, ref color, ref color, ref color, ref color, ref color, ref color, ref color, ref num2, ref num3, ref num3, ref num3, ref num3, ref num3, ref num3, ref num3, ref num3, ref num3, ref num3, ref num3, ref num3, ref num3, ref num3, ref num3, ref num3, ref num3, ref num3, ref num4, ref num5, ref num6, ref num6, ref num6, ref num6, ref str2, ref str3, ref str4, ref str5, ref str6, ref str7, ref str8, ref str9, ref str10, ref str11, ref str12, ref str13, ref str14, ref str15, ref str16, ref str17, ref size, al_1, al_2, al_3, al_4, al_5, al_6, al_7, al_8, al_9, al_10, al_11, al_12, al_13, al_14, al_15, al_16, al_17, al_18, al_19, al_20, iti1, iti2, ref queue);
+                file.INIFile読込(file2.Full_Path, ref flag, ref flag, ref flag, ref flag, ref flag, ref flag, ref flag, ref flag, ref flag, ref flag, ref flag, ref flag, ref flag, ref flag, ref flag, ref flag, ref flag, ref flag, ref flag, ref flag, ref flag, ref flag, ref flag, ref flag, ref flag, ref flag, ref flag, ref flag, ref flag, ref flag, ref color, ref color, ref color, ref color, ref color, ref color, ref color, ref color, ref color, ref num2, ref num3, ref num3, ref num3, ref num3, ref num3, ref num3, ref num3, ref num3, ref num3, ref num3, ref num3, ref num3, ref num3, ref num3, ref num3, ref num3, ref num3, ref num3, ref num4, ref num5, ref num6, ref num6, ref num6, ref num6, ref str2, ref str3, ref str4, ref str5, ref str6, ref str7, ref str8, ref str9, ref str10, ref str11, ref str12, ref str13, ref str14, ref str15, ref str16, ref str17, ref str17, ref str17, ref size, al_1, al_2, al_3, al_4, al_5, al_6, al_7, al_8, al_9, al_10, al_11, al_12, al_13, al_14, al_15, al_16, al_17, al_18, al_19, al_20, al_20, iti1, iti2, ref queue);
                 if (l.st_ERR != "")
                 {
                     MessageBox.Show(l.st_ERR, l.s001);
@@ -487,6 +487,9 @@ namespace sydaVia
                     this.s_file.copy(file);
                     this.b_PASS = true;
                     this.Set_ファイル選択LV();
+                    // The rebuilt list has no selection; under Mono its rebuild raised no
+                    // SelectedIndexChanged to take the flag, which would swallow the next click.
+                    this.b_PASS = false;
                     base.Invalidate();
                 }
             }
