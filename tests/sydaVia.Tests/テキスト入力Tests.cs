@@ -53,16 +53,15 @@ namespace sydaVia.Tests
             貼り付け(f, "A101\r\nB202\r\n");
             Assert.Equal(new object[] { "A101", "B202", "" }, f.s_al.ToArray());
             選択(f, "MJ");
-            地図.クリック(new Point(100, 500));
-            地図.押す(Keys.ControlKey | Keys.Control);
-            地図.離す(Keys.ControlKey);
-            地図.押す(Keys.Menu | Keys.Alt);
-            地図.離す(Keys.Menu);
+            業務.クリック(form, new Point(100, 500));
+            編集.キー(form, Keys.ControlKey | Keys.Control);
+            編集.キー(form, Keys.Menu | Keys.Alt);
             Assert.Equal("B202", f.s_al[f.s_line]);
-            地図.ダブルクリック(new Point(300, 500));
+            画像表示Tests.ダブルクリック(form, new Point(300, 500));
             Assert.Equal(count + 2, l.al_DATA.Count);
 
-            l = 地図.再起動();
+            起動.再起動();
+            l = Program.L.GetInstance();
             Assert.Equal(count + 2, l.al_DATA.Count);
             Program.INP_DATA d1 = (Program.INP_DATA)l.al_DATA[count];
             Program.INP_DATA d2 = (Program.INP_DATA)l.al_DATA[count + 1];
@@ -84,10 +83,9 @@ namespace sydaVia.Tests
                 テキスト入力 f = form.s_form_テキスト入力;
                 貼り付け(f, "A101");
                 起動.部品<ListView>(f, "テキストLV").Items[0].Selected = true;
-                地図.クリック(new Point(100, 500));
+                業務.クリック(form, new Point(100, 500));
                 起動.応答("OK");
-                地図.押す(Keys.Menu | Keys.Alt);
-                地図.離す(Keys.Menu);
+                編集.キー(form, Keys.Menu | Keys.Alt);
                 Assert.Equal(new[] { "IDが選択されていません。" }, 起動.s_messages);
                 Assert.Equal(count, l.al_DATA.Count);
             }

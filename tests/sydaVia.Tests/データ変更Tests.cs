@@ -8,15 +8,6 @@ namespace sydaVia.Tests
 {
     public class データ変更Tests
     {
-        static Program.INP_DATA 検索(Program.L l, string text)
-        {
-            foreach (Program.INP_DATA d in l.al_DATA)
-            {
-                if (d.al_name.Count > 0 && ((Program.TEXT)d.al_name[0]).VALUE == text) return d;
-            }
-            return null;
-        }
-
         /// <summary>A click on one of the form's groups chooses what is changed.</summary>
         static void 項目(データ変更 f, string group)
         {
@@ -29,7 +20,7 @@ namespace sydaVia.Tests
         /// <summary>
         /// E3: 入力▸データ変更 shows the base points; a click on one opens データ変更, the text is
         /// changed and the base point moved by a map click, 変更 writes it; another item is
-        /// deleted; both are in the data file after a restart.
+        /// deleted (the 避難経路 line); both are in the data file after a restart.
         /// </summary>
         [Fact]
         public void データ変更_基点のクリックで開いて変更と削除()
@@ -38,9 +29,9 @@ namespace sydaVia.Tests
             Program.L l = Program.L.GetInstance();
             int count = l.al_DATA.Count;
             form.基点表示ToolStripMenuItem_Click(null, EventArgs.Empty);
-            地図.描画();
-            Program.INP_DATA d = 検索(l, "ゴミ集積所");
-            地図.クリック(d.kiten);
+            起動.部品<PictureBox>(form, "画面PB").Refresh();
+            Program.INP_DATA d = 業務.データ("ゴミ集積所");
+            業務.クリック(form, d.kiten);
             データ変更 f = d.form_データ変更;
             Assert.NotNull(f);
             f.Refresh();
@@ -52,28 +43,29 @@ namespace sydaVia.Tests
             Point moved = new Point(d.kiten.X + 40, d.kiten.Y + 20);
             Program.ITI iti = new Program.ITI();
             Program.CALC_座標戻し(ref iti, moved);
-            地図.クリック(moved);
+            業務.クリック(form, moved);
             起動.部品<Button>(f, "変更").PerformClick();
             Assert.Equal("入力データを変更しました。", form.s_msg);
 
             Program.INP_DATA route = null;
             foreach (Program.INP_DATA x in l.al_DATA)
             {
-                if (x.data_class == "HR") route = x;
+                if (x.data_class == "HR" && x.w_attr == "A2") route = x;
             }
-            地図.描画();
-            地図.クリック(route.kiten);
+            起動.部品<PictureBox>(form, "画面PB").Refresh();
+            業務.クリック(form, route.kiten);
             起動.部品<Button>(route.form_データ変更, "削除").PerformClick();
 
-            l = 地図.再起動();
+            起動.再起動();
+            l = Program.L.GetInstance();
             Assert.Equal(count - 1, l.al_DATA.Count);
-            d = 検索(l, "資源回収所");
+            d = 業務.データ("資源回収所");
             Assert.NotNull(d);
             Assert.Equal(iti.ido, d.IDO.BYO10000);
             Assert.Equal(iti.keido, d.KEIDO.BYO10000);
             foreach (Program.INP_DATA x in l.al_DATA)
             {
-                Assert.NotEqual("HR", x.data_class);
+                Assert.False(x.data_class == "HR" && x.w_attr == "A2");
             }
         }
     }

@@ -29,8 +29,8 @@ namespace sydaVia.Tests
             Program.L l = Program.L.GetInstance();
             int count = l.al_DISP.Count;
             form.背景変更ToolStripMenuItem_Click(null, EventArgs.Empty);
-            地図.描画();
-            地図.クリック(検索(l, "見本町一丁目").kiten);
+            起動.部品<PictureBox>(form, "画面PB").Refresh();
+            業務.クリック(form, 検索(l, "見本町一丁目").kiten);
             背景変更 f = form.s_form_背景変更;
             Assert.NotNull(f);
             f.Refresh();
@@ -41,14 +41,15 @@ namespace sydaVia.Tests
             起動.部品<Button>(f, "変更").PerformClick();
             Assert.Equal("背景データを変更しました。", form.s_msg);
 
-            地図.描画();
-            地図.クリック(検索(l, "見本町公民館").kiten);
+            起動.部品<PictureBox>(form, "画面PB").Refresh();
+            業務.クリック(form, 検索(l, "見本町公民館").kiten);
             起動.部品<Button>(form.s_form_背景変更, "削除").PerformClick();
-            地図.描画();
-            地図.ダブルクリック(new Point(100, 500));
+            起動.部品<PictureBox>(form, "画面PB").Refresh();
+            画像表示Tests.ダブルクリック(form, new Point(100, 500));
             Assert.Equal(2, form.s_form_ID選択.s_op);
 
-            l = 地図.再起動();
+            起動.再起動();
+            l = Program.L.GetInstance();
             Assert.Equal(count - 1, l.al_DISP.Count);
             Assert.NotNull(検索(l, "見本町一丁目（東）"));
             Assert.Null(検索(l, "見本町公民館"));

@@ -19,15 +19,16 @@ namespace sydaVia.Tests
             int count = l.al_DATA.Count;
             form.表入力TSMI_Click(null, EventArgs.Empty);
             表入力 f = form.s_form_表入力;
-            地図.クリック(new Point(100, 500));
+            業務.クリック(form, new Point(100, 500));
             f.Refresh();
-            起動.部品<ListBox>(f, "IDLB").SelectedIndex = 2;
+            起動.部品<ListBox>(f, "IDLB").SelectedItem = "MJ(注記)";
             起動.部品<NumericUpDown>(f, "幅分割数UD").Value = 3;
             起動.部品<NumericUpDown>(f, "縦分割数UD").Value = 2;
             起動.部品<Button>(f, "確定B").PerformClick();
             Assert.Equal("表データを登録しました。", form.s_msg);
 
-            l = 地図.再起動();
+            起動.再起動();
+            l = Program.L.GetInstance();
             Assert.Equal(count + 4, l.al_DATA.Count);
             Program.INP_DATA outline = (Program.INP_DATA)l.al_DATA[count];
             Assert.Equal("MJ", outline.data_class);
@@ -50,7 +51,7 @@ namespace sydaVia.Tests
                 Button 確定 = 起動.部品<Button>(f, "確定B");
                 起動.応答("OK", "OK");
                 確定.PerformClick();
-                起動.部品<ListBox>(f, "IDLB").SelectedIndex = 2;
+                起動.部品<ListBox>(f, "IDLB").SelectedItem = "MJ(注記)";
                 確定.PerformClick();
                 Assert.Equal(new[] { "IDを選択して下さい。", "開始点緯度を入力して下さい。" }, 起動.s_messages);
                 Assert.Equal(count, l.al_DATA.Count);
