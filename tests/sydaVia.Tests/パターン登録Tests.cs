@@ -27,16 +27,16 @@ namespace sydaVia.Tests
                 名称.Text = "注記と経路";
                 起動.応答("OK", "OK");
                 追加.PerformClick();
-                登録.SelectedIndex = 2;     // MJ 注記
-                登録.SelectedIndex = 1;     // HR 避難経路
+                登録.SelectedIndex = 4;     // MJ 注記
+                登録.SelectedIndex = 2;     // HR 避難経路
                 名称.Text = "";
                 追加.PerformClick();
                 Assert.Equal(new[] { "表示IDが選択されていません。", "パターン名称を入力して下さい。" }, 起動.s_messages.ToArray());
                 Assert.Equal(2, l.al_PATTERN.Count);
 
                 名称.Text = "注記と経路";
+                登録.SelectedIndex = 4;
                 登録.SelectedIndex = 2;
-                登録.SelectedIndex = 1;
                 追加.PerformClick();
                 Assert.Equal("変更", 追加.Text);
                 Assert.True(l.b_inifile_change);

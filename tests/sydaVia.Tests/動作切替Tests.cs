@@ -124,11 +124,15 @@ namespace sydaVia.Tests
             {
                 ToolStripMenuItem mi = 起動.部品<ToolStripMenuItem>(form, "画像透過TSMI");
                 ToolStripMenuItem sub = 起動.部品<ToolStripMenuItem>(form, "サブ画像透過TSMI");
-                Assert.False(画像表示(form).Visible);
+                // A toggle of the session (INITIAL keeps it): clicked twice, so it ends as it began.
+                bool 元 = Program.L.GetInstance().b_画像透過;
                 sub.PerformClick();
-                Assert.True(mi.Checked);
-                Assert.True(Program.L.GetInstance().b_画像透過);
-                Assert.True(画像表示(form).Visible);
+                Assert.Equal(!元, mi.Checked);
+                Assert.Equal(!元, Program.L.GetInstance().b_画像透過);
+                Assert.Equal(!元, 画像表示(form).Visible);
+                mi.PerformClick();
+                Assert.Equal(元, sub.Checked);
+                Assert.Equal(元, 画像表示(form).Visible);
             }
             finally
             {
@@ -137,7 +141,7 @@ namespace sydaVia.Tests
         }
 
         /// <summary>
-        /// The opacity slider of the image viewer, opened on the sample icon as it is for a
+        /// The opacity slider of the image viewer, opened on the sample photo as it is for a
         /// record's linked image.
         /// </summary>
         static TrackBar 画像表示(sydaVia form)
@@ -147,7 +151,7 @@ namespace sydaVia.Tests
             d.form_画像表示 = new 画像表示();
             d.form_画像表示.s_proc = 2;
             d.form_画像表示.s_pos = 0;
-            d.form_画像表示.s_filename = Path.Combine(起動.s_folder, "files", "ini_file", "icon", "mark.ico");
+            d.form_画像表示.s_filename = Path.Combine(起動.s_folder, "files", "doc", "見本写真.png");
             d.form_画像表示.Show();
             Application.DoEvents();
             return 起動.部品<TrackBar>(d.form_画像表示, "透過度TB");
