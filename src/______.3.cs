@@ -741,11 +741,8 @@ namespace sydaVia
 								}
 							}
 
-							// Path is the folder part before the last backslash, e.g. "C:\a\b.ico"
-							// gives "C:\a".
-							i = fp1.LastIndexOf( "\\" );
-
-							da.Path = fp1.Substring( 0, i );
+							// Path is the folder part, e.g. "C:\a\b.ico" gives "C:\a".
+							da.Path = System.IO.Path.GetDirectoryName( fp1 );
 
 							if ( da.image != null )
 							{
