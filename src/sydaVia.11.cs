@@ -1553,6 +1553,9 @@ namespace sydaVia
 			}
 			// The scale is restored so the on-screen map is not left at the print scale.
 			common.i_scale = savedScale;
+			// The projected points now hold page positions: the next screen paint projects them
+			// again.
+			common.rect_画面 = new Program.RECT_L();
 		}
 	}
 }

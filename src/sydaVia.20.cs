@@ -153,10 +153,11 @@ namespace sydaVia
 			l_Pro_L.disp_center.copy(ITI_現状退避位置);
 			l_Pro_L.i_scale = W_scale;
 			// The screen rectangle is reset because the restored scale and centre invalidate the
-			// one computed for the preset view.
+			// one computed for the preset view. The map is painted afresh: a paint while the
+			// dialog was open drew the preset view.
 			l_Pro_L.rect_画面 = new Program.RECT_L();
 
-			Draw();
+			画面PB.Invalidate();
 
 		}
         /// <summary>
@@ -181,7 +182,7 @@ namespace sydaVia
 			l_Pro_L.i_scale = W_scale;
 			l_Pro_L.rect_画面 = new Program.RECT_L();
 
-			Draw();
+			画面PB.Invalidate();
 		}
 
         /// <summary>

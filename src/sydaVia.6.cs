@@ -93,10 +93,16 @@ namespace sydaVia
 						printDocument1.DefaultPageSettings.PaperSize.RawKind = lc_rawkind;
 					}
 				}
+				// Under Mono the preview keeps a controller that the print dialog left on the
+				// document (and prints on paper with it), and leaves its own one there afterwards:
+				// the preview gets a plain controller and the one before it is put back.
+				PrintController lc_controller = printDocument1.PrintController;
+				printDocument1.PrintController = new StandardPrintController();
 				printPreviewDialog1.Document = printDocument1;
 				printPreviewDialog1.Width = 600;
 				printPreviewDialog1.Height = 600;
 				printPreviewDialog1.ShowDialog();
+				printDocument1.PrintController = lc_controller;
 				s_print = false;
 				// When not in preview mode, the cleared screen rectangle makes Draw lay out the
 				// map again after the dialog closes.
@@ -440,10 +446,11 @@ namespace sydaVia
 							break;
 						}
 					}
+					// The dialog's own page settings are kept, with the margins set above.
 					if (lc_kido.i_PaperSize_pos != -1)
 					{
 						printDocument1.DefaultPageSettings
-							= pageSetupDialog1.PageSettings.PrinterSettings.DefaultPageSettings;
+							= pageSetupDialog1.PageSettings;
 						if (s_form_表示方法 != null)
 						{
 							s_form_表示方法.s_from_sydaVia = true;
@@ -537,6 +544,7 @@ namespace sydaVia
 			Graphics lc_g_screen, lc_g_bmp;
 			IntPtr lc_hdc_screen, lc_hdc_bmp;
 			DialogResult lc_result;
+			PrintController lc_controller;
 			try
 			{
 				//画面をビットマップに写す
@@ -554,8 +562,12 @@ namespace sydaVia
 				// preview uses s_bmp.
 				lc_g_bmp.ReleaseHdc(lc_hdc_bmp);
 				lc_g_screen.ReleaseHdc(lc_hdc_screen);
+				// A plain print controller for the preview, as in the map preview.
+				lc_controller = printDocument1.PrintController;
+				printDocument1.PrintController = new StandardPrintController();
 				printPreviewDialog1.Document = printDocument1;
 				printPreviewDialog1.ShowDialog();
+				printDocument1.PrintController = lc_controller;
 			}
 			catch (Exception ex)
 			{
