@@ -5,9 +5,10 @@
  *  - GetSystemMetrics: the screen size from the X display; scroll bar sizes are the 16 pixels that
  *    Mono's Windows Forms draws.
  *  - GetCursorPos: the pointer position on the X display's root window.
- *  - BitBlt: a plain stand-in. The device contexts that Mono hands out are not X drawables, so it
- *    copies nothing and reports success.
+ *  - BitBlt: copies the pixels of one device context into another through cairo (below).
  */
+#define _GNU_SOURCE
+#include <dlfcn.h>
 #include <X11/Xlib.h>
 #include <stdint.h>
 
@@ -51,8 +52,34 @@ int GetCursorPos(POINT *lpPoint)
     return 1;
 }
 
-int64_t BitBlt(void *hdcDest, int nXDest, int nYDest, int nWidth, int nHeight,
-               void *hdcSrc, int nXSrc, int nYSrc, int dwRop)
+/*
+ * Mono's Graphics.GetHdc hands out libgdiplus's own graphics object, whose second member (after
+ * the int backend) is its cairo context. The source context's surface (an X window, or a bitmap)
+ * is painted onto the destination context: the real pixels are copied (SRCCOPY, the only
+ * operation the program asks for). cairo is already loaded by libgdiplus: its functions are
+ * looked up in the process.
+ */
+typedef struct { int backend; void *ct; } GpGraphics;
+
+int64_t BitBlt(GpGraphics *hdcDest, int nXDest, int nYDest, int nWidth, int nHeight,
+               GpGraphics *hdcSrc, int nXSrc, int nYSrc, int dwRop)
 {
+    void (*save)(void *) = dlsym(RTLD_DEFAULT, "cairo_save");
+    void (*identity_matrix)(void *) = dlsym(RTLD_DEFAULT, "cairo_identity_matrix");
+    void (*set_operator)(void *, int) = dlsym(RTLD_DEFAULT, "cairo_set_operator");
+    void *(*get_target)(void *) = dlsym(RTLD_DEFAULT, "cairo_get_target");
+    void (*set_source_surface)(void *, void *, double, double) = dlsym(RTLD_DEFAULT, "cairo_set_source_surface");
+    void (*rectangle)(void *, double, double, double, double) = dlsym(RTLD_DEFAULT, "cairo_rectangle");
+    void (*fill)(void *) = dlsym(RTLD_DEFAULT, "cairo_fill");
+    void (*restore)(void *) = dlsym(RTLD_DEFAULT, "cairo_restore");
+    if (!hdcDest || !hdcSrc || !restore)
+        return 0;
+    save(hdcDest->ct);
+    identity_matrix(hdcDest->ct);
+    set_operator(hdcDest->ct, 1); /* CAIRO_OPERATOR_SOURCE */
+    set_source_surface(hdcDest->ct, get_target(hdcSrc->ct), nXDest - nXSrc, nYDest - nYSrc);
+    rectangle(hdcDest->ct, nXDest, nYDest, nWidth, nHeight);
+    fill(hdcDest->ct);
+    restore(hdcDest->ct);
     return 1;
 }
