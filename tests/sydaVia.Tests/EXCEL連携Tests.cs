@@ -28,7 +28,7 @@ namespace sydaVia.Tests
             s_ini = Path.Combine(folder, "sample.ini");
             File.WriteAllText(s_ini, File.ReadAllText(s_ini).Replace("SCALE=1000\n",
                 "SCALE=1000\nEXCEL連携=Y\nEXCEL表示=TA,B2,Sheet1,.\\excel\\taishou.xlsx\n参照=MJ,.\\excel\n"));
-            return 業務.再起動();
+            return 起動.再起動();
         }
 
         /// <summary>

@@ -27,7 +27,7 @@ namespace sydaVia.Tests
                 起動.部品<Button>(f, "追加B").PerformClick();
                 Assert.Equal("まとめ役を登録しました。", form.s_msg);
 
-                業務.再起動();
+                起動.再起動();
                 Program.INP_DATA d = 業務.データ("中村 班長");
                 Assert.Equal("MA", d.data_class);
                 Assert.Equal("C1", d.w_attr);

@@ -39,7 +39,7 @@ namespace sydaVia.Tests
                 変更(form, 編集.背景(18).文字範囲, "見本町集会所");
                 Assert.False(form.s_form_テキスト変更.s_入力);
 
-                form = 業務.再起動();
+                form = 起動.再起動();
                 Assert.Null(業務.データ("ゴミ集積所"));
                 Assert.NotNull(業務.データ("資源回収所"));
                 Assert.Equal("見本町集会所", ((Program.TEXT)編集.背景(18).al_name[0]).VALUE);

@@ -57,7 +57,7 @@ namespace sydaVia.Tests
                 Assert.Null(編集.背景(18));
                 Assert.Null(編集.入力(1));
 
-                form = 業務.再起動();
+                form = 起動.再起動();
                 Assert.Equal(disp, l.al_DISP.Count);
                 Assert.Equal(data, l.al_DATA.Count);
                 Assert.Null(編集.背景(12));

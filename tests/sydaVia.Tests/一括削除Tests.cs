@@ -39,7 +39,7 @@ namespace sydaVia.Tests
                 Assert.Null(業務.データ("山田 花子"));
                 Assert.Equal("", 業務.項目(業務.データ("田中 太郎"), 7));
 
-                form = 業務.再起動();
+                form = 起動.再起動();
                 Assert.Equal(0, 編集.背景件数("JK"));
                 Assert.Null(業務.データ("鈴木 トメ"));
                 Assert.Equal("", 業務.項目(業務.データ("田中 太郎"), 7));

@@ -8,15 +8,6 @@ namespace sydaVia.Tests
 {
     public class 位置変更Tests
     {
-        static void クリック(sydaVia form, Point p)
-        {
-            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0);
-            foreach (string name in new string[] { "画面PB_MouseDown", "画面PB_MouseUp" })
-            {
-                typeof(sydaVia).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, e });
-            }
-        }
-
         /// <summary>
         /// The position change job from the 位置変更 menu: a click on a house picks it, two steps
         /// right and one down set the offset, a click elsewhere asks before the offset is dropped
@@ -40,7 +31,7 @@ namespace sydaVia.Tests
                 Point p = new Point();
                 Program.CALC_座標変換(ref p, (Program.ITI)house.al_pos[0]);
 
-                クリック(form, p);
+                業務.クリック(form, p);
                 Assert.False(f.s_入力);
                 Assert.Equal(pos, f.s_pos);
                 起動.部品<Button>(f, "右B").PerformClick();
@@ -50,7 +41,7 @@ namespace sydaVia.Tests
                 Assert.True(x > 0 && y < 0);
 
                 起動.応答("Cancel");
-                クリック(form, new Point(50, 50));
+                業務.クリック(form, new Point(50, 50));
                 Assert.Equal("位置変更情報を破棄します。", 起動.s_messages[0]);
                 Assert.Equal(x, form.s_X_shift);
                 Assert.Equal(pos, f.s_pos);

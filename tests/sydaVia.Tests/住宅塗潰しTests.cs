@@ -42,7 +42,7 @@ namespace sydaVia.Tests
                 起動.部品<Button>(f, "B2").PerformClick();
                 Assert.Equal(count + 1, l.al_DATA.Count);
 
-                form = 業務.再起動();
+                form = 起動.再起動();
                 Program.INP_DATA fill = (Program.INP_DATA)l.al_DATA[l.al_DATA.Count - 1];
                 Assert.Equal("AK", fill.data_class);
                 Assert.Equal(house.al_pos.Count, fill.al_pos.Count);

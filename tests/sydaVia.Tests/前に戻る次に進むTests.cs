@@ -38,7 +38,7 @@ namespace sydaVia.Tests
                 Assert.NotNull(業務.データ("ゴミ集積所"));
                 Assert.Equal(0, l.i_POS);
 
-                form = 業務.再起動();
+                form = 起動.再起動();
                 Assert.Equal("見本町集会所", ((Program.TEXT)編集.背景(18).al_name[0]).VALUE);
                 Assert.NotNull(業務.データ("ゴミ集積所"));
             }

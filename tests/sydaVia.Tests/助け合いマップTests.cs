@@ -28,7 +28,7 @@ namespace sydaVia.Tests
                 起動.部品<Button>(f, "追加B").PerformClick();
                 Assert.Equal("助け合い情報を登録しました。", form.s_msg);
 
-                form = 業務.再起動();
+                form = 起動.再起動();
                 Program.INP_DATA d = 業務.データ("小林 ハナ");
                 Assert.Equal("FK", d.data_class);
                 Assert.Equal("C2", d.w_attr);
@@ -42,7 +42,7 @@ namespace sydaVia.Tests
                 起動.部品<TextBox>(g, "電話番号TB").Text = "03-1234-5678";
                 起動.部品<Button>(g, "変更B").PerformClick();
 
-                form = 業務.再起動();
+                form = 起動.再起動();
                 d = 業務.データ("小林 ハナ");
                 Assert.Equal("03-1234-5678", 業務.項目(d, 3));
                 業務.メニュー(form, "助け合いマップ変更TSMI");
@@ -51,7 +51,7 @@ namespace sydaVia.Tests
                 起動.部品<Button>(form.s_form_助け合いマップ変更, "削除B").PerformClick();
                 Assert.Equal("助け合いマップデータを削除します。", 起動.s_messages[0]);
 
-                業務.再起動();
+                起動.再起動();
                 Assert.Null(業務.データ("小林 ハナ"));
             }
             finally

@@ -71,7 +71,7 @@ namespace sydaVia.Tests
                 Assert.Equal("削除します。", 起動.s_messages[0]);
                 Assert.Null(業務.データ("見本公園（避難場所）"));
 
-                form = 業務.再起動();
+                form = 起動.再起動();
                 Assert.Equal("資源回収所", 業務.項目(編集.入力(1), 0));
                 Assert.Equal(ido2, 編集.入力(1).IDO.BYO10000);
                 Assert.Null(業務.データ("見本公園（避難場所）"));

@@ -38,7 +38,7 @@ namespace sydaVia.Tests
                 業務.クリック(form, 業務.データ("佐藤 一郎").kiten);
                 起動.部品<Button>(form.s_form_対象者変更, "削除B").PerformClick();
 
-                業務.再起動();
+                起動.再起動();
                 Assert.Equal("03-9999-0001", 業務.項目(業務.データ("山田 花子"), 3));
                 Assert.Null(業務.データ("佐藤 一郎"));
                 Assert.Equal(業務.データ("山田 花子").データ番号.ToString(), 業務.項目(業務.データ("田中 太郎"), 7));

@@ -29,7 +29,7 @@ namespace sydaVia.Tests
                 起動.部品<Button>(f, "追加B").PerformClick();
                 Assert.Equal("対象者を登録しました。", form.s_msg);
 
-                業務.再起動();
+                起動.再起動();
                 Program.INP_DATA d = 業務.データ("高橋 次郎");
                 Assert.NotNull(d);
                 Assert.Equal("TA", d.data_class);

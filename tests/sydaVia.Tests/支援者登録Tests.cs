@@ -28,7 +28,7 @@ namespace sydaVia.Tests
                 起動.部品<Button>(f, "追加B").PerformClick();
                 Assert.Equal("支援者を登録しました。", form.s_msg);
 
-                業務.再起動();
+                起動.再起動();
                 Program.INP_DATA d = 業務.データ("伊藤 三郎");
                 Assert.Equal("SE", d.data_class);
                 Assert.Equal("2", 業務.項目(d, 5));

@@ -56,7 +56,7 @@ namespace sydaVia.Tests
                 編集.キー(form, Keys.Z);
                 Assert.Equal(keido10, 経度(10));
 
-                form = 業務.再起動();
+                form = 起動.再起動();
                 Assert.Equal(緯度(14), 緯度(16));
                 Assert.Equal(間隔, 経度(15) - 経度(14));
                 Assert.Equal(keido10, 経度(10));

@@ -24,7 +24,7 @@ namespace sydaVia.Tests
                 // 表示・印刷方法: 入力データ表示 off; and another scale.
                 l.b_入力データ非表示 = true;
                 l.i_scale = 2000;
-                操作<新規保存>(f =>
+                起動.操作<新規保存>(f =>
                 {
                     readOnly = 起動.部品<TextBox>(f, "ファイル名TB").ReadOnly;
                     起動.部品<CheckBox>(f, "表示位置保存CB").Checked = true;
@@ -60,7 +60,7 @@ namespace sydaVia.Tests
             {
                 l.b_入力データ非表示 = true;
                 起動.応答("OK", "OK");
-                操作<新規保存>(f =>
+                起動.操作<新規保存>(f =>
                 {
                     foreach (string name in new string[] { "", "sample", "見本2" })
                     {
@@ -80,7 +80,7 @@ namespace sydaVia.Tests
                 // saved font name MS UI Gothic of the four background fonts is replaced, with a
                 // warning each.
                 string[] offered = null;
-                操作<INIファイル選択>(f =>
+                起動.操作<INIファイル選択>(f =>
                 {
                     ListView lv = 起動.部品<ListView>(f, "ファイル選択LV");
                     offered = lv.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
@@ -96,26 +96,6 @@ namespace sydaVia.Tests
             {
                 起動.Close();
             }
-        }
-
-        /// <summary>Works a dialog once it is shown: ShowDialog blocks the test thread.</summary>
-        static void 操作<T>(Action<T> a) where T : Form
-        {
-            Timer t = new Timer();
-            t.Interval = 50;
-            t.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms)
-                {
-                    if (f is T && f.Visible)
-                    {
-                        t.Stop();
-                        a((T)f);
-                        return;
-                    }
-                }
-            };
-            t.Start();
         }
     }
 }

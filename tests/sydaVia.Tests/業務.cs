@@ -49,25 +49,5 @@ namespace sydaVia.Tests
         {
             return ((Program.TEXT)d.al_name[n]).VALUE;
         }
-
-        /// <summary>
-        /// Ends the program and starts it again on the same copy of the data (the INI left in it),
-        /// as Program.Main does.
-        /// </summary>
-        public static sydaVia 再起動()
-        {
-            Program.L l = Program.L.GetInstance();
-            起動.Close();
-            l.b_stop = false;
-            l.st_ERR = "";
-            Program.INITIAL();
-            Assert.True(l.st_ERR == "", l.st_ERR);
-            sydaVia form = new sydaVia();
-            form.Show();
-            Application.DoEvents();
-            form.Refresh();
-            Application.DoEvents();
-            return form;
-        }
     }
 }

@@ -51,7 +51,7 @@ namespace sydaVia.Tests
                 起動.部品<Button>(f, "変更").PerformClick();
                 Assert.Equal(3, 編集.背景(1).al_pos.Count);
 
-                form = 業務.再起動();
+                form = 起動.再起動();
                 Assert.Equal(ido, ((Program.ITI)編集.入力(2).al_pos[1]).ido);
                 Assert.Equal(3, 編集.背景(1).al_pos.Count);
                 Assert.Equal(c.Y + 30, 編集.画面((Program.ITI)編集.背景(1).al_pos[1]).Y);

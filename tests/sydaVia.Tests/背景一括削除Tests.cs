@@ -54,7 +54,7 @@ namespace sydaVia.Tests
                 Assert.Equal(count, l.al_DISP.Count);
                 編集.キー(form, Keys.Y);
 
-                form = 業務.再起動();
+                form = 起動.再起動();
                 Assert.Null(編集.背景(11));
                 Assert.Null(編集.背景(12));
                 Assert.Equal(5, 編集.背景件数("DK"));

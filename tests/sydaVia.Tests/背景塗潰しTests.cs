@@ -33,7 +33,7 @@ namespace sydaVia.Tests
                 Application.DoEvents();
 
                 List<string> msgs = ダイアログ応答(form);
-                クリック(form, new Point(角.X - 20, 角.Y - 80));
+                業務.クリック(form, new Point(角.X - 20, 角.Y - 80));
                 Assert.Equal(new[] { "「塗潰し対象ID」が選択されていません。" }, msgs);
 
                 CheckedListBox clb = 起動.部品<CheckedListBox>(f, "対象IDCLB");
@@ -43,9 +43,9 @@ namespace sydaVia.Tests
                 cb.SelectedIndex = cb.Items.IndexOf("HB 避難場所");
                 Assert.Equal("HB", f.s_作成ID);
 
-                クリック(form, new Point(角.X - 20, 角.Y - 80));
+                業務.クリック(form, new Point(角.X - 20, 角.Y - 80));
                 Assert.Equal(3, f.s_aL_pos.Count);
-                クリック(form, new Point(角.X - 50, 角.Y));
+                業務.クリック(form, new Point(角.X - 50, 角.Y));
                 int n = f.s_aL_pos.Count;
                 Assert.True(n > 3);
                 起動.部品<Button>(f, "戻るB").PerformClick();
@@ -56,7 +56,7 @@ namespace sydaVia.Tests
                 form.Refresh();
                 form.s_key_Ctrl = true;
                 起動.応答("OK");
-                クリック(form, 画面(hb.al_pos[0]));
+                業務.クリック(form, 画面(hb.al_pos[0]));
                 Assert.Equal(new[] { "塗潰しデータを登録します。" }, 起動.s_messages);
                 Assert.Equal(count + 1, l.al_DATA.Count);
                 Program.INP_DATA fill = (Program.INP_DATA)l.al_DATA[count];
@@ -115,7 +115,7 @@ namespace sydaVia.Tests
 
                 ダイアログ応答(form);
                 起動.応答("OK");
-                クリック(form, 画面(new Program.ITI(x + 7500, y)));
+                業務.クリック(form, 画面(new Program.ITI(x + 7500, y)));
                 Assert.Equal(new[] { "塗潰しデータを登録します。" }, 起動.s_messages);
                 Assert.Equal(count + 1, l.al_DATA.Count);
             }
@@ -139,17 +139,6 @@ namespace sydaVia.Tests
             Point pt = new Point();
             Program.CALC_座標変換(ref pt, (Program.ITI)iti);
             return pt;
-        }
-
-        /// <summary>A left click on the map at pt, as the map's MouseDown and MouseUp get it.</summary>
-        static void クリック(sydaVia form, Point pt)
-        {
-            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, pt.X, pt.Y, 0);
-            foreach (string name in new[] { "画面PB_MouseDown", "画面PB_MouseUp" })
-            {
-                typeof(sydaVia).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, e });
-            }
-            Application.DoEvents();
         }
 
         /// <summary>

@@ -28,11 +28,11 @@ namespace sydaVia.Tests
                     if (id.Items[i].ToString().Contains("MJ")) id.SelectedIndex = i;
                 }
                 // The base point: a click on an empty part of the map.
-                クリック(form, 基点);
+                業務.クリック(form, 基点);
                 起動.部品<TextBox>(f, "テキストTB").Text = "見本テキスト";
                 起動.部品<Button>(f, "テキスト確定").PerformClick();
                 int 拒否後の行数 = -1;
-                操作(delegate (詳細設定 d)
+                起動.操作<詳細設定>(delegate (詳細設定 d)
                 {
                     // The colour as the colour dialog's OK sets it.
                     d.s_det.red = 255;
@@ -62,8 +62,8 @@ namespace sydaVia.Tests
 
                 form.業務テキスト変更TSMI_Click(null, EventArgs.Empty);
                 Point[] 範囲 = inp.文字範囲;
-                クリック(form, new Point((範囲[0].X + 範囲[2].X) / 2, (範囲[0].Y + 範囲[2].Y) / 2));
-                操作(delegate (詳細設定 d)
+                業務.クリック(form, new Point((範囲[0].X + 範囲[2].X) / 2, (範囲[0].Y + 範囲[2].Y) / 2));
+                起動.操作<詳細設定>(delegate (詳細設定 d)
                 {
                     起動.部品<Button>(d, "解除B").PerformClick();
                 });
@@ -84,35 +84,6 @@ namespace sydaVia.Tests
 
         /// <summary>An empty part of the sample map, where the text is placed.</summary>
         static readonly Point 基点 = new Point(200, 150);
-
-        /// <summary>A left click on the map, as the mouse handlers get it.</summary>
-        static void クリック(sydaVia form, Point p)
-        {
-            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0);
-            typeof(sydaVia).GetMethod("画面PB_MouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, e });
-            typeof(sydaVia).GetMethod("画面PB_MouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, e });
-            Application.DoEvents();
-        }
-
-        /// <summary>Works the next modal 詳細設定 once it is shown.</summary>
-        static void 操作(Action<詳細設定> 手順)
-        {
-            Timer t = new Timer();
-            t.Interval = 50;
-            t.Tick += delegate
-            {
-                foreach (Form o in Application.OpenForms)
-                {
-                    if (o is 詳細設定 && o.Visible)
-                    {
-                        t.Stop();
-                        手順((詳細設定)o);
-                        return;
-                    }
-                }
-            };
-            t.Start();
-        }
 
         /// <summary>The box of the map pixels of a colour, as the main window draws them.</summary>
         static Rectangle 描画範囲(sydaVia form, Predicate<Color> 色)

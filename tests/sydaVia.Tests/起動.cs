@@ -102,6 +102,7 @@ namespace sydaVia.Tests
             応答(buttons);
             Program.L l = Program.L.GetInstance();
             l.b_stop = false;
+            l.st_ERR = "";
             Program.INITIAL();
             Assert.True(l.st_ERR == "", l.st_ERR);
             sydaVia form = new sydaVia();
