@@ -43,13 +43,9 @@ namespace sydaVia.Tests
                 Assert.Equal("MJ,HR", ((Program.DISP_PATTERN)l.al_PATTERN[2]).PATTERN);
 
                 form.put_initial_file();
-                起動.Close();
                 // The next start on the same files. Under Mono the saved background fonts
                 // (MS UI Gothic) are each reported as replaced.
-                l.b_stop = false;
-                起動.応答("OK", "OK", "OK", "OK");
-                Program.INITIAL();
-                Assert.Equal("", l.st_ERR);
+                起動.再起動("OK", "OK", "OK", "OK");
                 Assert.Equal(3, l.al_PATTERN.Count);
                 Assert.Equal("注記と経路", ((Program.DISP_PATTERN)l.al_PATTERN[2]).NAME);
                 Assert.Equal("MJ,HR", ((Program.DISP_PATTERN)l.al_PATTERN[2]).PATTERN);

@@ -42,13 +42,9 @@ namespace sydaVia.Tests
                 Assert.True(パターン選択.s_Form_パターン選択.Visible);
 
                 form.put_initial_file();
-                起動.Close();
                 // The next start on the same files. Under Mono the saved background fonts
                 // (MS UI Gothic) are each reported as replaced.
-                l.b_stop = false;
-                起動.応答("OK", "OK", "OK", "OK");
-                Program.INITIAL();
-                Assert.Equal("", l.st_ERR);
+                起動.再起動("OK", "OK", "OK", "OK");
                 Assert.Equal(new object[] { "パターン選択", "背景一括削除" }, l.al_ポップアップ選択メニュー.ToArray());
                 Assert.True(l.b_ポップアップメニュー表示);
             }

@@ -66,13 +66,9 @@ namespace sydaVia.Tests
                 Assert.Equal(7, l.al_ID.Count);
 
                 form.put_initial_file();
-                起動.Close();
                 // The next start on the same files. Under Mono the saved background fonts
                 // (MS UI Gothic) are each reported as replaced.
-                l.b_stop = false;
-                起動.応答("OK", "OK", "OK", "OK");
-                Program.INITIAL();
-                Assert.Equal("", l.st_ERR);
+                起動.再起動("OK", "OK", "OK", "OK");
                 hr = (Program.INP_MANAGE)l.al_ID[Program.SET_INP_MANAGE_POS("HR")];
                 Assert.Equal("避難場所", hr.MEISYO);
                 Assert.Equal(6, hr.ATTR[5]);

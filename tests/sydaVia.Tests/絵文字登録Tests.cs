@@ -45,13 +45,9 @@ namespace sydaVia.Tests
                 Assert.Equal(3, l.al_userchar.Count);
 
                 form.put_initial_file();
-                起動.Close();
                 // The next start on the same files. Under Mono the saved background fonts
                 // (MS UI Gothic) are each reported as replaced.
-                l.b_stop = false;
-                起動.応答("OK", "OK", "OK", "OK");
-                Program.INITIAL();
-                Assert.Equal("", l.st_ERR);
+                起動.再起動("OK", "OK", "OK", "OK");
                 Assert.Equal("IPAゴシック", l.st_userfont);
                 Program.EMOJI e = (Program.EMOJI)l.al_userchar[2];
                 Assert.Equal("記号,〒,ゆうびん", e.group + "," + e.emoji + "," + e.yomi);

@@ -48,13 +48,9 @@ namespace sydaVia.Tests
                 f.Close();
                 Assert.False(form.s_都市別データ表示条件_show);
                 Assert.Null(背景データ表示条件設定.s_Form_都市別データ表示条件設定);
-                起動.Close();
                 // The next start on the same files. Under Mono the saved background fonts
                 // (MS UI Gothic) are each reported as replaced.
-                l.b_stop = false;
-                起動.応答("OK", "OK", "OK", "OK");
-                Program.INITIAL();
-                Assert.Equal("", l.st_ERR);
+                起動.再起動("OK", "OK", "OK", "OK");
                 dk = (Program.DISP_MANAGE)l.al_DISP_MANAGE[2];
                 Assert.Equal(0, dk.ATTR[0]);
                 Assert.Equal(5, dk.ATTR[5]);

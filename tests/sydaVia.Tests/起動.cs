@@ -83,12 +83,7 @@ namespace sydaVia.Tests
             Program.L l = Initial(ini, projects);
             Assert.True(l.st_ERR == "", l.st_ERR);
             Assert.False(l.b_stop);
-            sydaVia form = new sydaVia();
-            form.Show();
-            Application.DoEvents();
-            form.Refresh();
-            Application.DoEvents();
-            return form;
+            return 表示();
         }
 
         /// <summary>
@@ -105,6 +100,12 @@ namespace sydaVia.Tests
             l.st_ERR = "";
             Program.INITIAL();
             Assert.True(l.st_ERR == "", l.st_ERR);
+            return 表示();
+        }
+
+        /// <summary>Shows the main window after its first paint.</summary>
+        static sydaVia 表示()
+        {
             sydaVia form = new sydaVia();
             form.Show();
             Application.DoEvents();
