@@ -911,6 +911,7 @@ namespace sydaVia
 
                 L.i_change_al_pos = L.i_change_al_line = s_pos = -1;
                 sydaVia.Form_sydaVia.s_me = true;
+                Program.Set_町内会データ設定();
                 L.rect_画面 = new Program.RECT_L();
                 sydaVia.Form_sydaVia.all_disp();
             }

@@ -25,8 +25,8 @@ namespace sydaVia.Tests
         /// The label change job (変更(テキスト)): a click on the text ゴミ集積所 picks it; a new text in
         /// its text cell and 確定 register it; its 緯度経度 cell, a click on the map and 確定 move it
         /// there; 前に戻る puts it back and 次に進む moves it again; the 削除 check of the row of
-        /// 見本公園 deletes that record after the confirmation. After a restart the data file holds
-        /// the new text at the new place and no 見本公園.
+        /// 見本公園 deletes that record after the confirmation, and the map is drawn again once the form
+        /// is closed. After a restart the data file holds the new text at the new place and no 見本公園.
         /// </summary>
         [Fact]
         public void 変更_テキストと位置を変更し前に戻ると次に進むで行き来する()
@@ -63,13 +63,19 @@ namespace sydaVia.Tests
                 Assert.Equal(ido2, 編集.入力(1).IDO.BYO10000);
 
                 Application.DoEvents();
-                起動.応答("OK");
+                // The confirmation; then, should the draw fail, its error and the question to end.
+                起動.応答("OK", "OK", "No");
                 foreach (ListViewItem item in 起動.部品<ListView>(f, "変更LV").Items)
                 {
                     if (item.SubItems[4].Text == "見本公園（避難場所）") item.Checked = true;
                 }
                 Assert.Equal("削除します。", 起動.s_messages[0]);
                 Assert.Null(業務.データ("見本公園（避難場所）"));
+                // Closed, the form takes its ID selection away: the next draw of the map reads
+                // the 町内会's lists of 対象者 and 支援者, which the delete rebuilds.
+                f.Close();
+                起動.部品<PictureBox>(form, "画面PB").Refresh();
+                Assert.Single(起動.s_messages);
 
                 form = 起動.再起動();
                 Assert.Equal("資源回収所", 業務.項目(編集.入力(1), 0));
