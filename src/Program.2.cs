@@ -571,8 +571,9 @@ namespace sydaVia
                         }
                     }
                 }
-                // Mutual-aid IDs come first, then the supporter and recipient IDs are added after
-                // them. This list is split again in the second block when st_助け合いID is set.
+                // Mutual-aid IDs come first, then the supporter, recipient and coordinator IDs are
+                // added after them. This list is split again in the second block when st_助け合いID
+                // is set.
                 if (l.st_助け合いID != "")
                 {
                     l.al_助け合いID.Clear();
@@ -585,6 +586,10 @@ namespace sydaVia
                 if (l.st_対象者ID != "")
                 {
                     l.al_助け合いID.Add(l.st_対象者ID);
+                }
+                if (l.st_まとめ役ID != "")
+                {
+                    l.al_助け合いID.Add(l.st_まとめ役ID);
                 }
 
 

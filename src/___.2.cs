@@ -359,10 +359,10 @@ namespace sydaVia
  
 			s_al_ID.Clear();
 			// Entries with DELETE equal to 1 are left out, so the list shows only categories that
-			// are not deleted.
+			// are not deleted, and so are the 助け合いID, whose records this window cannot make.
 			foreach(Program.INP_MANAGE Data in L.al_ID)
 			{
-				if(Data.DELETE != 1)
+				if(Data.DELETE != 1 && !L.al_助け合いID.Contains(Data.ID))
 				{
 					Program.QUEUE p = new Program.QUEUE();
 					p.STR[0] = Data.ID;
