@@ -382,21 +382,21 @@ namespace sydaVia
 				//ページ設定ダイアログを開く
 				if (pageSetupDialog1.ShowDialog() == DialogResult.OK)
 				{
-					//マージンを設定する（インチからセンチ）
+					//マージンを設定する
 					int lc_margin;
-					// The dialog's margins are multiplied by 2.54 and rounded. For example, 100
-					// becomes 254 and 39 becomes 99.
+					// The dialog gives the margins in the document's own units, so they are kept
+					// as typed and shown again unchanged.
 					lc_margin
-						= (int)Math.Round(pageSetupDialog1.PageSettings.Margins.Left * 2.54);
+						= pageSetupDialog1.PageSettings.Margins.Left;
 					printDocument1.DefaultPageSettings.Margins.Left = lc_margin;
 					lc_margin
-						= (int)Math.Round(pageSetupDialog1.PageSettings.Margins.Right * 2.54);
+						= pageSetupDialog1.PageSettings.Margins.Right;
 					printDocument1.DefaultPageSettings.Margins.Right = lc_margin;
 					lc_margin
-						= (int)Math.Round(pageSetupDialog1.PageSettings.Margins.Top * 2.54);
+						= pageSetupDialog1.PageSettings.Margins.Top;
 					printDocument1.DefaultPageSettings.Margins.Top = lc_margin;
 					lc_margin
-						= (int)Math.Round(pageSetupDialog1.PageSettings.Margins.Bottom * 2.54);
+						= pageSetupDialog1.PageSettings.Margins.Bottom;
 					printDocument1.DefaultPageSettings.Margins.Bottom = lc_margin;
 					// Same custom-size capture as after the print dialog, so the next preview and
 					// print rebuild this paper.
@@ -608,6 +608,8 @@ namespace sydaVia
 			Graphics lc_g_screen, lc_g_bmp;
 			IntPtr lc_hdc_screen, lc_hdc_bmp;
 			DialogResult lc_print_result, lc_result;
+			// As in HC印刷プレビュー: PrintPage draws the captured bitmap and not the map.
+			s_hardcopy = true;
 			try
 			{
 				// A bitmap left over from an unprinted capture is reused; only when none exists is

@@ -137,8 +137,8 @@ namespace sydaVia.Tests
 
         /// <summary>
         /// P4: landscape and a left margin of 10 mm set in the page setup dialog are what the next
-        /// preview prints with (the program keeps the dialog's margins times 2.54; the other
-        /// margins stay at 25 mm).
+        /// preview prints with (in hundredths of an inch; the other margins stay at 25 mm), and
+        /// what the dialog shows when it is opened again.
         /// </summary>
         [Fact]
         public void ページ設定_向きと余白が次の印刷に使われる()
@@ -155,13 +155,21 @@ namespace sydaVia.Tests
                 });
                 業務.メニュー(form, "HCページ設定TSMI");
                 Assert.False(l.b_tate);
+                string 再表示 = null;
+                ダイアログ("Page Setup", f =>
+                {
+                    再表示 = 部品(f, "textbox_left").Text;
+                    押す(f, "OK");
+                });
+                業務.メニュー(form, "HCページ設定TSMI");
+                Assert.Equal("10", 再表示);
                 PageSettings 印刷時 = null;
                 文書(form).PrintPage += (s, e) => 印刷時 = (PageSettings)e.PageSettings.Clone();
                 プレビューを閉じる(form);
                 業務.メニュー(form, "印刷プレビューTSMI");
                 Assert.True(印刷時.Landscape);
-                Assert.Equal(99, 印刷時.Margins.Left);
-                Assert.Equal(249, 印刷時.Margins.Top);
+                Assert.Equal(39, 印刷時.Margins.Left);
+                Assert.Equal(98, 印刷時.Margins.Top);
             }
             finally
             {
@@ -184,6 +192,9 @@ namespace sydaVia.Tests
                 業務.メニュー(form, "HC印刷プレビューTSMI");
                 Assert.Empty(起動.s_messages);
                 Assert.Null(起動.部品<Bitmap>(form, "s_bmp"));
+                // After a map preview the hard copy print still prints the capture.
+                プレビューを閉じる(form);
+                業務.メニュー(form, "印刷プレビューTSMI");
 
                 int before = PDF数();
                 int 赤 = 0;
@@ -195,6 +206,7 @@ namespace sydaVia.Tests
                 業務.メニュー(form, "ハードコピー印刷TSMI");
                 PDF待ち(before);
                 Assert.True(赤 > 200);
+                Assert.Null(起動.部品<Bitmap>(form, "s_bmp"));
                 Assert.Empty(起動.s_messages);
             }
             finally
