@@ -270,7 +270,9 @@ namespace sydaVia
                 else if (l.al_スタートメニュー.Count > 0 && l.i_スタートメニュー != -1)
                 {
                     g = (START_MENU)l.al_スタートメニュー[l.i_スタートメニュー];
-                    l.st_INITIAL_FILE = l.INI_FILE.Full_Path = g.パス;
+                    // Spelled as the INI list (Get_ini_Flles) spells it, s017 and then the rest with
+                    // the system's separator, so that the two compare equal.
+                    l.st_INITIAL_FILE = l.INI_FILE.Full_Path = l.s017 + g.パス.Substring(l.s017.Length).Replace('\\', Path.DirectorySeparatorChar);
                     l.INI_FILE.FileName = Path.GetFileName(g.パス);
                     l.INI_FILE.NAME = Path.GetFileNameWithoutExtension(g.パス);
                     l.INI_FILE.st_上位バス = l.s017;

@@ -42,7 +42,7 @@ namespace sydaVia.Tests
 
         /// <summary>
         /// S2: start.txt lists two projects; the menu shows a button for each and the first one
-        /// starts with the sample INI.
+        /// starts with the sample INI, which ID表示 names.
         /// </summary>
         [Fact]
         public void プロジェクトメニュー_選んだプロジェクトで起動する()
@@ -61,6 +61,9 @@ namespace sydaVia.Tests
                 Assert.Equal(new[] { "見本", "練習（パスワード付き）" }, buttons);
                 Assert.Equal("sample.ini", l.INI_FILE.FileName);
                 Assert.Equal(8, l.al_DATA.Count);
+                // The project's INI is the one of the INI list: ID表示 names it.
+                業務.メニュー(form, "ID表示TSMI");
+                Assert.Equal("処理INIFile：sample", 起動.部品<Label>(form.s_form_ID表示, "処理INIFile名L").Text);
             }
             finally
             {
