@@ -383,21 +383,8 @@ namespace sydaVia
 				if (pageSetupDialog1.ShowDialog() == DialogResult.OK)
 				{
 					//マージンを設定する
-					int lc_margin;
-					// The dialog gives the margins in the document's own units, so they are kept
-					// as typed and shown again unchanged.
-					lc_margin
-						= pageSetupDialog1.PageSettings.Margins.Left;
-					printDocument1.DefaultPageSettings.Margins.Left = lc_margin;
-					lc_margin
-						= pageSetupDialog1.PageSettings.Margins.Right;
-					printDocument1.DefaultPageSettings.Margins.Right = lc_margin;
-					lc_margin
-						= pageSetupDialog1.PageSettings.Margins.Top;
-					printDocument1.DefaultPageSettings.Margins.Top = lc_margin;
-					lc_margin
-						= pageSetupDialog1.PageSettings.Margins.Bottom;
-					printDocument1.DefaultPageSettings.Margins.Bottom = lc_margin;
+					// The dialog works on the document's own page settings, so the margins are
+					// already set as typed, in the document's units.
 					// Same custom-size capture as after the print dialog, so the next preview and
 					// print rebuild this paper.
 					if (pageSetupDialog1.PageSettings.PaperSize.Kind == PaperKind.Custom)
