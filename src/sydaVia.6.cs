@@ -379,12 +379,32 @@ namespace sydaVia
 					}
 				}
 				pageSetupDialog1.Document = printDocument1;
+				// The dialog is handed the margins in hundredths of an inch (the margins here are
+				// 2.54 times that) and, with EnableMetric, shows them in the culture's unit.
+				Margins lc_margins = printDocument1.DefaultPageSettings.Margins;
+				printDocument1.DefaultPageSettings.Margins = new Margins(
+					(int)Math.Round(lc_margins.Left / 2.54), (int)Math.Round(lc_margins.Right / 2.54),
+					(int)Math.Round(lc_margins.Top / 2.54), (int)Math.Round(lc_margins.Bottom / 2.54));
+				pageSetupDialog1.EnableMetric = true;
 				//ページ設定ダイアログを開く
 				if (pageSetupDialog1.ShowDialog() == DialogResult.OK)
 				{
-					//マージンを設定する
-					// The dialog works on the document's own page settings, so the margins are
-					// already set as typed, in the document's units.
+					//マージンを設定する（インチからセンチ）
+					int lc_margin;
+					// The dialog's margins are multiplied by 2.54 and rounded. For example, 100
+					// becomes 254 and 39 becomes 99.
+					lc_margin
+						= (int)Math.Round(pageSetupDialog1.PageSettings.Margins.Left * 2.54);
+					printDocument1.DefaultPageSettings.Margins.Left = lc_margin;
+					lc_margin
+						= (int)Math.Round(pageSetupDialog1.PageSettings.Margins.Right * 2.54);
+					printDocument1.DefaultPageSettings.Margins.Right = lc_margin;
+					lc_margin
+						= (int)Math.Round(pageSetupDialog1.PageSettings.Margins.Top * 2.54);
+					printDocument1.DefaultPageSettings.Margins.Top = lc_margin;
+					lc_margin
+						= (int)Math.Round(pageSetupDialog1.PageSettings.Margins.Bottom * 2.54);
+					printDocument1.DefaultPageSettings.Margins.Bottom = lc_margin;
 					// Same custom-size capture as after the print dialog, so the next preview and
 					// print rebuild this paper.
 					if (pageSetupDialog1.PageSettings.PaperSize.Kind == PaperKind.Custom)
@@ -445,6 +465,11 @@ namespace sydaVia
 							s_form_表示方法.s_from_sydaVia = false;
 						}
 					}
+				}
+				else
+				{
+					// キャンセル: the margins are as before the dialog opened.
+					printDocument1.DefaultPageSettings.Margins = lc_margins;
 				}
 				// Redraw only when the print image is shown, so the page outline follows the new
 				// paper and orientation.

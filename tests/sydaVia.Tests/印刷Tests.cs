@@ -136,9 +136,10 @@ namespace sydaVia.Tests
         }
 
         /// <summary>
-        /// P4: landscape and a left margin of 10 mm set in the page setup dialog are what the next
-        /// preview prints with (in hundredths of an inch; the other margins stay at 25 mm), and
-        /// what the dialog shows when it is opened again.
+        /// P4: landscape and a left margin of 20 mm set in the page setup dialog are what the next
+        /// preview prints with (the page is white up to the frame at 20 mm on the left and at the
+        /// untouched 10 mm at the top); a value typed and cancelled changes nothing, and the dialog
+        /// shows the 20 mm again.
         /// </summary>
         [Fact]
         public void ページ設定_向きと余白が次の印刷に使われる()
@@ -150,11 +151,17 @@ namespace sydaVia.Tests
                 ダイアログ("Page Setup", f =>
                 {
                     ((RadioButton)部品(f, "radio_landscape")).Checked = true;
-                    部品(f, "textbox_left").Text = "10";
+                    部品(f, "textbox_left").Text = "20";
                     押す(f, "OK");
                 });
                 業務.メニュー(form, "HCページ設定TSMI");
                 Assert.False(l.b_tate);
+                ダイアログ("Page Setup", f =>
+                {
+                    部品(f, "textbox_left").Text = "50";
+                    押す(f, "Cancel");
+                });
+                業務.メニュー(form, "HCページ設定TSMI");
                 string 再表示 = null;
                 ダイアログ("Page Setup", f =>
                 {
@@ -162,14 +169,16 @@ namespace sydaVia.Tests
                     押す(f, "OK");
                 });
                 業務.メニュー(form, "HCページ設定TSMI");
-                Assert.Equal("10", 再表示);
+                Assert.Equal("20", 再表示);
                 PageSettings 印刷時 = null;
                 文書(form).PrintPage += (s, e) => 印刷時 = (PageSettings)e.PageSettings.Clone();
-                プレビューを閉じる(form);
-                業務.メニュー(form, "印刷プレビューTSMI");
+                Bitmap page = ページ(form);
                 Assert.True(印刷時.Landscape);
-                Assert.Equal(39, 印刷時.Margins.Left);
-                Assert.Equal(98, 印刷時.Margins.Top);
+                // 20 mm = 79 and 10 mm = 39 hundredths of an inch: white up to the frame.
+                Assert.Equal(0, 色数(page, Color.Black, new Rectangle(0, 100, 75, 600)));
+                Assert.True(色数(page, Color.Black, new Rectangle(76, 100, 6, 600)) > 300);
+                Assert.Equal(0, 色数(page, Color.Black, new Rectangle(100, 0, 600, 35)));
+                Assert.True(色数(page, Color.Black, new Rectangle(100, 36, 600, 6)) > 300);
             }
             finally
             {
