@@ -22,6 +22,7 @@ namespace sydaVia
 
         public bool s_image;
         public String s_file;
+        private bool s_paint中;
 
         public 助け合いマップ登録()
         {
@@ -248,6 +249,7 @@ namespace sydaVia
                 アイコンB.Image = null;
             }
 
+            s_paint中 = true;
             if (s_image == true)
             {
                 if (s_inp.file_name != "")
@@ -277,6 +279,7 @@ namespace sydaVia
                 // With no linked image selected, the working attribute is cleared.
                 s_inp.w_attr = "";
             }
+            s_paint中 = false;
         }
         /*************
          * 入力欄処理
@@ -445,11 +448,26 @@ namespace sydaVia
         }
 
         /// <summary>
-        /// The handler runs on every checked change, including changes made by Paint setting
-        /// Checked. The dialog sets s_inp.file_name, and an empty name turns the link off.
+        /// Changes made by Paint setting Checked are ignored, and unchecking turns the link off.
+        /// The dialog sets s_inp.file_name, and an empty name turns the link off.
         /// </summary>
         private void リンクCB_CheckedChanged(object sender, EventArgs e)
         {
+            if (s_paint中)
+            {
+                return;
+            }
+            if (リンクCB.Checked == false)
+            {
+                s_image = false;
+                s_inp.file_name = "";
+                s_file = null;
+                Program.TEXT WCSO = (Program.TEXT)s_inp.al_name[10];
+                WCSO.VALUE = s_inp.file_name;
+                sydaVia.Form_sydaVia.all_disp();
+                this.Invalidate();
+                return;
+            }
             s_image = true;
 
             /************
