@@ -54,6 +54,7 @@ namespace sydaVia
 			this.PWTB.Location = new System.Drawing.Point(11, 24);
 			this.PWTB.MaxLength = 32;
 			this.PWTB.Name = "PWTB";
+			this.PWTB.UseSystemPasswordChar = true;
 			this.PWTB.Size = new System.Drawing.Size(262, 19);
 			this.PWTB.TabIndex = 3;
 			this.toolTip1.SetToolTip(this.PWTB, "DBのパスワードを入力します。");
