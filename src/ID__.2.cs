@@ -402,9 +402,11 @@ namespace sydaVia
             );
 
             // INIFile読込 reports failure through l.st_ERR, not an exception. On error the ID list
-            // keeps its previous items, and those may not match the new contents of s_ID.
+            // is emptied, because its previous items may not match the new contents of s_ID.
             if (l.st_ERR != "")
             {
+                IDLB.Items.Clear();
+
                 MessageBox.Show(
                     l.st_ERR,
                     l.s001
