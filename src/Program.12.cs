@@ -639,7 +639,7 @@ namespace sydaVia
                                 qq2.al.Add(qqQ2);
                                 break;
                             }
-                            else if (qq1.STR[0] == vv.ID)
+                            else if (qq1.STR[0] == vv.ID && qq1.INT[0] == 1)
                             {
                                 // A same-code row of another kind is skipped without breaking. The
                                 // search goes on, and a background row is appended if none
