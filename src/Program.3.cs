@@ -126,14 +126,14 @@ namespace sydaVia
         public static int CALC(int IN)
         {
             // Checks powers of ten from 10^15 down. The first power not above IN picks the digit
-            // position used for rounding up. For example, 12345: i = 4, tmp = 12, 1200 < 12345 so
+            // position used for rounding up. For example, 12345: i = 4, tmp = 12, 12000 < 12345 so
             // tmp becomes 13, and the result is 13000. Values below 10 come back unchanged.
             for (int i = 15; i > 0; i--)
             {
                 if (IN >= Math.Pow(10, i))
                 {
                     int tmp = (int)((int)IN / (int)Math.Pow(10, i - 1));
-                    if (tmp * 100 < IN)
+                    if (tmp * Math.Pow(10, i - 1) < IN)
                     {
                         tmp++;
                     }
@@ -151,7 +151,7 @@ namespace sydaVia
                 if (IN >= Math.Pow(10, i))
                 {
                     long tmp = (long)((long)IN / (long)Math.Pow(10, i - 1));
-                    if (tmp * 100 < IN)
+                    if (tmp * Math.Pow(10, i - 1) < IN)
                     {
                         tmp++;
                     }
