@@ -601,7 +601,7 @@ namespace sydaVia
 				ptc[0] = pt1;
 				if (Program.RectIsPointOnSegment(pt1, pt2, pt3))
 				{
-					ptc[0] = pt3;
+					ptc[1] = pt3;
 					return 2;
 				}
 				if (Program.RectIsPointOnSegment(pt3, pt4, pt2))
