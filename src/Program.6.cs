@@ -550,7 +550,7 @@ public static partial class Program
 		int top,bottom,center;
 		DISP_MANAGE d_m;
 		// Binary search of al_DISP_MANAGE, which must be sorted by ID in current-culture order.
-		// There is no not-found exit, so an ID missing from the list makes this loop never end.
+		// An ID missing from the list returns -1 once top and bottom are neighbours.
 		// Rounding center up keeps it moving toward bottom.
 		Program.L l = Program.L.GetInstance();
 		d_m = (DISP_MANAGE)l.al_DISP_MANAGE[0];
@@ -567,9 +567,11 @@ public static partial class Program
 			}
 			else {
 				if(String.Compare(d_m.ID , s , false , System.Globalization.CultureInfo.CurrentCulture) > 0) {
+					if(top >= center -1) {return -1;}
 					bottom = center ;
 				}
 				else {
+					if(bottom <= center+1) {return -1;}
 					top = center;
 				}
 			}
