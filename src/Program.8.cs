@@ -407,8 +407,7 @@ namespace sydaVia
 					if( j == 7 )
 					{
 						i++;
-						n = ( int ) b[ i ];
-						j = 0;
+						if( i < l ) { n = ( int ) b[ i ]; j = -1; }
 					}
 					j++;
 					for( ; j < 8 ; j++ )
