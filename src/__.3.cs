@@ -1463,8 +1463,8 @@ namespace sydaVia
             {
                 wq1 = (Program.QUEUE)this.s_ソート後[i];
 
-                // The reference is found again in the sorted copy by matching its data number.
-                if (wq3.INT[1] == wq1.INT[1])
+                // The reference is found again in the sorted copy by matching its kind and data number.
+                if (wq3.INT[0] == wq1.INT[0] && wq3.INT[1] == wq1.INT[1])
                 {
                     k = i;
                     break;
@@ -1588,7 +1588,7 @@ namespace sydaVia
             {
                 wq1 = (Program.QUEUE)this.s_ソート後[i];
 
-                if (wq3.INT[1] == wq1.INT[1])
+                if (wq3.INT[0] == wq1.INT[0] && wq3.INT[1] == wq1.INT[1])
                 {
                     k = i;
                     break;
@@ -1713,7 +1713,7 @@ namespace sydaVia
             {
                 wq1 = (Program.QUEUE)this.s_ソート後[i];
 
-                if (wq3.INT[1] == wq1.INT[1])
+                if (wq3.INT[0] == wq1.INT[0] && wq3.INT[1] == wq1.INT[1])
                 {
                     k = i;
                     break;
@@ -1834,7 +1834,7 @@ namespace sydaVia
             {
                 wq1 = (Program.QUEUE)this.s_ソート後[i];
 
-                if (wq3.INT[1] == wq1.INT[1])
+                if (wq3.INT[0] == wq1.INT[0] && wq3.INT[1] == wq1.INT[1])
                 {
                     k = i;
                     break;
