@@ -722,11 +722,26 @@ namespace sydaVia
 				}
 
 				// The in-memory length and offsets are already changed when DATA_UPDATE runs. If
-				// it fails, the record is still in al_DATA but the offsets have already moved.
+				// it fails, they are put back and the record stays in al_DATA.
 				x05_store.DATA_LEN -= s_inp_旧.data_len;	// データ長再設定
 				st = Program.DATA_UPDATE(x05_store);		// DB更新
 
 				if (st != "") {
+					s_inp_旧.manage_pos	= x05_store.POS;
+					x05_store.DATA_LEN += s_inp_旧.data_len;
+					for (ii = s_pos+1; ii < l.al_DATA.Count; ii++) {
+						Program.INP_DATA inp_data = (Program.INP_DATA)l.al_DATA[ii];
+
+						if (inp_data.form_データ変更 != null) {
+							inp_data.form_データ変更.s_pos +=1;
+						}
+						if (inp_data.form_画像表示 != null) {
+							inp_data.form_画像表示.s_pos +=1;
+						}
+						if (inp_data.manage_pos == x05_store.POS) {
+							inp_data.pos += (int)s_inp_旧.data_len;
+						}
+					}
 					MessageBox.Show("削除処理がエラーです。" + st, "エラー");
 					return;
 				} else {
@@ -771,6 +786,15 @@ namespace sydaVia
 				st = Program.DISP_DATA_UPDATE(x03_store);	// DB更新
 
 				if (st != "") {
+					s_disp_旧.manage_pos	= x03_store.POS;
+					x03_store.DATA_LEN += s_disp_旧.data_len;
+					for (ii = s_pos+1; ii <l.al_DISP.Count; ii++) {
+						Program.DISP_DATA data = (Program.DISP_DATA)l.al_DISP[ii];
+
+						if (data.manage_pos == x03_store.POS) {
+							data.pos += (int)s_disp_旧.data_len;
+						}
+					}
 					MessageBox.Show("削除処理がエラーです。" + st, "エラー");
 					return;
 				} else {
