@@ -738,6 +738,7 @@ namespace sydaVia
                 MessageBox.Show("例外が発生しました。" +
                     "\n" + "例外の発生源：" + ee.StackTrace +
                     "\n" + "例外の内容：" + ee.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
             }
             try {
                 Program.DISP_DATA disp_data_新 = new Program.DISP_DATA();

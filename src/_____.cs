@@ -1634,6 +1634,7 @@ using System; using System.Drawing; using System.Collections; using System.Text;
 			catch (Exception ex)
 			{
 				MessageBox.Show("例外が発生しました。" + "\n" + "例外の発生源：" + ex.StackTrace + "\n" + "例外の内容：" + ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				return;
 			}
 			try
 			{
