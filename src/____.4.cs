@@ -601,7 +601,7 @@ namespace sydaVia
                }
                if (date.MONTH == 2)
                {
-                  days = date.LEAP(date.YEAR);
+                  days = date.LEAP(date.和歴YEAR + 1867);
                }
                // DAY is clamped to the month's length before the list is filled. For example, day
                // 31 moved to a 30-day month becomes 30, so SelectedIndex stays in range.
@@ -684,7 +684,7 @@ namespace sydaVia
                }
                if (date.MONTH == 2)
                {
-                  days = date.LEAP(date.YEAR);
+                  days = date.LEAP(date.和歴YEAR + 1911);
                }
                index = -1;
                if (date.和歴YEAR == 1 && date.MONTH == 7)
@@ -797,7 +797,7 @@ namespace sydaVia
                }
                if (date.MONTH == 2)
                {
-                  days = date.LEAP(date.YEAR);
+                  days = date.LEAP(date.和歴YEAR + 1925);
                }
                index = -1;
                if (date.和歴YEAR == 1 && date.MONTH == 12)
@@ -874,7 +874,7 @@ namespace sydaVia
                }
                if (date.MONTH == 2)
                {
-                  days = date.LEAP(date.YEAR);
+                  days = date.LEAP(date.和歴YEAR + 1988);
                }
                index = -1;
                if (date.和歴YEAR == 1 && date.MONTH == 1)
@@ -969,7 +969,7 @@ namespace sydaVia
                }
                if (date.MONTH == 2)
                {
-                  days = date.LEAP(date.YEAR);
+                  days = date.LEAP(date.和歴YEAR + 1867);
                }
                if (date.DAY > days)
                {
@@ -1033,7 +1033,7 @@ namespace sydaVia
                }
                if (date.MONTH == 2)
                {
-                  days = date.LEAP(date.YEAR);
+                  days = date.LEAP(date.和歴YEAR + 1911);
                }
                index = -1;
                if (date.和歴YEAR == 1 && date.MONTH == 7)
@@ -1130,7 +1130,7 @@ namespace sydaVia
                }
                if (date.MONTH == 2)
                {
-                  days = date.LEAP(date.YEAR);
+                  days = date.LEAP(date.和歴YEAR + 1925);
                }
                index = -1;
                if (date.和歴YEAR == 1 && date.MONTH == 12)
@@ -1191,7 +1191,7 @@ namespace sydaVia
                }
                if (date.MONTH == 2)
                {
-                  days = date.LEAP(date.YEAR);
+                  days = date.LEAP(date.和歴YEAR + 1988);
                }
                index = -1;
                if (date.和歴YEAR == 1 && date.MONTH == 1)
@@ -1285,7 +1285,7 @@ namespace sydaVia
                }
                if (date.MONTH == 2)
                {
-                  days = date.LEAP(date.YEAR);
+                  days = date.LEAP(date.和歴YEAR + 1867);
                }
                // For example, 31 carried into month 4 becomes 30, and 31 carried into February
                // becomes LEAP's result.
@@ -1351,7 +1351,7 @@ namespace sydaVia
                }
                if (date.MONTH == 2)
                {
-                  days = date.LEAP(date.YEAR);
+                  days = date.LEAP(date.和歴YEAR + 1911);
                }
                index = -1;
                if (date.和歴YEAR == 1 && date.MONTH == 7)
@@ -1448,7 +1448,7 @@ namespace sydaVia
                }
                if (date.MONTH == 2)
                {
-                  days = date.LEAP(date.YEAR);
+                  days = date.LEAP(date.和歴YEAR + 1925);
                }
                index = -1;
                if (date.和歴YEAR == 1 && date.MONTH == 12)
@@ -1509,7 +1509,7 @@ namespace sydaVia
                }
                if (date.MONTH == 2)
                {
-                  days = date.LEAP(date.YEAR);
+                  days = date.LEAP(date.和歴YEAR + 1988);
                }
                index = -1;
                if (date.和歴YEAR == 1 && date.MONTH == 1)
