@@ -871,7 +871,7 @@ namespace sydaVia
 			{
 				string ss;
 				ss = Path.GetExtension(s_inp.file_name);
-				if(!Program.IS_画像拡張子(ss.Substring(1)))
+				if(ss == "" || !Program.IS_画像拡張子(ss.Substring(1)))
 				{
 					Bitmap new_bitmap;
 					new_bitmap = Program.SET_Extension_to_Image(s_inp.file_name);

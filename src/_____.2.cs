@@ -310,8 +310,8 @@ namespace sydaVia
 
                // Path.GetExtension keeps the leading dot, so Substring(1) passes only the letters,
                // for example ".jpg" becomes "jpg". A name with no extension gives an empty string
-               // here, and Substring then throws into the catch below.
-               if(!Program.IS_画像拡張子(extension.Substring(1)))
+               // here and is not an image.
+               if(extension == "" || !Program.IS_画像拡張子(extension.Substring(1)))
                   {
                   Bitmap image = Program.SET_Extension_to_Image(s_old.file_name);
 

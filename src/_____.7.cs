@@ -214,7 +214,7 @@ namespace sydaVia
                     sf = Path.GetExtension(s_old.file_name);
                     // Files whose extension is not an image type get a picture chosen by extension
                     // instead of the stored thumbnail.
-                    if (Program.IS_画像拡張子(sf.Substring(1)) == false)
+                    if (sf == "" || Program.IS_画像拡張子(sf.Substring(1)) == false)
                     {
                         myBitmap = Program.SET_Extension_to_Image(s_old.file_name);
                         画像B.Image = myBitmap;
