@@ -524,17 +524,17 @@ public class 対象者変更 : Form
 		else
 			携帯番号TB.ForeColor = Color.FromArgb(255, Color.Blue);
 		//				歩行程度
-		if (((Program.歩行程度)g.al_歩行程度[歩行程度CB.SelectedIndex]).区分 == Convert.ToInt32(((Program.TEXT)s_old.al_name[9]).VALUE))		//TEXT	歩行程度
+		if (歩行程度CB.SelectedIndex != -1 && ((Program.歩行程度)g.al_歩行程度[歩行程度CB.SelectedIndex]).区分 == Convert.ToInt32(((Program.TEXT)s_old.al_name[9]).VALUE))		//TEXT	歩行程度
 			歩行程度CB.ForeColor = Color.FromArgb(255, Color.Black);
 		else
 			歩行程度CB.BackColor = Color.FromArgb(255, Color.Blue);
 		//				健康状態
-		if (((Program.健康状態)g.al_健康状態[健康状態CB.SelectedIndex]).区分 == Convert.ToInt32(((Program.TEXT)s_old.al_name[10]).VALUE))		//TEXT	健康状態
+		if (健康状態CB.SelectedIndex != -1 && ((Program.健康状態)g.al_健康状態[健康状態CB.SelectedIndex]).区分 == Convert.ToInt32(((Program.TEXT)s_old.al_name[10]).VALUE))		//TEXT	健康状態
 			健康状態CB.ForeColor = Color.FromArgb(255, Color.Black);
 		else
 			健康状態CB.BackColor = Color.FromArgb(255, Color.Blue);
 		//				介護認定
-		if (((Program.介護認定)g.al_介護認定[介護認定CB.SelectedIndex]).区分 == Convert.ToInt32(((Program.TEXT)s_old.al_name[11]).VALUE))	//TEXT	介護認定
+		if (介護認定CB.SelectedIndex != -1 && ((Program.介護認定)g.al_介護認定[介護認定CB.SelectedIndex]).区分 == Convert.ToInt32(((Program.TEXT)s_old.al_name[11]).VALUE))	//TEXT	介護認定
 			介護認定CB.ForeColor = Color.FromArgb(255, Color.Black);
 		else
 			介護認定CB.BackColor = Color.FromArgb(255, Color.Blue);
@@ -586,7 +586,7 @@ public class 対象者変更 : Form
 			画像B.Text = "";
 			string w;
 			w = System.IO.Path.GetExtension(s_inp.file_name);
-			if (Program.IS_画像拡張子(w.Substring(1)) == false)
+			if (w == "" || Program.IS_画像拡張子(w.Substring(1)) == false)
 			{
 				System.Drawing.Bitmap wb = Program.SET_Extension_to_Image(s_inp.file_name);
 				画像B.Image = wb;
@@ -1112,14 +1112,14 @@ public class 対象者変更 : Form
 						//	世帯状況/必要支援事項が変化したか？
 						if (j != 1)
 						{
-							// The selected indices are joined with commas and compared with the
-							// stored text. For example, rows 0 and 2 give "0,2".
+							// The 区分 codes of the selected rows are joined with commas and
+							// compared with the stored text.
 							st = "";
 							foreach (int x1 in al)
 							{
 								if (st != "")
 									st += ",";
-								st += Convert.ToString(x1);
+								st += Convert.ToString(((Program.世帯状況)g.al_世帯状況[x1]).区分);
 							}
 							if (st == ((Program.TEXT)s_old.al_name[8]).VALUE)
 							{
@@ -1128,7 +1128,7 @@ public class 対象者変更 : Form
 								{
 									if (st != "")
 										st += ",";
-									st += Convert.ToString(x1);
+									st += Convert.ToString(((Program.必要支援事項)g.al_必要支援事項[x1]).区分);
 								}
 								if (st == ((Program.TEXT)s_old.al_name[12]).VALUE)
 								{
