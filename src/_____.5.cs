@@ -687,8 +687,8 @@ namespace sydaVia
                 s_brush_基本.Color.B == s_brush_表示.Color.B)
             {
                 // The display colour matches the base colour, so no colour of its own is stored:
-                // masking with 0x7F clears bit 0x08 and also every bit above 0x7F.
-                h.flag = (ushort)(s_inp.flag & 0x7F);
+                // masking with 0x77 clears bit 0x08 and also every bit above 0x7F.
+                h.flag = (ushort)(s_inp.flag & 0x77);
             }
             else
             {
@@ -968,7 +968,7 @@ namespace sydaVia
                 }
                 // Every record after the deleted one moves up one place in l.al_DATA, so each open
                 // edit or image form keeps its index in step by decreasing s_pos.
-                for (i = s_pos + 1; i < l.al_DATA.Count; i++)
+                for (i = s_mod + 1; i < l.al_DATA.Count; i++)
                 {
                     Program.INP_DATA data = (Program.INP_DATA)l.al_DATA[i];
                     if (data.form_データ変更 != null)
@@ -1010,7 +1010,7 @@ namespace sydaVia
                 {
                     sydaVia.Form_sydaVia.s_pos = -1;
                 }
-                // Removal uses s_mod, while the offset loop above starts from s_pos + 1.
+                // Removal uses s_mod, and the offset loop above starts from s_mod + 1.
                 l.al_DATA.RemoveAt(s_mod);
 
                 if (sydaVia.Form_sydaVia.s_form_データ件数 != null)
