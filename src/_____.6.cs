@@ -2826,8 +2826,8 @@ namespace sydaVia
 				{
 					st_work = Path.GetExtension(s_inp.file_name);
 					// GetExtension returns the dot as well, and Substring(1) drops it before the
-					// image-extension test.
-					if (!Program.IS_画像拡張子(st_work.Substring(1)))		//子メソッドで「.」付き
+					// image-extension test; a name without an extension is not an image.
+					if (st_work == "" || !Program.IS_画像拡張子(st_work.Substring(1)))		//子メソッドで「.」付き
 					{
 						//
 						//テキストファイル　画像略
