@@ -190,7 +190,7 @@ namespace sydaVia {
 				st = Path.GetExtension(s_inp.file_name);
 				// Substring(1) removes the dot. Files that are not images are shown with an image
 				// chosen from their extension instead of a thumbnail.
-				if (! Program.IS_画像拡張子(st.Substring(1))) {
+				if (st == "" || ! Program.IS_画像拡張子(st.Substring(1))) {
 					bit = Program.SET_Extension_to_Image(s_inp.file_name);
 					画像B.Image = bit;
 				} else {
@@ -347,6 +347,12 @@ namespace sydaVia {
 			return kubun.区分;
 		}
 
+		/// <summary>The combo the category is chosen in.</summary>
+		protected virtual ComboBox 区分CB()
+		{
+			return 支援者区分CB;
+		}
+
 		/// <summary>The name used in the messages.</summary>
 		protected virtual string 名称()
 		{
@@ -409,6 +415,10 @@ namespace sydaVia {
 			}
 			if (s_inp.IDO.BYO10000 == 0 || s_inp.KEIDO.BYO10000 == 0) {
 				MessageBox.Show("「緯度/経度」が設定されていません。", "エラー");
+				return;
+			}
+			if (区分CB().SelectedIndex == -1) {
+				MessageBox.Show("「" + 名称() + "区分」が設定されていません。", "エラー");
 				return;
 			}
 

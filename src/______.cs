@@ -121,6 +121,11 @@ namespace sydaVia
 			return ((Program.まとめ役)l_cs.al_まとめ役区分[まとめ役区分CB.SelectedIndex]).区分;
 			}
 
+		protected override ComboBox 区分CB()
+			{
+			return まとめ役区分CB;
+			}
+
 		protected override string 名称()
 			{
 			return Program.L.GetInstance().st_まとめ役名;
