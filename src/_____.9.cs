@@ -626,8 +626,8 @@ namespace sydaVia
 					支援者区分CB.Items.Add(work.支援者区分名);
 				}
 				// The stored category is a code, not a list index, so it is looked up in al_支援者区分.
-				// If no code matches, y stays at -1 and nothing is selected. Paint and save then
-				// index the list with -1.
+				// If no code matches, y stays at -1 and nothing is selected. Paint then shows the
+				// category as unchanged, and 変更 asks for one to be chosen.
 				cnt = Convert.ToInt32(((TEXT)(s_old.al_name[5])).VALUE);
 				y = (-1);
 				for(i=0;i<l.al_支援者区分.Count;i++)
@@ -869,8 +869,8 @@ namespace sydaVia
 			}
 
 			/* 支援者区分データ設定 */
-			支援者区分 work = (支援者区分)(l.al_支援者区分[支援者区分CB.SelectedIndex]);
-			if (work.区分 == Convert.ToInt32(((TEXT)(s_old.al_name[5])).VALUE)) {
+			if (支援者区分CB.SelectedIndex < 0 ||
+				((支援者区分)(l.al_支援者区分[支援者区分CB.SelectedIndex])).区分 == Convert.ToInt32(((TEXT)(s_old.al_name[5])).VALUE)) {
 				支援者区分CB.ForeColor = Color.FromArgb(255, Color.Black);
 			} else {
 				支援者区分CB.ForeColor = Color.FromArgb(255, Color.Blue);
@@ -912,7 +912,7 @@ namespace sydaVia
 			if (s_inp.file_name != "") {
 				画像B.Text = "";
 				String work_str = System.IO.Path.GetExtension(s_inp.file_name);
-				if (!IS_画像拡張子(work_str.Substring(1))) {
+				if (work_str == "" || !IS_画像拡張子(work_str.Substring(1))) {
 					image = SET_Extension_to_Image(s_inp.file_name);
 					画像B.Image = image;
 				} else {
@@ -1362,6 +1362,10 @@ namespace sydaVia
 			l.b_日付入力中 = true;			/* フォーカスが移動したら、Escapeを受け付ける */
 
 			/* 支援者区分 */
+			if (支援者区分CB.SelectedIndex < 0) {
+				System.Windows.Forms.MessageBox.Show("「支援者区分」が設定されていません。", "エラー");
+				return;
+			}
 			支援者区分 work2 = (支援者区分)(l.al_支援者区分[支援者区分CB.SelectedIndex]);
 
 			/* 値が変更されているかチェック */
@@ -1678,8 +1682,23 @@ namespace sydaVia
 			value.DATA_LEN -= j;
 			st = DATA_UPDATE(value);
 			// An empty string means success. Any other text is shown as the error, and the dialog
-			// stays open after the record has already been taken out of al_DATA.
+			// stays open with the record put back into al_DATA.
 			if (st != "") {
+				l.al_DATA.Insert(data_pos, s_old);
+				value.DATA_LEN += j;
+				for(i=data_pos+1;i<l.al_DATA.Count;i++)
+				{
+					inp = (INP_DATA)(l.al_DATA[i]);
+					if (inp.form_データ変更 != null) {
+						inp.form_データ変更.s_pos++;
+					}
+					if (inp.form_画像表示 != null) {
+						inp.form_画像表示.s_pos++;
+					}
+					if (inp.manage_pos == s_old.manage_pos) {
+						inp.pos += (int)j;
+					}
+				}
 				System.Windows.Forms.MessageBox.Show("支援者削除処理がエラーです。" + st, "エラー");
 				return;
 			}
