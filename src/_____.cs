@@ -424,7 +424,10 @@ using System; using System.Drawing; using System.Collections; using System.Text;
 			}
 			if (s_menu != null)
 			{
-				ID.SelectedIndex = 0;
+				if (ID.Items.Count > 0)
+				{
+					ID.SelectedIndex = 0;
+				}
 			}
 			else
 			{
