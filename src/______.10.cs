@@ -619,11 +619,11 @@ namespace sydaVia
             }//日以下
 
             // Stepping below the earliest known data point is refused and the date snaps to
-            // l.T_MIN; the same object is shared, not copied.
+            // l.T_MIN; its value is copied, not shared.
             if (l.T_MIN.BYO > s_date.BYO)
             {
                 MessageBox.Show("過去の限界です。", "警告", MessageBoxButtons.OK);
-                s_date = l.T_MIN;
+                s_date.copy(l.T_MIN);
             }
 
             l.T_CENTER = s_date;
@@ -739,12 +739,12 @@ namespace sydaVia
 
             }//日以下
 
-            // Stepping past the latest known data point snaps the date to l.T_MAX, again by shared
-            // reference.
+            // Stepping past the latest known data point snaps the date to l.T_MAX, again by
+            // copying its value.
             if (l.T_MAX.BYO < s_date.BYO)
             {
                 MessageBox.Show("未来の限界です。", "警告", MessageBoxButtons.OK);
-                s_date = l.T_MAX;
+                s_date.copy(l.T_MAX);
             }
 
 
@@ -778,12 +778,12 @@ namespace sydaVia
             if (l.T_MIN.BYO > s_date_input.BYO)
             {
                 MessageBox.Show("過去の限界にします。", "警告", MessageBoxButtons.OK);
-                s_date_input = l.T_MIN;
+                s_date_input.copy(l.T_MIN);
             }
             if (l.T_MAX.BYO < s_date_input.BYO)
             {
                 MessageBox.Show("未来の限界にします。", "警告", MessageBoxButtons.OK);
-                s_date_input = l.T_MAX;
+                s_date_input.copy(l.T_MAX);
             }
 
             l.T_CENTER = s_date = s_date_input;
