@@ -930,6 +930,7 @@ namespace sydaVia
                 button1.Text = "追加";
                 button2.Enabled = false;
                 s_op = 1;
+                l.b_inifile_change = true;
                 return;
             }
             else
