@@ -840,6 +840,25 @@ namespace sydaVia
                 strresult = Program.DATA_UPDATE(x05_store);
                 if (strresult != "")
                 {
+                    x05_store.DATA_LEN += s_inp_旧.data_len;
+                    for (i = (s_pos + 1); i < l.al_DATA.Count; i++)
+                    {
+                        Program.INP_DATA inp_data;
+                        inp_data = (Program.INP_DATA)l.al_DATA[i];
+                        if (inp_data.form_データ変更 != null)
+                        {
+                            inp_data.form_データ変更.s_pos++;
+                        }
+                        if (inp_data.form_画像表示 != null)
+                        {
+                            inp_data.form_画像表示.s_pos++;
+                        }
+                        if (inp_data.manage_pos == x05_store.POS)
+                        {
+                            inp_data.pos += (int)(s_inp_旧.data_len);
+                        }
+                    }
+                    s_inp_旧.manage_pos = x05_store.POS;
                     System.Windows.Forms.MessageBox.Show("削除処理がエラーです。" + strresult, "エラー");
                     return;
                 }
@@ -892,6 +911,17 @@ namespace sydaVia
                 strresult = Program.DISP_DATA_UPDATE(x03_store);
                 if (strresult != "")
                 {
+                    x03_store.DATA_LEN += s_disp_旧.data_len;
+                    for (i = (s_pos + 1); i < l.al_DISP.Count; i++)
+                    {
+                        Program.DISP_DATA disp_data;
+                        disp_data = (Program.DISP_DATA)l.al_DISP[i];
+                        if (disp_data.manage_pos == x03_store.POS)
+                        {
+                            disp_data.pos += (int)(s_disp_旧.data_len);
+                        }
+                    }
+                    s_disp_旧.manage_pos = x03_store.POS;
                     System.Windows.Forms.MessageBox.Show("削除処理がエラーです。" + strresult, "エラー");
                     return;
                 }
