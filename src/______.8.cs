@@ -102,6 +102,10 @@ namespace sydaVia
             // s_al always ends with one empty string, the slot a paste can land on; a trailing
             // empty entry is appended if missing, so rows map 1:1 onto s_al and the last row is
             // never a real text.
+            if (s_al.Count == 0)
+            {
+                s_al.Add("");
+            }
             st_ME = (String)s_al[s_al.Count - 1];
             if (st_ME != "")
             {
