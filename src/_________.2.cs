@@ -449,7 +449,7 @@ namespace sydaVia
 			if( ! File.Exists( st ) ){ return; }
 			st_ext = Path.GetExtension( st );
 			// Substring(1) strips the dot, so the extension check is given a name without it.
-			if( ! Program.IS_画像拡張子( st_ext.Substring(1) ) ){
+			if( st_ext == "" || ! Program.IS_画像拡張子( st_ext.Substring(1) ) ){
 				ファイル名TB.Text = st;
 				画像PB.Image = null;
 				画像PB.Height = 0;
@@ -492,6 +492,15 @@ namespace sydaVia
 			}
 			if( this.Width < 341 ){ this.Width = 341; }
 			Invalidate();
+		}
+
+		/// <summary>
+		/// Returns true when the file name has an image extension.
+		/// </summary>
+		private bool 画像ファイル( String path )
+		{
+			String ext = Path.GetExtension( path );
+			return ext != "" && Program.IS_画像拡張子( ext.Substring(1) );
 		}
 
 		/// <summary>
@@ -613,27 +622,35 @@ namespace sydaVia
 					s_対象者登録.s_file = s_file;
 					s_対象者登録.s_inp.file_name = s_file;
 					// Only people records (cases 5 to 8) also get a full image and a 44x44
-					// thumbnail. A non-image file here throws from Image.FromFile.
-					s_対象者登録.s_inp.image = new Bitmap( Image.FromFile( s_file ) );
-					s_対象者登録.s_inp.image_44 = s_対象者登録.s_inp.image.GetThumbnailImage( 44, 44, null, new IntPtr() );
+					// thumbnail. Only image files are loaded here.
+					if( 画像ファイル( s_file ) ){
+						s_対象者登録.s_inp.image = new Bitmap( Image.FromFile( s_file ) );
+						s_対象者登録.s_inp.image_44 = s_対象者登録.s_inp.image.GetThumbnailImage( 44, 44, null, new IntPtr() );
+					}
 					break;
 				case 6:
 					s_対象者変更.s_file = s_file;
 					s_対象者変更.s_inp.file_name = s_file;
-					s_対象者変更.s_inp.image = new Bitmap( Image.FromFile( s_file ) );
-					s_対象者変更.s_inp.image_44 = s_対象者変更.s_inp.image.GetThumbnailImage( 44, 44, null, new IntPtr() );
+					if( 画像ファイル( s_file ) ){
+						s_対象者変更.s_inp.image = new Bitmap( Image.FromFile( s_file ) );
+						s_対象者変更.s_inp.image_44 = s_対象者変更.s_inp.image.GetThumbnailImage( 44, 44, null, new IntPtr() );
+					}
 					break;
 				case 7:
 					s_支援者登録.s_file = s_file;
 					s_支援者登録.s_inp.file_name = s_file;
-					s_支援者登録.s_inp.image = new Bitmap( Image.FromFile( s_file ) );
-					s_支援者登録.s_inp.image_44 = s_支援者登録.s_inp.image.GetThumbnailImage( 44, 44, null, new IntPtr() );
+					if( 画像ファイル( s_file ) ){
+						s_支援者登録.s_inp.image = new Bitmap( Image.FromFile( s_file ) );
+						s_支援者登録.s_inp.image_44 = s_支援者登録.s_inp.image.GetThumbnailImage( 44, 44, null, new IntPtr() );
+					}
 					break;
 				case 8:
 					s_支援者変更.s_file = s_file;
 					s_支援者変更.s_inp.file_name = s_file;
-					s_支援者変更.s_inp.image = new Bitmap( Image.FromFile( s_file ) );
-					s_支援者変更.s_inp.image_44 = s_支援者変更.s_inp.image.GetThumbnailImage( 44, 44, null, new IntPtr() );
+					if( 画像ファイル( s_file ) ){
+						s_支援者変更.s_inp.image = new Bitmap( Image.FromFile( s_file ) );
+						s_支援者変更.s_inp.image_44 = s_支援者変更.s_inp.image.GetThumbnailImage( 44, 44, null, new IntPtr() );
+					}
 					break;
 				}
 				Close();
@@ -685,26 +702,34 @@ namespace sydaVia
 			case 5:
 				s_対象者登録.s_file = st;
 				s_対象者登録.s_inp.file_name = s_file;
-				s_対象者登録.s_inp.image = new Bitmap( Image.FromFile( s_file ) );
-				s_対象者登録.s_inp.image_44 = s_対象者登録.s_inp.image.GetThumbnailImage( 44, 44, null, new IntPtr() );
+				if( 画像ファイル( s_file ) ){
+					s_対象者登録.s_inp.image = new Bitmap( Image.FromFile( s_file ) );
+					s_対象者登録.s_inp.image_44 = s_対象者登録.s_inp.image.GetThumbnailImage( 44, 44, null, new IntPtr() );
+				}
 				break;
 			case 6:
 				s_対象者変更.s_file = st;
 				s_対象者変更.s_inp.file_name = s_file;
-				s_対象者変更.s_inp.image = new Bitmap( Image.FromFile( s_file ) );
-				s_対象者変更.s_inp.image_44 = s_対象者変更.s_inp.image.GetThumbnailImage( 44, 44, null, new IntPtr() );
+				if( 画像ファイル( s_file ) ){
+					s_対象者変更.s_inp.image = new Bitmap( Image.FromFile( s_file ) );
+					s_対象者変更.s_inp.image_44 = s_対象者変更.s_inp.image.GetThumbnailImage( 44, 44, null, new IntPtr() );
+				}
 				break;
 			case 7:
 				s_支援者登録.s_file = st;
 				s_支援者登録.s_inp.file_name = s_file;
-				s_支援者登録.s_inp.image = new Bitmap( Image.FromFile( s_file ) );
-				s_支援者登録.s_inp.image_44 = s_支援者登録.s_inp.image.GetThumbnailImage( 44, 44, null, new IntPtr() );
+				if( 画像ファイル( s_file ) ){
+					s_支援者登録.s_inp.image = new Bitmap( Image.FromFile( s_file ) );
+					s_支援者登録.s_inp.image_44 = s_支援者登録.s_inp.image.GetThumbnailImage( 44, 44, null, new IntPtr() );
+				}
 				break;
 			case 8:
 				s_支援者変更.s_file = st;
 				s_支援者変更.s_inp.file_name = s_file;
-				s_支援者変更.s_inp.image = new Bitmap( Image.FromFile( s_file ) );
-				s_支援者変更.s_inp.image_44 = s_支援者変更.s_inp.image.GetThumbnailImage( 44, 44, null, new IntPtr() );
+				if( 画像ファイル( s_file ) ){
+					s_支援者変更.s_inp.image = new Bitmap( Image.FromFile( s_file ) );
+					s_支援者変更.s_inp.image_44 = s_支援者変更.s_inp.image.GetThumbnailImage( 44, 44, null, new IntPtr() );
+				}
 				break;
 			}
 			Close();
