@@ -630,6 +630,7 @@ namespace sydaVia
             // Only the first selected item is used. The command is chosen by its visible text,
             // which is why these labels must match those in Set_メニューLV.
             s = temp[0].Text;
+            メニューLV.SelectedItems.Clear();
 
             // Each label calls the static handler of the matching main-window menu entry. sender
             // and e are passed on from the list view, so those handlers receive this list view as
