@@ -1504,7 +1504,7 @@ namespace sydaVia
                                             iconSize = -1;
                                             break;
                                         }
-                                        if (myINP_DATA.icon.max_scale != 0 && myL.i_scale < myINP_DATA.icon.max_scale) {
+                                        if (myINP_DATA.icon.max_scale != 0 && myL.i_scale > myINP_DATA.icon.max_scale) {
                                             iconSize = -1;
                                             break;
                                         }
@@ -1558,8 +1558,8 @@ namespace sydaVia
                                     myG.DrawString("？", myFont, myBrush, px - height / 2f, py - height / 2f);
                                 }
                             } else {
-                                str = Path.GetExtension(myINP_DATA.file_name);
-                                if (!Program.IS_画像拡張子(str.Substring(1))) {
+                                str = Path.GetExtension(myINP_DATA.file_name).TrimStart('.');
+                                if (!Program.IS_画像拡張子(str)) {
                                     bitmap = Program.SET_Extension_to_Image(myINP_DATA.file_name);
                                     if (bitmap.Height > bitmap.Width) {
                                         num2 = (int)myFont2.Size;
@@ -1577,7 +1577,9 @@ namespace sydaVia
                                 } else {
                                     switch (myL.i_image) {
                                     case 1:
-                                        bitmap = new Bitmap(Image.FromFile(myINP_DATA.file_name));
+                                        using (var photo = Image.FromFile(myINP_DATA.file_name)) {
+                                            bitmap = new Bitmap(photo);
+                                        }
                                         if (bitmap.Height > bitmap.Width) {
                                             num2 = (int)myFont2.Size;
                                             num3 = num2 * bitmap.Width / bitmap.Height;
@@ -1602,6 +1604,7 @@ namespace sydaVia
                                             myINP_DATA.文字範囲[3].Y += num2;
                                         }
                                         myINP_DATA.kiten_rect = new Rectangle((int)(px - num3 / 2), (int)(py - num2 / 2), num3, num2);
+                                        bitmap.Dispose();
                                         break;
                                     case 2:
                                         myG.FillEllipse(myBrush5, px - 2f, py - 2f, 4f, 4f);
@@ -2725,8 +2728,8 @@ namespace sydaVia
                             // Zero latitude or longitude means the edited item has no position
                             // yet, so nothing is drawn.
                             if (myINP_DATA.form_データ変更.s_inp.w_attr == "B1" && myINP_DATA.form_データ変更.s_inp.file_name != "" && myINP_DATA.form_データ変更.s_inp.IDO.BYO10000 != 0L && myINP_DATA.form_データ変更.s_inp.KEIDO.BYO10000 != 0L) {
-                                str = Path.GetExtension(myINP_DATA.form_データ変更.s_inp.file_name);
-                                if (!Program.IS_画像拡張子(str.Substring(1))) {
+                                str = Path.GetExtension(myINP_DATA.form_データ変更.s_inp.file_name).TrimStart('.');
+                                if (!Program.IS_画像拡張子(str)) {
                                     bitmap = Program.SET_Extension_to_Image(myINP_DATA.form_データ変更.s_inp.file_name);
                                     if (bitmap.Height > bitmap.Width) {
                                         num2 = (int)myFont2.Size;
@@ -2740,7 +2743,9 @@ namespace sydaVia
                                 } else {
                                     switch (myL.i_image) {
                                     case 1:
-                                        bitmap = new Bitmap(Image.FromFile(myINP_DATA.form_データ変更.s_inp.file_name));
+                                        using (var photo = Image.FromFile(myINP_DATA.form_データ変更.s_inp.file_name)) {
+                                            bitmap = new Bitmap(photo);
+                                        }
                                         if (bitmap.Height > bitmap.Width) {
                                             num2 = (int)myFont2.Size;
                                             num3 = num2 * bitmap.Width / bitmap.Height;
@@ -2750,6 +2755,8 @@ namespace sydaVia
                                         }
                                         thumbnailImage = bitmap.GetThumbnailImage(num3, num2, null, IntPtr.Zero);
                                         myG.DrawImage(thumbnailImage, px - thumbnailImage.Width / 2, py - thumbnailImage.Height / 2, (float)thumbnailImage.Width, (float)thumbnailImage.Height);
+                                        thumbnailImage.Dispose();
+                                        bitmap.Dispose();
                                         break;
                                     case 2:
                                         if (myINP_DATA.form_データ変更.s_inp.form_画像表示 != null) {
@@ -3033,8 +3040,8 @@ namespace sydaVia
                         // The anchor is stored on the entry so the thumbnail leader line below can
                         // reach it.
                         s_form_データ入力.s_inp.kiten = new Point((int)px, (int)py);
-                        str = Path.GetExtension(s_form_データ入力.s_inp.file_name);
-                        if (!Program.IS_画像拡張子(str.Substring(1))) {
+                        str = Path.GetExtension(s_form_データ入力.s_inp.file_name).TrimStart('.');
+                        if (!Program.IS_画像拡張子(str)) {
                             bitmap = Program.SET_Extension_to_Image(s_form_データ入力.s_inp.file_name);
                             if (s_form_データ入力.s_inp.data_class == "") {
                                 if (bitmap.Height > bitmap.Width) {
@@ -3056,7 +3063,9 @@ namespace sydaVia
                         } else {
                             switch (myL.i_image) {
                             case 1:
-                                bitmap = new Bitmap(Image.FromFile(s_form_データ入力.s_inp.file_name));
+                                using (var photo = Image.FromFile(s_form_データ入力.s_inp.file_name)) {
+                                    bitmap = new Bitmap(photo);
+                                }
                                 if (bitmap.Height > bitmap.Width) {
                                     num2 = (int)myFont2.Size;
                                     num3 = num2 * bitmap.Width / bitmap.Height;
@@ -3066,6 +3075,8 @@ namespace sydaVia
                                 }
                                 thumbnailImage = bitmap.GetThumbnailImage(num3, num2, null, IntPtr.Zero);
                                 myG.DrawImage(thumbnailImage, px - thumbnailImage.Width / 2, py - thumbnailImage.Height / 2, (float)thumbnailImage.Width, (float)thumbnailImage.Height);
+                                thumbnailImage.Dispose();
+                                bitmap.Dispose();
                                 break;
                             case 2:
                                 myG.DrawLine(darkorchid_rectCrossPen, px, py, (float)(s_form_データ入力.s_inp.p_form_画像表示.X - Location.X), (float)(s_form_データ入力.s_inp.p_form_画像表示.Y - Location.Y));
