@@ -902,7 +902,7 @@ namespace sydaVia
 									graphics.DrawString("？", bigFont, brushRed, posX - markSize / 2f, posY - markSize / 2f);
 								}
 							}
-							else if (!Program.IS_画像拡張子(Path.GetExtension(inpData.file_name).Substring(1)))
+							else if (!Program.IS_画像拡張子(Path.GetExtension(inpData.file_name).TrimStart('.')))
 							{
 								Bitmap extensionImage = Program.SET_Extension_to_Image(inpData.file_name);
 								if (extensionImage.Height > extensionImage.Width)
