@@ -47,7 +47,7 @@ namespace sydaVia
 				// Non-image extensions are drawn as a file-type image; the long side gets the base
 				// size and the short side is scaled by the aspect ratio. For example, a base of 16
 				// on a 40x80 bitmap draws 8x16.
-				if(false==Program.IS_画像拡張子(str_temp.Substring(1))){
+				if(false==Program.IS_画像拡張子(str_temp.TrimStart('.'))){
 					myBitmap=Program.SET_Extension_to_Image(inp.file_name);
 
 					if(myBitmap.Height>myBitmap.Width){
@@ -75,8 +75,9 @@ namespace sydaVia
 
 					myG.DrawImage(myBitmap,x-size/2,y-temp/2,size,temp);
 				}else{
-					myBitmap=
-					    new Bitmap(System.Drawing.Image.FromFile(inp.file_name));
+					using(Image img=System.Drawing.Image.FromFile(inp.file_name)){
+						myBitmap=new Bitmap(img);
+					}
 
 					if(myBitmap.Height>myBitmap.Width){
 						if((INP_MANAGE.SIZE.INT[0]==1)||
@@ -100,6 +101,7 @@ namespace sydaVia
 					}
 
 					myG.DrawImage(myBitmap,x-size/2,y-temp/2,size,temp);
+					myBitmap.Dispose();
 				}
 			}else if((l.i_助け合い表示方法==2)&&
 			         ((inp.flag&4)==4)&&
