@@ -1283,6 +1283,7 @@ namespace sydaVia
                                                 q_near.INT[1] = 1;
                                                 q_near.INT[2] = 2;
                                                 q_near.INT[3] = jj;
+                                                iti_近.copy((Program.ITI)inp.al_pos[jj]);
                                                 d_大 = dho_d;
                                             }
 
@@ -1293,6 +1294,7 @@ namespace sydaVia
                                                 q_near.INT[1] = 1;
                                                 q_near.INT[2] = 2;
                                                 q_near.INT[3] = jj + 1;
+                                                iti_近.copy((Program.ITI)inp.al_pos[jj + 1]);
                                                 d_大 = dho_d;
                                             }
                                         }
@@ -1391,6 +1393,7 @@ namespace sydaVia
                                                 q_near.INT[1] = 2;
                                                 q_near.INT[2] = 2;
                                                 q_near.INT[3] = jj;
+                                                iti_近.copy((Program.ITI)disp.al_pos[jj]);
                                                 d_大 = dho_d;
                                             }
 
@@ -1401,6 +1404,7 @@ namespace sydaVia
                                                 q_near.INT[1] = 2;
                                                 q_near.INT[2] = 2;
                                                 q_near.INT[3] = jj + 1;
+                                                iti_近.copy((Program.ITI)disp.al_pos[jj + 1]);
                                                 d_大 = dho_d;
                                             }
                                         }
@@ -3160,6 +3164,10 @@ namespace sydaVia
 
                                         inst.st_ERR = "INITIAL-3 " + e1;
 
+                                        inst.ML_on = false;
+
+                                        s_draw = false;
+
                                         return;
                                     }
                                 }
@@ -3362,6 +3370,10 @@ namespace sydaVia
                                         }
 
                                         inst.st_ERR = "INITIAL-3 " + e1;
+
+                                        inst.ML_on = false;
+
+                                        s_draw = false;
 
                                         return;
                                     }
