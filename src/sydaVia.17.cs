@@ -507,11 +507,12 @@ namespace sydaVia
                                         // so the stored length matches the updated content.
                                         inp_data1.data_len = inp_data1.データ長();
                                         Program.Change_INP_DATA(inp_data1);
-                                        // On failure, this return leaves s_draw set to true and no
-                                        // recovery record is saved.
+                                        // On failure, this return clears s_draw and no recovery
+                                        // record is saved.
                                         if (L.st_ERR != "")
                                         {
                                             MessageBox.Show("テキスト変更処理がエラーです。" + L.st_ERR, "エラー");
+                                            s_draw = false;
                                             return;
                                         }
                                         //新データ
@@ -626,6 +627,7 @@ namespace sydaVia
                                         if (L.st_ERR != "")
                                         {
                                             MessageBox.Show("テキスト変更処理がエラーです。" + L.st_ERR, "エラー");
+                                            s_draw = false;
                                             return;
                                         }
                                         //新データ
@@ -1147,7 +1149,7 @@ namespace sydaVia
                                 ext1 = Path.GetExtension(inp_data.file_name);
                                 // GetExtension returns an empty string for a name without an
                                 // extension, and Substring(1) would throw on that.
-                                if (Program.IS_画像拡張子(ext1.Substring(1)))
+                                if (ext1 != "" && Program.IS_画像拡張子(ext1.Substring(1)))
                                 {
                                     inp_data.form_画像表示 = new 画像表示();
                                     inp_data.form_画像表示.s_proc = 2;
@@ -1167,7 +1169,7 @@ namespace sydaVia
                         {
                             string ext1;
                             ext1 = Path.GetExtension(inp_data.file_name);
-                            if (Program.IS_画像拡張子(ext1.Substring(1)) == false)
+                            if (ext1 == "" || Program.IS_画像拡張子(ext1.Substring(1)) == false)
                             {
                                 Process.Start(inp_data.file_name);
                                 s_draw = false;
