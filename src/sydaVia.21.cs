@@ -975,7 +975,7 @@ namespace sydaVia
                 extension = Path.GetExtension(inp.file_name);
                 // Files whose extension is not an image type are shown with an image picked by
                 // extension, rather than loaded as a picture.
-                if (!Program.IS_画像拡張子(extension.Substring(1)))
+                if (!Program.IS_画像拡張子(extension.TrimStart('.')))
                 {
                     bitmap = Program.SET_Extension_to_Image(inp.file_name);
 
@@ -1015,7 +1015,10 @@ namespace sydaVia
                 }
                 else
                 {
-                    bitmap = new Bitmap(Image.FromFile(inp.file_name));
+                    using (Image image = Image.FromFile(inp.file_name))
+                    {
+                        bitmap = new Bitmap(image);
+                    }
 
                     if (bitmap.Height > bitmap.Width)
                     {
@@ -1044,6 +1047,7 @@ namespace sydaVia
 
                     myG.DrawImage(bitmap, x - w / 2, y - h / 2, w, h);
                     inp.kiten_rect = new Rectangle((int)(x - w / 2), (int)(y - h / 2), w, h);
+                    bitmap.Dispose();
                 }
             }
             else if (g_L.i_助け合い表示方法 == 2 && (inp.flag & 4) == 4 && inp.icon.image != null)
