@@ -385,8 +385,8 @@ namespace sydaVia
 				// load only.
 				if (W1.papersize.Kind == PaperKind.Custom && s_custom_width != 0)
 				{
-					printDocument1.PrinterSettings.DefaultPageSettings.PaperSize = new PaperSize(W1.papersize.PaperName, s_custom_width, s_custom_height);
-					printDocument1.PrinterSettings.DefaultPageSettings.PaperSize.RawKind = i1;
+					printDocument1.DefaultPageSettings.PaperSize = new PaperSize(W1.papersize.PaperName, s_custom_width, s_custom_height);
+					printDocument1.DefaultPageSettings.PaperSize.RawKind = i1;
 				}
 			}
 			Location = new System.Drawing.Point(0,0);
