@@ -120,6 +120,7 @@ namespace sydaVia
 				+ "\n" + "例外の内容：" + ex.Message,
 				"エラー", MessageBoxButtons.OK,
 				MessageBoxIcon.Exclamation);
+				s_print = false;
 			}
 		}
 
@@ -162,7 +163,7 @@ namespace sydaVia
 				}
 				if (lc_kido.papersize.Kind == PaperKind.Custom && s_custom_width != 0)
 				{
-					printDocument1.PrinterSettings.DefaultPageSettings.PaperSize
+					printDocument1.DefaultPageSettings.PaperSize
 						= new PaperSize(lc_kido.papersize.PaperName, s_custom_width, s_custom_height);
 					printDocument1.DefaultPageSettings.PaperSize.RawKind = lc_rawkind;
 				}
@@ -580,6 +581,7 @@ namespace sydaVia
 				printPreviewDialog1.Document = printDocument1;
 				printPreviewDialog1.ShowDialog();
 				printDocument1.PrintController = lc_controller;
+				s_bmp = null;
 			}
 			catch (Exception ex)
 			{
@@ -600,12 +602,13 @@ namespace sydaVia
 			System.Drawing.Printing.PrintPageEventArgs e)
 		{
 			Program.L.GetInstance();
-			// The bitmap is drawn once and then dropped, so a later hard copy captures the screen
-			// again. s_bmp is null after the first page.
+			// The bitmap is dropped once it is printed, so a later hard copy captures the screen
+			// again. A preview keeps it so it can still be printed from the preview window.
 			if (s_hardcopy)
 			{
 				e.Graphics.DrawImage(s_bmp, 0, 0);
-				s_bmp = null;
+				if (!printDocument1.PrintController.IsPreview)
+					s_bmp = null;
 				return;
 			}
 			// The map always fits on one page.
