@@ -70,6 +70,26 @@ namespace sydaVia.Tests
             Assert.Equal("B202", ((Program.TEXT)d2.al_name[0]).VALUE);
         }
 
+        /// <summary>Ticking the delete box of the only row leaves an empty row to paste into.</summary>
+        [Fact]
+        public void テキスト入力_最後の行を消しても空の行が残る()
+        {
+            sydaVia form = 起動.Start();
+            try
+            {
+                form.テキスト入力TSMI_Click(null, EventArgs.Empty);
+                テキスト入力 f = form.s_form_テキスト入力;
+                ListView lv = 起動.部品<ListView>(f, "テキストLV");
+                lv.Items[0].Checked = true;
+                Assert.Equal(new object[] { "" }, f.s_al.ToArray());
+                Assert.Single(lv.Items);
+            }
+            finally
+            {
+                起動.Close();
+            }
+        }
+
         /// <summary>Alt without a chosen ID registers nothing and says so.</summary>
         [Fact]
         public void テキスト入力_IDがなければAltで登録しない()

@@ -81,5 +81,20 @@ namespace sydaVia.Tests
                 起動.Close();
             }
         }
+
+        /// <summary>
+        /// The free-space scan of the data file's sector bitmap: a free sector in the last bit of
+        /// the last byte, and a free run that goes on from bit 7 into the next byte.
+        /// </summary>
+        [Fact]
+        public void 空き領域_ビットマップの末尾と次のバイトへ続く空き()
+        {
+            Program.BIT_MAP bm = new Program.BIT_MAP();
+            bm.EMPTY_SET(new byte[] { 0xFE });
+            Assert.Equal(1, ((Program.EMPTY)bm.al[0]).LEN);
+            bm.EMPTY_SET(new byte[] { 0xFE, 0x3F });
+            Program.EMPTY e = (Program.EMPTY)bm.al[0];
+            Assert.Equal(new[] { 0, 7, 3 }, new[] { e.COUNT, e.POSITION, e.LEN });
+        }
     }
 }

@@ -40,6 +40,13 @@ namespace sydaVia.Tests
                 Assert.True(form.s_パターン選択_show);
                 Assert.NotNull(パターン選択.s_Form_パターン選択);
                 Assert.True(パターン選択.s_Form_パターン選択.Visible);
+                // The palette clears its selection, so the same entry runs again.
+                パターン選択.s_Form_パターン選択.Close();
+                Application.DoEvents();
+                Assert.False(form.s_パターン選択_show);
+                項目.Items[0].Selected = true;
+                Application.DoEvents();
+                Assert.True(form.s_パターン選択_show);
 
                 form.put_initial_file();
                 // The next start on the same files. Under Mono the saved background fonts

@@ -281,7 +281,7 @@ namespace sydaVia.Tests
         /// <summary>
         /// P7: 印刷情報設定 sets the print margins (left 20 mm, top 15 mm) and adds a heading;
         /// the printed page leaves the margin white up to the frame and shows the heading in the
-        /// top margin. A heading without text is refused.
+        /// top margin. A heading without text is refused; deleting it marks the settings changed.
         /// </summary>
         [Fact]
         public void 印刷情報設定_余白と見出しが印刷される()
@@ -313,6 +313,13 @@ namespace sydaVia.Tests
                 // The heading at 400/1000 of the width, 10/1000 of the height: inside the top
                 // margin of 59, which is white otherwise.
                 Assert.True(色数(page, Color.Black, new Rectangle(250, 0, 300, 50)) > 20);
+
+                // Deleting the only heading marks the settings as changed, so that 保存 writes it.
+                l.b_inifile_change = false;
+                起動.部品<ComboBox>(f, "NO").SelectedIndex = 1;
+                起動.部品<Button>(f, "button2").PerformClick();
+                Assert.Empty(l.al_HEADER);
+                Assert.True(l.b_inifile_change);
             }
             finally
             {

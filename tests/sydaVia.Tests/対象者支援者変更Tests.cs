@@ -49,5 +49,41 @@ namespace sydaVia.Tests
                 起動.Close();
             }
         }
+
+        /// <summary>
+        /// 対象者変更 compares the chosen 世帯状況 and 必要支援事項 rows by their codes: choosing
+        /// the rows whose list positions read as the stored codes is a change, and it is written.
+        /// </summary>
+        [Fact]
+        public void 対象者変更_世帯状況と必要支援事項は区分で比べる()
+        {
+            sydaVia form = 起動.Start();
+            try
+            {
+                Program.INP_DATA 山田 = 業務.データ("山田 花子");
+                Assert.Equal(new[] { "1", "1,3" }, new[] { 業務.項目(山田, 8), 業務.項目(山田, 12) });
+                業務.メニュー(form, "対象者支援者変更TSMI");
+                業務.クリック(form, 山田.kiten);
+                対象者変更 f = form.s_form_対象者変更;
+                ListBox 世帯状況 = 起動.部品<ListBox>(f, "世帯状況LB");
+                世帯状況.ClearSelected();
+                世帯状況.SelectedIndex = 1;
+                ListBox 必要支援事項 = 起動.部品<ListBox>(f, "必要支援事項LB");
+                必要支援事項.ClearSelected();
+                必要支援事項.SetSelected(1, true);
+                必要支援事項.SetSelected(3, true);
+                起動.応答("OK");
+                起動.部品<Button>(f, "変更").PerformClick();
+                Assert.Empty(起動.s_messages);
+
+                起動.再起動();
+                山田 = 業務.データ("山田 花子");
+                Assert.Equal(new[] { "2", "2,4" }, new[] { 業務.項目(山田, 8), 業務.項目(山田, 12) });
+            }
+            finally
+            {
+                起動.Close();
+            }
+        }
     }
 }

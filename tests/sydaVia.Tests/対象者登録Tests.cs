@@ -82,5 +82,34 @@ namespace sydaVia.Tests
                 起動.Close();
             }
         }
+
+        /// <summary>
+        /// リンクファイル選択 links a file that is not an image (the help PDF) to the resident with
+        /// its absolute path; only image files get a thumbnail.
+        /// </summary>
+        [Fact]
+        public void 対象者登録_画像でないファイルもリンクできる()
+        {
+            sydaVia form = 起動.Start();
+            try
+            {
+                業務.メニュー(form, "業務対象者登録TSMI");
+                対象者登録 f = form.s_form_対象者登録;
+                string pdf = System.IO.Path.Combine(起動.s_folder, "files", "doc", "ヘルプ.pdf");
+                f.s_file = pdf;
+                リンクファイル選択 d = new リンクファイル選択();
+                d.s_proc = 5;
+                d.s_対象者登録 = f;
+                d.Show();
+                起動.部品<RadioButton>(d, "絶対パス").Checked = true;
+                業務.呼ぶ(d, "確定ボタン_Click", System.EventArgs.Empty);
+                Assert.Equal(pdf, f.s_inp.file_name);
+                Assert.Null(f.s_inp.image);
+            }
+            finally
+            {
+                起動.Close();
+            }
+        }
     }
 }

@@ -42,5 +42,37 @@ namespace sydaVia.Tests
                 起動.Close();
             }
         }
+
+        /// <summary>
+        /// With no 支援者区分 (or まとめ役区分) in the INI, 追加 asks for one and writes nothing.
+        /// </summary>
+        [Fact]
+        public void 支援者登録_区分が無いと追加しない()
+        {
+            sydaVia form = 起動.Start();
+            try
+            {
+                Program.L l = Program.L.GetInstance();
+                l.al_支援者区分.Clear();
+                l.al_まとめ役区分.Clear();
+                int count = l.al_DATA.Count;
+                起動.応答("OK", "OK");
+                業務.メニュー(form, "業務支援者登録TSMI");
+                業務.クリック(form, new Point(300, 500));
+                起動.部品<TextBox>(form.s_form_支援者登録, "氏名TB").Text = "伊藤 三郎";
+                起動.部品<Button>(form.s_form_支援者登録, "追加B").PerformClick();
+                form.s_form_支援者登録.Close();
+                業務.メニュー(form, "まとめ役登録TSMI");
+                業務.クリック(form, new Point(300, 500));
+                起動.部品<TextBox>(form.s_form_まとめ役登録, "氏名TB").Text = "中村 班長";
+                起動.部品<Button>(form.s_form_まとめ役登録, "追加B").PerformClick();
+                Assert.Equal(new[] { "「支援者区分」が設定されていません。", "「まとめ役区分」が設定されていません。" }, 起動.s_messages.ToArray());
+                Assert.Equal(count, l.al_DATA.Count);
+            }
+            finally
+            {
+                起動.Close();
+            }
+        }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -45,6 +46,37 @@ namespace sydaVia.Tests
 
                 ダブルクリック(form, p);
                 Assert.Same(f, 写真.form_画像表示);
+            }
+            finally
+            {
+                起動.Close();
+            }
+        }
+
+        /// <summary>
+        /// A photo link whose file has no extension is drawn as a file, and the map stays open.
+        /// </summary>
+        [Fact]
+        public void 画像表示_拡張子のないリンクも地図に描かれる()
+        {
+            sydaVia form = 起動.Start();
+            try
+            {
+                Program.INP_DATA 写真 = null;
+                foreach (Program.INP_DATA d in Program.L.GetInstance().al_DATA)
+                {
+                    if (d.w_attr == "B1") 写真 = d;
+                }
+                string doc = Path.Combine(起動.s_folder, "files", "doc");
+                File.Copy(Path.Combine(doc, "見本写真.png"), Path.Combine(doc, "見本写真"));
+                写真.file_name = "files/doc/見本写真";
+                // Were drawing to fail, its error is answered and the program ends.
+                起動.応答("OK", "Yes");
+                form.all_disp();
+                form.Refresh();
+                Application.DoEvents();
+                Assert.Empty(起動.s_messages);
+                Assert.False(form.IsDisposed);
             }
             finally
             {

@@ -65,5 +65,19 @@ namespace sydaVia.Tests
                 起動.Close();
             }
         }
+
+        /// <summary>
+        /// The crossing of an area edge and a line that lies along it: the overlap's two ends.
+        /// </summary>
+        [Fact]
+        public void 交点_辺に重なる線は重なりの両端を返す()
+        {
+            Program.ITI[] ptc = new Program.ITI[2];
+            Program.ITI pt1 = new Program.ITI(0, 0);
+            Program.ITI pt3 = new Program.ITI(5, 0);
+            Assert.Equal(2, Program.RectCloss(pt1, new Program.ITI(10, 0), pt3, new Program.ITI(0, 0), ptc));
+            Assert.Same(pt1, ptc[0]);
+            Assert.Same(pt3, ptc[1]);
+        }
     }
 }
