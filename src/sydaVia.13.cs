@@ -561,9 +561,10 @@ namespace sydaVia
 					Program.CALC_座標戻し(ref iti_out,pt1);
 					Program.SET_ITI(e,ref iti_out);
 					Program.CALC_座標変換(ref pt1,iti_out);
-					// At either end of the line, a closing vertex that shares the selected
-					// vertex's position is given the new position, so first and last move
-					// together.
+					// At either end of the line, pt3 is the closing vertex that shares the
+					// selected vertex's position. The vertices themselves are moved by
+					// 画面PB_MouseMove, which the cursor move below sets off; it moves first
+					// and last together.
 					if(s_form_線変更.s_apt_pos==0)
 					{
 						pt3 = s_form_線変更.s_apt[s_form_線変更.s_apt.Length - 1];

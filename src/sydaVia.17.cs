@@ -679,8 +679,8 @@ namespace sydaVia
                     {
                         if (inp_data.form_データ変更.s_line_end)
                         {
-                            // The end point can be set only once; this return leaves s_draw set
-                            // and s_after_double untouched.
+                            // The end point can be set only once; this return clears s_draw and
+                            // leaves s_after_double untouched.
                             MessageBox.Show("既に終点が設定されています。", "エラー");
                             s_draw = false;
                             return;

@@ -34,7 +34,7 @@ namespace sydaVia.Tests
                 Assert.Equal(2f, l.penまとめ役.Width);
                 Assert.Equal(DashStyle.Dash, l.penまとめ役.DashStyle);
 
-                // 保存 writes the INI through put_initial_file (its form 新規保存 is issue 4's).
+                // 保存 writes the INI through put_initial_file.
                 form.put_initial_file();
                 string ini = File.ReadAllText(l.INI_FILE.Full_Path);
                 Assert.Contains("対象者情報=1,1,3,", ini);
