@@ -8,7 +8,7 @@ namespace sydaVia
     /// 位置変更のフォームです。
     /// </summary>
     /// <remarks>
-    /// The item is picked by a click on the map (sydaVia.15.cs), which sets s_入力 and s_pos and
+    /// The item is picked by a click on the map (sydaVia.マウスアップ.cs), which sets s_入力 and s_pos and
     /// zeroes the main form's s_X_shift/s_Y_shift. The arrow buttons set that offset, the map draws
     /// the item there, and 確定 stores it.
     /// </remarks>

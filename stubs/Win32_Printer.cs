@@ -1,5 +1,5 @@
 // Stand-in for the part of System.Management that the program calls: the WMI query
-// "Select * from Win32_Printer" (sydaVia.3.cs), which Mono does not implement. It answers from the
+// "Select * from Win32_Printer" (sydaVia.起動処理.cs), which Mono does not implement. It answers from the
 // printers that System.Drawing.Printing reports (CUPS under Mono); the default printer gets
 // Attributes bit 4, as in Win32_Printer. Compiled into the program in place of System.Management.dll.
 using System;
