@@ -443,13 +443,10 @@ namespace sydaVia
 		/// </summary>
 		private void set_image( String st )
 		{
-			String st_ext;
 			Program.L f = Program.L.GetInstance();
 
 			if( ! File.Exists( st ) ){ return; }
-			st_ext = Path.GetExtension( st );
-			// Substring(1) strips the dot, so the extension check is given a name without it.
-			if( st_ext == "" || ! Program.IS_画像拡張子( st_ext.Substring(1) ) ){
+			if( ! 画像ファイル( st ) ){
 				ファイル名TB.Text = st;
 				画像PB.Image = null;
 				画像PB.Height = 0;
@@ -495,7 +492,8 @@ namespace sydaVia
 		}
 
 		/// <summary>
-		/// Returns true when the file name has an image extension.
+		/// Returns true when the file name has an image extension. Substring(1) strips the dot,
+		/// so the extension check is given a name without it.
 		/// </summary>
 		private bool 画像ファイル( String path )
 		{

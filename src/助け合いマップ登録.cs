@@ -457,30 +457,27 @@ namespace sydaVia
             {
                 return;
             }
-            if (リンクCB.Checked == false)
-            {
-                s_image = false;
-                s_inp.file_name = "";
-                s_file = null;
-                Program.TEXT WCSO = (Program.TEXT)s_inp.al_name[10];
-                WCSO.VALUE = s_inp.file_name;
-                sydaVia.Form_sydaVia.all_disp();
-                this.Invalidate();
-                return;
-            }
             s_image = true;
 
-            /************
-             * 確認画面
-             * **************/
-            リンクファイル選択 リンクファイル選択Cls = new リンクファイル選択();
+            if (リンクCB.Checked == false)
+            {
+                s_inp.file_name = "";
+                s_file = null;
+            }
+            else
+            {
+                /************
+                 * 確認画面
+                 * **************/
+                リンクファイル選択 リンクファイル選択Cls = new リンクファイル選択();
 
-            リンクファイル選択Cls.s_proc = 3;
-            リンクファイル選択Cls.s_助け合いマップ登録 = this;
+                リンクファイル選択Cls.s_proc = 3;
+                リンクファイル選択Cls.s_助け合いマップ登録 = this;
 
-            this.TopMost = false;
-            リンクファイル選択Cls.ShowDialog();
-            this.TopMost = true;
+                this.TopMost = false;
+                リンクファイル選択Cls.ShowDialog();
+                this.TopMost = true;
+            }
 
             if (s_inp.file_name == "")
             {
