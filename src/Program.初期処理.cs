@@ -574,8 +574,7 @@ namespace sydaVia
                     }
                 }
                 // Mutual-aid IDs come first, then the supporter, recipient and coordinator IDs are
-                // added after them. This list is split again in the second block when st_助け合いID
-                // is set.
+                // added after them.
                 if (l.st_助け合いID != "")
                 {
                     l.al_助け合いID.Clear();
@@ -920,11 +919,12 @@ namespace sydaVia
 
                     if (l.st_助け合いID != "")
                     {
-                        // The split appends to al_助け合いID, which already holds the entries added in
-                        // the first block. Every entry is checked here, including the supporter
-                        // and recipient IDs.
-                        Sep_String_to_Array(l.st_助け合いID, l.al_助け合いID);
-                        foreach (string s004 in l.al_助け合いID)
+                        // The mutual-aid IDs are split into a list of their own: the split clears
+                        // its list, and al_助け合いID also holds the supporter, recipient and
+                        // coordinator IDs.
+                        System.Collections.ArrayList al_助け合い = new System.Collections.ArrayList();
+                        Sep_String_to_Array(l.st_助け合いID, al_助け合い);
+                        foreach (string s004 in al_助け合い)
                         {
                             list = Encoding.GetEncoding(932).GetBytes(s004);
                             if (list.GetLength(0) != 2 || s004.Length != 2)

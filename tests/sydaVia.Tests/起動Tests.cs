@@ -1,3 +1,4 @@
+using System.IO;
 using System.Windows.Forms;
 using Xunit;
 
@@ -35,6 +36,22 @@ namespace sydaVia.Tests
             {
                 起動.Close();
             }
+        }
+
+        /// <summary>
+        /// An INI with a 助け合いID beside the 対象者ID, 支援者ID and まとめ役ID starts, and
+        /// al_助け合いID keeps all four IDs after the 助け合いID's check.
+        /// </summary>
+        [Fact]
+        public void 起動_助け合いIDと支援者IDのINIで起動する()
+        {
+            Program.L l = 起動.Initial();
+            string ini = Path.Combine(起動.s_folder, "files", "ini_file", "sample.ini");
+            File.WriteAllText(ini, File.ReadAllText(ini).Replace("会=町内会", "会=町内会\r\n助け合いID=FK"));
+            l.st_ERR = "";
+            Program.INITIAL();
+            Assert.True(l.st_ERR == "", l.st_ERR);
+            Assert.Equal(new object[] { "FK", "SE", "TA", "MA" }, l.al_助け合いID.ToArray());
         }
     }
 }
