@@ -104,12 +104,12 @@ namespace sydaVia
             if(s_l.b_和歴入力)
                {
                生年月日TB.Text = s_old.T2.和歴2;
-               死亡日TB.Text = s_old.T4.MOJI;
+               死亡日TB.Text = s_old.T4.和歴2;
                }
             else
                {
                生年月日TB.Text = s_old.T2.MOJI2;
-               死亡日TB.Text = s_old.T4.和歴2;
+               死亡日TB.Text = s_old.T4.MOJI2;
                }
 
             float age = Program.満年齢計算(s_old.T2,s_old.T4);

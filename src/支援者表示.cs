@@ -92,12 +92,12 @@ namespace sydaVia
                 if (s_prog.b_和歴入力 == true)
                 {
                     生年月日TB.Text = s_old.T2.和歴2;
-                    死亡日TB.Text = s_old.T4.MOJI;
+                    死亡日TB.Text = s_old.T4.和歴2;
                 }
                 else
                 {
                     生年月日TB.Text = s_old.T2.MOJI2;
-                    死亡日TB.Text = s_old.T4.和歴2;
+                    死亡日TB.Text = s_old.T4.MOJI2;
                 }
 
                 //満年齢

@@ -85,5 +85,38 @@ namespace sydaVia.Tests
                 起動.Close();
             }
         }
+
+        /// <summary>
+        /// 対象者表示 and 支援者表示 show the 死亡日 as they show the 生年月日: in western form when
+        /// 和歴入力 is off, in the era's form when it is on.
+        /// </summary>
+        [Fact]
+        public void 照会_死亡日は生年月日と同じ暦で表示する()
+        {
+            sydaVia form = 起動.Start();
+            Program.L l = Program.L.GetInstance();
+            bool 和歴入力 = l.b_和歴入力;
+            try
+            {
+                Program.INP_DATA 山田 = 業務.データ("山田 花子"), 田中 = 業務.データ("田中 太郎");
+                foreach (Program.INP_DATA d in new[] { 山田, 田中 })
+                {
+                    d.T4.MOJI = "2099/1/2";
+                    d.T4.INP_DATE_CHECK();
+                    d.T4.TO_STRING();
+                }
+                l.b_和歴入力 = false;
+                業務.クリック(form, 山田.kiten);
+                Assert.Equal(山田.T4.MOJI2, 起動.部品<TextBox>(山田.form_対象者表示, "死亡日TB").Text);
+                l.b_和歴入力 = true;
+                業務.クリック(form, 田中.kiten);
+                Assert.Equal(田中.T4.和歴2, 起動.部品<TextBox>(田中.form_支援者表示, "死亡日TB").Text);
+            }
+            finally
+            {
+                l.b_和歴入力 = 和歴入力;
+                起動.Close();
+            }
+        }
     }
 }
