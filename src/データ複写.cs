@@ -388,9 +388,8 @@ namespace sydaVia
                     break;
                 }
                 // Each record starts with a two-character kind tag, 背景 or 入力. Substring(3) later
-                // skips the tag and the tab after it. Text shorter than two characters makes
-                // Substring throw outside any try block here.
-                if (TEXT.Substring(0, 2) != "背景" && TEXT.Substring(0, 2) != "入力")
+                // skips the tag and the tab after it. Shorter text is refused as neither.
+                if (TEXT.Length < 2 || (TEXT.Substring(0, 2) != "背景" && TEXT.Substring(0, 2) != "入力"))
                 {
                     MessageBox.Show("「背景」,「入力」以外のデータです。", "エラー");
                     s_b_PROC = false;

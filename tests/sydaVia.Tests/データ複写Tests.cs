@@ -69,5 +69,28 @@ namespace sydaVia.Tests
                 起動.Close();
             }
         }
+
+        /// <summary>
+        /// A clipboard text of one character is refused as neither 背景 nor 入力, and the next
+        /// 貼り付け is still taken.
+        /// </summary>
+        [Fact]
+        public void データ複写_一文字のクリップボードは背景入力以外として断る()
+        {
+            sydaVia form = 起動.Start();
+            try
+            {
+                業務.呼ぶ(form, "データ複写TSMI_Click", EventArgs.Empty);
+                Clipboard.SetText("a");
+                起動.応答("OK", "OK");
+                起動.部品<Button>(form.s_form_データ複写, "貼り付けB").PerformClick();
+                起動.部品<Button>(form.s_form_データ複写, "貼り付けB").PerformClick();
+                Assert.Equal(new[] { "「背景」,「入力」以外のデータです。", "「背景」,「入力」以外のデータです。" }, 起動.s_messages.ToArray());
+            }
+            finally
+            {
+                起動.Close();
+            }
+        }
     }
 }
