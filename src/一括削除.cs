@@ -419,12 +419,12 @@ namespace sydaVia
                     }
                     x05 = Program.Get_入力データ管理情報位置(id.manage_pos);
                     // manage_pos is set to -1 before the shift loop, so the loop compares later
-                    // records against -1 rather than the original block.
+                    // records against the block's own POS.
                     id.manage_pos=-1;
                     xx= id.data_len ;
                     for(int jj=ii+1; jj<lib.al_DATA.Count ;jj++){
                         id1=(Program.INP_DATA)lib.al_DATA[jj];
-                        if(id1.manage_pos == id.manage_pos){
+                        if(id1.manage_pos == x05.POS){
                             id1.pos=id1.pos - (int)xx;
                         }
                     }
@@ -465,7 +465,7 @@ namespace sydaVia
                 xx= dd.data_len ;
                 for(int jj=ii+1; jj<lib.al_DISP.Count ;jj++){
                     dd1=(Program.DISP_DATA)lib.al_DISP[jj];
-                    if(dd1.manage_pos == dd.manage_pos){
+                    if(dd1.manage_pos == x03.POS){
                         dd1.pos=dd1.pos - (int)xx;
                     }
                 }
