@@ -987,13 +987,32 @@ namespace sydaVia
                         data.pos -= (int)s_inp_塗潰し_旧.data_len;
                     }
                 }
-                // The block's total length shrinks by the same amount before it is written back,
-                // and on a write error the method returns before the record leaves l.al_DATA or
-                // any undo entry is queued.
+                // The block's total length shrinks by the same amount before it is written back.
+                // On a write error the indexes, offsets, block length and manage_pos are put back,
+                // and the method returns before the record leaves l.al_DATA or any undo entry is
+                // queued.
                 store.DATA_LEN -= s_inp_塗潰し_旧.data_len;
                 result = Program.DATA_UPDATE(store);
                 if (result != "")
                 {
+                    s_inp_塗潰し_旧.manage_pos = store.POS;
+                    store.DATA_LEN += s_inp_塗潰し_旧.data_len;
+                    for (i = s_mod + 1; i < l.al_DATA.Count; i++)
+                    {
+                        Program.INP_DATA data = (Program.INP_DATA)l.al_DATA[i];
+                        if (data.form_データ変更 != null)
+                        {
+                            data.form_データ変更.s_pos++;
+                        }
+                        if (data.form_画像表示 != null)
+                        {
+                            data.form_画像表示.s_pos++;
+                        }
+                        if (data.manage_pos == store.POS)
+                        {
+                            data.pos += (int)s_inp_塗潰し_旧.data_len;
+                        }
+                    }
                     MessageBox.Show("削除処理がエラーです。" + result, "エラー");
                     return;
                 }

@@ -887,13 +887,31 @@ namespace sydaVia
                     }
                 }
                 // The block length is reduced before its update is written. If the update fails,
-                // the method returns before the record is taken from L.al_DATA, but the
-                // child-window indexes and offsets above have already been shifted.
+                // the child-window indexes, offsets, block length and manage_pos are put back and
+                // the record stays in L.al_DATA.
                 d07_data.DATA_LEN -= inp.data_len;
                 // 入力データ管理情報を更新する
                 st = Program.DATA_UPDATE(d07_data);
                 if (st != "")
                 {
+                    inp.manage_pos = d07_data.POS;
+                    d07_data.DATA_LEN += inp.data_len;
+                    for (i = change.pos + 1; i < L.al_DATA.Count; i++)
+                    {
+                        Program.INP_DATA inp_queue = (Program.INP_DATA)L.al_DATA[i];
+                        if (inp_queue.form_データ変更 != null)
+                        {
+                            inp_queue.form_データ変更.s_pos++;
+                        }
+                        if (inp_queue.form_画像表示 != null)
+                        {
+                            inp_queue.form_画像表示.s_pos++;
+                        }
+                        if (inp_queue.manage_pos == d07_data.POS)
+                        {
+                            inp_queue.pos += (int)inp.data_len;
+                        }
+                    }
                     MessageBox.Show("削除処理がエラーです。" + st, "エラー");
                     return;
                 }

@@ -1486,12 +1486,21 @@ namespace sydaVia
       L03.DATA_LEN = L03.DATA_LEN - dd.data_len;
 
       // The block is rewritten before the undo record is queued and before the entry leaves
-      // al_DISP. If the rewrite fails, the method returns with the list unchanged, but the offsets
-      // above and manage_pos have already been changed.
+      // al_DISP. If the rewrite fails, the offsets, the block length and manage_pos are put back
+      // and the entry stays in al_DISP.
       s = Program.DISP_DATA_UPDATE(L03);
 
       if (s != "")
       {
+        dd.manage_pos = L03.POS;
+        L03.DATA_LEN = L03.DATA_LEN + dd.data_len;
+        for (I = sydaVia.Form_sydaVia.s_haikei_pos + 1; I < l.al_DISP.Count; I++)
+        {
+          Program.DISP_DATA dd2 = (Program.DISP_DATA)l.al_DISP[I];
+
+          if (dd2.manage_pos != L03.POS) continue;
+          dd2.pos = dd2.pos + (int)dd.data_len;
+        }
         MessageBox.Show("削除処理がエラーです。" + s, "エラー");
         return;
       }
